@@ -1,9 +1,4 @@
-using Spine.Unity;
 using UnityEngine;
-using DG;
-using DG.Tweening;
-using UnityEngine.Playables;
-using Spine;
 
 public class 面麻 : Character
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Rendering;
 
 /// <summary>
 /// Temporary wall. 墙体类型 "阻挡" blocks enemies and projectiles, "阻挡攻击" blocks only projectiles, and

@@ -2,10 +2,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using TMPro;
 using UnityEngine.UI;
-using XLua;
-using UnityEngine.Playables;
-using UnityEngine.Animations;
-using UnityEngine.Rendering;
 using UnityEngine.Events;
 
 

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.Events;
-using UnityEngine.Playables;
 
 public class 活迪特效:攻击特效脚本
 {

@@ -1,7 +1,6 @@
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening;
 
 /****************************作用：伤害跳字**************************************/
 public class 伤害跳字 : MonoBehaviour

@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using DG.Tweening;
-using Unity.IO.LowLevel.Unsafe;
 public class 纯特效脚本 : MonoBehaviour
 {
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Playables;
 using Unity.VisualScripting;
 using UnityEngine.UI;
 using UnityEngine.Video;

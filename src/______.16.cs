@@ -2,9 +2,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using UnityEngine.PostProcessing;
 using UnityEngine.SceneManagement;
-using Spine.Unity;
 
 public class 纲手特效脚本 : 攻击特效脚本 {
     public int 循环计数;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DG.Tweening;
 
 public class 仙自蛤蟆脚本: 攻击特效脚本
 {

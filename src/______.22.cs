@@ -1,5 +1,4 @@
 using UnityEngine;
-using 相机;
 
 public class 龙卷特效脚本 : 攻击特效脚本
 {

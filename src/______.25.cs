@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.TextCore;
 using TMPro;
 
 public class 晓鼬特效脚本 : 攻击特效脚本

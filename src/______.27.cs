@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Jobs;
 
 /// <summary>
 /// Drives a Character by writing its 输入方向 and calling its skill methods each frame. It does nothing

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 
 public class 舍人特效脚本 : 攻击特效脚本
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Linq;
-using UnityEngine.Playables;
 
 public class 刃下心特效脚本 : 攻击特效脚本
 {

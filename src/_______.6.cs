@@ -2,26 +2,6 @@ using Unity.VisualScripting;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
-using DG.Tweening;
-using Toe.GUID;
-using static 全局配置;
-using static 战斗特效记录;
-using static 创建实体事件;
-using static 正式战斗;
-using static 动作记录;
-using static 暂时要改记录;
-using static 多人绑定;
-using static 战斗动作记录;
-using static 当前作战信息;
-using static 玩家伙伴锁定;
-using static 全局操作;
-using static 公用模块;
-using static 公共参数;
-using static 公用模块.跟随;
-using static 公用模块.震动;
-using static 正式战斗.战斗BUFF施加目标.BUFF参数;
-using static 子弹碰撞器脚本;
-using static BUFF图标显示;
 
 /// <summary>
 /// Animation-event effect for the 红面具 clips: which clip is playing and the frame number passed in

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DG.Tweening;
 using UnityEngine.UI;
 
 public class 破面带土特效脚本 : 攻击特效脚本

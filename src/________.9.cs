@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.Rendering;
 using UnityEngine.UI;
-using Cinemachine;
 
 public class 解斑技能特效脚本 : 攻击特效脚本
 {

@@ -1,8 +1,6 @@
-using JetBrains.Annotations;
 using System;
 using System.Net.Mime;
 using UnityEngine;
-using 联机大乱斗;
 
 
 public class 三代风影特效脚本 : 攻击特效脚本
