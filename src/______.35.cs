@@ -99,6 +99,7 @@ public class 全局管理脚本 : MonoBehaviour
     public ObscuredBool 是否解锁我爱罗;
     public ObscuredBool 是否解锁幻影剑;
     public ObscuredBool 是否解锁卡提;
+    public enum E_解锁时毯模式 { 未解锁, 已解锁 }
     public ObscuredInt 解锁巅峰紫狗;
     public ObscuredInt 解锁巅峰死水;
     public ObscuredInt 抽奖当前充能六道;

@@ -1,0 +1,5 @@
+//限选池SO 的内容
+[System.Serializable]
+public class 限选池类
+{
+}
