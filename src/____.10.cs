@@ -473,14 +473,4 @@ public partial class 佩恩六道 : Character
 
 	public int 地狱道复活次数 = 1;
 
-	public enum E_所属六道
-	{
-		暂无,
-		天道,
-		人间道,
-		修罗道,
-		饿鬼道,
-		地狱道,
-		畜生道
-	}
 }
