@@ -11,7 +11,14 @@ namespace UnityEngine
         internal readonly List<Transform> children = new List<Transform>();
         Transform parentValue;
         public Vector3 localPosition { get; set; }
-        public Quaternion localRotation { get; set; } = Quaternion.identity;
+        Quaternion rotationValue = Quaternion.identity;
+        // Unity keeps rotations unit length; an all-zero quaternion stands for no rotation.
+        public Quaternion localRotation { get => rotationValue; set => rotationValue = Normalize(value); }
+        static Quaternion Normalize(Quaternion q)
+        {
+            float m = Mathf.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
+            return m < 1e-6f ? Quaternion.identity : new Quaternion(q.x / m, q.y / m, q.z / m, q.w / m);
+        }
         public Vector3 localScale { get; set; } = Vector3.one;
 
         internal void CopyFrom(Transform o)

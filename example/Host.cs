@@ -1,0 +1,91 @@
+// The engine's part of a run: loads the first scene, runs frames at a fixed step and carries out
+// typed commands, printing what the game shows.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using TMPro;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class Host
+{
+    public const float Step = 1f / 60;
+    readonly TextWriter output;
+    public bool Quit { get; private set; }
+
+    public Host(TextWriter output)
+    {
+        this.output = output;
+        Engine.Reset();
+        Application.quitting += () => Quit = true;
+        Scenes.RegisterAll();
+        SceneManager.LoadScene("开始界面");
+        SceneManager.LoadPending();
+    }
+
+    public void Frames(int count) { for (int i = 0; i < count && !Quit; i++) Engine.Step(Step); }
+    public void Wait(float seconds) => Frames((int)Math.Ceiling(seconds / Step - 1e-4));
+
+    /// <summary>Clicks the active button on the object so named; false when there is none.</summary>
+    public bool Click(string name)
+    {
+        var button = UnityEngine.Object.FindObjectsOfType<Button>().FirstOrDefault(b => b.name == name);
+        bool clicked = button != null && button.Click();
+        Frames(1);
+        return clicked;
+    }
+
+    public void Key(KeyCode key, int frames)
+    {
+        Input.SetKey(key, true);
+        Frames(Math.Max(1, frames));
+        Input.SetKey(key, false);
+        Frames(1);
+    }
+
+    /// <summary>The texts of the active UI, by object name.</summary>
+    public string[] Texts() =>
+        UnityEngine.Object.FindObjectsOfType<Text>().Select(t => t.name + ": " + t.text)
+            .Concat(UnityEngine.Object.FindObjectsOfType<TMP_Text>().Select(t => t.name + ": " + t.text)).ToArray();
+
+    public string Text(string name) =>
+        UnityEngine.Object.FindObjectsOfType<Text>().FirstOrDefault(t => t.name == name)?.text
+        ?? UnityEngine.Object.FindObjectsOfType<TMP_Text>().FirstOrDefault(t => t.name == name)?.text;
+
+    public void Show()
+    {
+        output.WriteLine("[场景 " + SceneManager.GetActiveScene().name + "]");
+        foreach (var t in Texts()) output.WriteLine("  " + t);
+    }
+
+    /// <summary>Carries out one typed command; false for one it does not know.</summary>
+    public bool Run(string line)
+    {
+        var words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0) return true;
+        switch (words[0])
+        {
+            case "click" when words.Length > 1:
+                if (!Click(string.Join(" ", words.Skip(1)))) output.WriteLine("no active button named " + string.Join(" ", words.Skip(1)));
+                break;
+            case "key" when words.Length > 1 && Enum.TryParse(words[1], out KeyCode key):
+                Key(key, words.Length > 2 ? int.Parse(words[2]) : 1);
+                break;
+            case "wait" when words.Length > 1:
+                Wait(float.Parse(words[1], CultureInfo.InvariantCulture));
+                break;
+            case "show":
+                break;
+            case "quit":
+                Quit = true;
+                return true;
+            default:
+                output.WriteLine("commands: click <object name> | key <KeyCode> [frames] | wait <seconds> | show | quit");
+                return false;
+        }
+        if (!Quit) Show();
+        return true;
+    }
+}
