@@ -1700,7 +1700,7 @@ public class Character : MonoBehaviour
     /// <summary>
     /// 攻击后摇动作
     /// </summary>
-    public void 攻击转阶段(string 状态, string 动画, int 动画帧)
+    public void 攻击转阶段(string 状态, string 动画, int 动画帧 = 0)
     {
         攻击转阶段保护计时 = 0.1f;
         攻击状态 = 状态;
@@ -2766,7 +2766,7 @@ public class Character : MonoBehaviour
     int 攻击强度, string 给豆类型,string 对浮空效果, float 对浮空参数, string 对浮空受击动作, string 对站立效果, float 对站立参数, string 对站立受击动作,
     string 对躺地效果, float 对躺地参数, string 对躺地受击动作, string 对抓取效果, float 对抓取参数, string 对抓取受击动作, string 破抓标志,
     string 击退效果, int 击退强度, int 击退方向, float 击退速度, float 击退阻力, string 吸附效果, float 吸附水平位置, float 吸附时间,float 吸附速度, float 卡肉时间, float 自身卡肉时间,
-    string 抖动类型, int 抖动参数, int 命中音效索引, string 命中特效类型, int 命中特效参数, string 命中滤镜, string 命中回调)
+    string 抖动类型, int 抖动参数, int 命中音效索引, string 命中特效类型, int 命中特效参数, string 命中滤镜 = "暂无", string 命中回调 = "暂无")
 
     {
             return 战斗通用事件.Instance.生成攻击框(生成位置, 跟随类型, 攻击框大小, 说明, 绑定角色, 对空范围, 持续时间, 攻击伤害, 攻击强度, 给豆类型,
@@ -2780,8 +2780,8 @@ public class Character : MonoBehaviour
     public void 生成抓取框(Vector2 生成位置, string 跟随类型, Vector2 攻击框大小, string 说明, Character 绑定角色, float[] 对空范围, float 持续时间, int 攻击伤害,
     int 攻击强度, string 给豆类型, bool 抓取是否对地, string 抓取标志, string 对抓取效果, float 抓取高度, string 对抓取受击动作, float 抓取时间, string 破抓标志, float 抓取水平偏移,
     string 击退效果, int 击退强度, int 击退方向, float 击退速度, float 击退阻力, float 卡肉时间, float 自身卡肉时间,
-    string 抖动类型, int 抖动参数, int 命中音效索引, string 命中特效类型, int 命中特效参数,string 命中滤镜,
-    string 命中回调,string 抓取回调)
+    string 抖动类型, int 抖动参数, int 命中音效索引, string 命中特效类型, int 命中特效参数,string 命中滤镜 = "暂无",
+    string 命中回调 = "暂无",string 抓取回调 = "暂无")
     {
         战斗通用事件.Instance.生成抓取框(生成位置, 跟随类型, 攻击框大小, 说明, 绑定角色, 对空范围, 持续时间, 攻击伤害, 攻击强度, 给豆类型,
             抓取是否对地, 抓取标志, 对抓取效果,抓取高度, 对抓取受击动作, 抓取时间, 破抓标志, 抓取水平偏移,
@@ -2822,6 +2822,13 @@ public class Character : MonoBehaviour
         return 战斗通用事件.Instance.生成纯特效(特效, 生成位置, 生成大小, 水平方向, 动画, 跟随类型, 绑定角色);
     }
     /// <summary>
+    /// 生成纯特效（水平方向传入浮点时取整）
+    /// </summary>
+    public GameObject 生成纯特效(GameObject 特效, Vector2 生成位置, Vector2 生成大小, float 水平方向, string 动画, string 跟随类型, Character 绑定角色)
+    {
+        return 生成纯特效(特效, 生成位置, 生成大小, (int)水平方向, 动画, 跟随类型, 绑定角色);
+    }
+    /// <summary>
     /// 生成纯特效
     /// </summary>
     /// <param name="特效">静态特效与动画定格混合</param>
@@ -2839,7 +2846,7 @@ public class Character : MonoBehaviour
     /// <summary>
     /// 生成特效
     /// </summary>
-    public GameObject 生成攻击特效(GameObject 特效, Vector2 生成位置, Vector2 生成大小, int 水平方向, string 动画, Character 绑定角色, string 归属, string 特殊功能, int 特殊序号)
+    public GameObject 生成攻击特效(GameObject 特效, Vector2 生成位置, Vector2 生成大小, int 水平方向, string 动画, Character 绑定角色, string 归属, string 特殊功能 = "暂无", int 特殊序号 = 0)
     {
         GameObject clone = ObjectPool.Instance.GetObject(特效);
         clone.GetComponentInChildren<攻击特效脚本>().初始化(绑定角色, 归属, 水平方向, 特殊功能, 特殊序号);
@@ -2855,6 +2862,13 @@ public class Character : MonoBehaviour
             clone.transform.rotation = new Quaternion(0, 0, 0, 0);
         }
         return clone;
+    }
+    /// <summary>
+    /// 生成特效（水平方向传入浮点时取整）
+    /// </summary>
+    public GameObject 生成攻击特效(GameObject 特效, Vector2 生成位置, Vector2 生成大小, float 水平方向, string 动画, Character 绑定角色, string 归属, string 特殊功能, int 特殊序号)
+    {
+        return 生成攻击特效(特效, 生成位置, 生成大小, (int)水平方向, 动画, 绑定角色, 归属, 特殊功能, 特殊序号);
     }
     /// <summary>
     /// 动画事件
@@ -2929,6 +2943,20 @@ public class Character : MonoBehaviour
             {
                 音频管理脚本.Instance.播放音频(角色音频[音频索引4], 1);
             }
+        }
+    }
+    public void 播放音效(params int[] 音频索引)
+    {
+        foreach (int 索引 in 音频索引)
+        {
+            if (角色音频.Count <= 索引)
+            {
+                return;
+            }
+        }
+        if (音频索引.Length > 0)
+        {
+            音频管理脚本.Instance.播放音频(角色音频[音频索引[UnityEngine.Random.Range(0, 音频索引.Length)]], 1);
         }
     }
     #endregion 

@@ -31,7 +31,7 @@ public class 解斑 : Character
         {
             if (绑定秘卷 == "反")
             {
-                显示UI脚本.Instance.秘卷通灵图标更新(this, 角色控制方, 技能图标[5]);
+                显示UI脚本.Instance.秘卷通灵图标更新(this, 角色控制方, 技能图标[5], null);
                 专属秘卷图标替换 = true;
             }
         }
@@ -50,7 +50,7 @@ public class 解斑 : Character
             if (一技能2段可接计时 <= 0)
             {
                 一技能2段图标替换 = false;
-                显示UI脚本.Instance.技能图标更新(this, 角色控制方, 技能图标[0]);
+                显示UI脚本.Instance.技能图标更新(this, 角色控制方, 技能图标[0], null, null);
             }
         }
 
@@ -1185,7 +1185,7 @@ public class 解斑 : Character
                         技能冷却("一技能", 12);
                         一技能2段可接计时 = 3;
                         一技能2段图标替换 = true;
-                        显示UI脚本.Instance.技能图标更新(this, 角色控制方, 技能图标[6]);
+                        显示UI脚本.Instance.技能图标更新(this, 角色控制方, 技能图标[6], null, null);
                     }
                 }
 

@@ -161,7 +161,7 @@ public class 自来也 : Character
             if (一技能抓取计时 <= 0f)
             {
                 一技能抓取计时 = 0f;
-                Character.生成纯特效(技能预制体[1], new Vector2(底座位置.position.x + 攻击方向.x * 0f, 底座位置.position.y + 浮空高度), new Vector2(1f, 1f), (int)攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(技能预制体[1], new Vector2(底座位置.position.x + 攻击方向.x * 0f, 底座位置.position.y + 浮空高度), new Vector2(1f, 1f), (int)攻击方向.x, "仙自消失烟", "不跟随", this);
                 for (int i = 0; i < 一技能抓取目标.Count; i++)
                 {
                     if (一技能抓取目标[i].受击状态 != "死亡")
@@ -236,7 +236,7 @@ public class 自来也 : Character
 
     private void 控制蛤蟆停下砸坑(float 控制x, float 控制y)
     {
-        Character.生成纯特效(this.技能预制体[1], new Vector2(控制x - (float)this.攻击方向.x * 2f, 控制y), new Vector2(1f, 1f), (int)this.攻击方向.x, "蛤蟆下砸特效", "不跟随", (Character)this);
+        base.生成纯特效(this.技能预制体[1], new Vector2(控制x - (float)this.攻击方向.x * 2f, 控制y), new Vector2(1f, 1f), (int)this.攻击方向.x, "蛤蟆下砸特效", "不跟随", (Character)this);
         this.生成攻击框(new Vector2(控制x + 1.3f * (float)this.攻击方向.x, 控制y), "跟随底座", new Vector2(14f, 2.5f), "二技能蛙跳", this, new float[]
         {
             0f,
@@ -328,13 +328,13 @@ public class 自来也 : Character
         {
             if (触发帧 == 0)
             {
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 return;
             }
             if (触发帧 == 1)
             {
                 this.播放音效(38);
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "出场滤镜", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "出场滤镜", "不跟随", this);
                 return;
             }
             if (触发帧 == 111)
@@ -353,12 +353,12 @@ public class 自来也 : Character
                     13,
                     14
                 });
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 return;
             }
             if (触发帧 == 3)
             {
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "下砸特效红", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "下砸特效红", "不跟随", this);
                 return;
             }
         }
@@ -406,9 +406,9 @@ public class 自来也 : Character
                     0f,
                     5f
                 }, 0.15f, 100, 0, "普攻", "击飞", 9f, "空中受击1", "僵直", 1f, "地面受击2", "击飞", 10f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 0, 1, 15f, 10f, "水平吸附", 4f * (float)this.攻击方向.x, 0.1f, 10f, 0.1f, 0.1f, "单次", 2, 0, "打击", 1, "暂无", "暂无");
-                Character.生成纯特效(this.技能预制体[2], new Vector2(this.底座位置.position.x + 3.6f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1.1f, 1.1f), (int)this.攻击方向.x, "圆形坑", "不跟随", this);
-                Character.生成纯特效(this.技能预制体[3], new Vector2(this.底座位置.position.x + 3.6f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "烟土", "不跟随", this);
-                Character.生成纯特效(this.技能预制体[3], new Vector2(this.底座位置.position.x + 3f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1.5f, 1.5f), (int)this.攻击方向.x, "飞溅石块2", "不跟随", this);
+                base.生成纯特效(this.技能预制体[2], new Vector2(this.底座位置.position.x + 3.6f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1.1f, 1.1f), (int)this.攻击方向.x, "圆形坑", "不跟随", this);
+                base.生成纯特效(this.技能预制体[3], new Vector2(this.底座位置.position.x + 3.6f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "烟土", "不跟随", this);
+                base.生成纯特效(this.技能预制体[3], new Vector2(this.底座位置.position.x + 3f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1.5f, 1.5f), (int)this.攻击方向.x, "飞溅石块2", "不跟随", this);
                 return;
             }
         }
@@ -465,7 +465,7 @@ public class 自来也 : Character
             {
                 this.定时无敌(0.8f);
                 this.播放音效(8);
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 return;
             }
             if (触发帧 == 2)
@@ -476,7 +476,7 @@ public class 自来也 : Character
             }
             if (触发帧 == 4)
             {
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 if (this.仙自普攻标记目标 != null && this.输入方向.x == 0f)
                 {
                     this.底座位置.position = new Vector3(this.仙自普攻标记目标.底座位置.position.x + 0f * (float)this.攻击方向.x, this.仙自普攻标记目标.底座位置.position.y, 10f);
@@ -493,7 +493,7 @@ public class 自来也 : Character
             else if (触发帧 == 5)
             {
                 this.落地();
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "下砸特效红", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "下砸特效红", "不跟随", this);
                 this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
                 {
                     0f,
@@ -690,7 +690,7 @@ public class 自来也 : Character
             if (触发帧 == 1)
             {
                 this.播放音效(36);
-                Character.生成攻击特效(this.技能预制体[0], new Vector3(base.transform.position.x + 3f * (float)this.攻击方向.x, this.底座位置.transform.position.y, 0f), new Vector2(1f, 1f), (int)this.攻击方向.x, "黄泉火山", this, this.角色归属, "暂无", 0);
+                base.生成攻击特效(this.技能预制体[0], new Vector3(base.transform.position.x + 3f * (float)this.攻击方向.x, this.底座位置.transform.position.y, 0f), new Vector2(1f, 1f), (int)this.攻击方向.x, "黄泉火山", this, this.角色归属, "暂无", 0);
                 return;
             }
         }
@@ -735,7 +735,7 @@ public class 自来也 : Character
             {
                 this.无敌解除();
                 this.变速解除();
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 this.起跳(4f, 40f, 10f);
                 return;
             }
@@ -773,7 +773,7 @@ public class 自来也 : Character
                     0f,
                     8f
                 }, 0.15f, 240, 1, "一技能", "击飞", 10f, "空中受击1", "击飞", 10f, "空中受击1", "击飞", 10f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 10f, 8f, "暂无", 1.5f * (float)this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "仙自普攻标记");
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "下砸特效红", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "下砸特效红", "不跟随", this);
                 this.普攻可接 = true;
                 return;
             }
@@ -842,8 +842,8 @@ public class 自来也 : Character
             if (触发帧 == 1)
             {
                 this.播放音效(50);
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + 2f), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
-                this.蛤蟆忠 = Character.生成攻击特效(this.技能预制体[0], new Vector2(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y + 0f), new Vector2(1f, 1f), (int)this.攻击方向.x, "空动画", this, this.角色归属, "暂无", 0);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + 2f), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                this.蛤蟆忠 = base.生成攻击特效(this.技能预制体[0], new Vector2(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y + 0f), new Vector2(1f, 1f), (int)this.攻击方向.x, "空动画", this, this.角色归属, "暂无", 0);
                 if ((int)this.攻击方向.x == -1)
                 {
                     this.蛤蟆忠.transform.rotation = new Quaternion(0f, 180f, 0f, 0f);
@@ -938,7 +938,7 @@ public class 自来也 : Character
             if (触发帧 == 1)
             {
                 this.定时无敌(0.5f);
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 return;
             }
             if (触发帧 == 2)
@@ -951,7 +951,7 @@ public class 自来也 : Character
             if (触发帧 == 3)
             {
                 this.滞空(8f);
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 return;
             }
             if (触发帧 == 4)
@@ -1192,7 +1192,7 @@ public class 自来也 : Character
             }
             if (触发帧 == 11)
             {
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + -(float)this.攻击方向.x * 2f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "蛤蟆下砸特效", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + -(float)this.攻击方向.x * 2f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "蛤蟆下砸特效", "不跟随", this);
                 自来也特效脚本 蛤蟆特效 = this.获取蛤蟆特效();
                 if ((int)this.攻击方向.x == -1)
                 {
@@ -1266,7 +1266,7 @@ public class 自来也 : Character
             else if (触发帧 == 2)
             {
                 落地();
-                Character.生成纯特效(技能预制体[1], new Vector2(底座位置.position.x + (float)攻击方向.x * 0f, 底座位置.position.y), new Vector2(1f, 1f), (int)攻击方向.x, "下砸特效红", "不跟随", this);
+                base.生成纯特效(技能预制体[1], new Vector2(底座位置.position.x + (float)攻击方向.x * 0f, 底座位置.position.y), new Vector2(1f, 1f), (int)攻击方向.x, "下砸特效红", "不跟随", this);
                 后摇可接(1);
                 普攻可接 = true;
                 return;
@@ -1291,7 +1291,7 @@ public class 自来也 : Character
                 this.播放音效(51);
                 this.时停(0.5f);
                 战斗通用事件.Instance.镜头特写(new Vector2(this.角色位置.position.x + 0f * (float)this.攻击方向.x, this.角色位置.position.y + 4f), 20f, 0.5f, 0.9f, 20f);
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "奥义炸气", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "奥义炸气", "不跟随", this);
                 return;
             }
             if (触发帧 == 2)
@@ -1326,7 +1326,7 @@ public class 自来也 : Character
             if (触发帧 == 7)
             {
                 this.滞空(8f);
-                Character.生成攻击特效(this.技能预制体[0], new Vector2(this.底座位置.position.x + 7f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "奥义螺旋丸", this, this.角色归属, "暂无", 0);
+                base.生成攻击特效(this.技能预制体[0], new Vector2(this.底座位置.position.x + 7f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "奥义螺旋丸", this, this.角色归属, "暂无", 0);
                 return;
             }
             if (触发帧 == 9)
@@ -1338,7 +1338,7 @@ public class 自来也 : Character
                     0f,
                     12f
                 }, 0.15f, 160, 1, "奥义", "击飞", 13f, "空中受击1", "击飞", 15f, "空中受击1", "击飞", 15f, "空中受击1", "暂无", 4f, "空中受击1", "", "水平击退", 1, 1, 10f, 15f, "暂无", 0f, 0.1f, 20f, 0.2f, 0f, "定格", 2, 0, "打击", 3, "暂无", "");
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + 8f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自大玉炸坑", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + 8f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自大玉炸坑", "不跟随", this);
                 return;
             }
             else if (触发帧 == 10)
@@ -1625,9 +1625,9 @@ public class 自来也 : Character
             else if ((this.攻击状态 == "普攻3段" || this.攻击状态 == "一技能飞踢") && this.二技能冷却计时 <= 0f && this.二技能2段可接计时 <= 0f && this.组合技可接)
             {
                 this.定时无敌(0.5f);
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + 2f), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + 2f), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 this.播放音效(50);
-                蛤蟆忠 = Character.生成攻击特效(this.技能预制体[0], new Vector2(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y + 0f), new Vector2(1f, 1f), (int)this.攻击方向.x, "空动画", this, this.角色归属, "暂无", 0);
+                蛤蟆忠 = base.生成攻击特效(this.技能预制体[0], new Vector2(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y + 0f), new Vector2(1f, 1f), (int)this.攻击方向.x, "空动画", this, this.角色归属, "暂无", 0);
                 if ((int)this.攻击方向.x == -1)
                 {
                     this.蛤蟆忠.transform.rotation = new Quaternion(0f, 180f, 0f, 0f);
@@ -1642,7 +1642,7 @@ public class 自来也 : Character
                 this.蛤蟆忠.GetComponentInChildren<自来也特效脚本>().蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
                 this.蛤蟆忠.GetComponentInChildren<自来也特效脚本>().移动次数计数 = 1;
                 this.蛤蟆忠.GetComponentInChildren<自来也特效脚本>().水平移动(8f, 40f);
-                Character.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 this.起跳(0.1f, 20f, 10f);
                 this.滞空(5f);
                 this.攻击转阶段("二技能二段骑乘", "二技能二段骑乘", 6, false);
@@ -1863,7 +1863,7 @@ public class 自来也 : Character
                 this.一技能抓取计时 = 3f;
                 显示UI脚本.Instance.字幕显示("结束了！", 1.5f);
             }
-            Character.生成纯特效(this.技能预制体[1], new Vector2(命中目标.底座位置.position.x + (float)this.攻击方向.x * 0f, 命中目标.底座位置.position.y), new Vector2(1f, 1f), (int)命中目标.攻击方向.x, "敌人小蛤蟆", "跟随底座", 命中目标);
+            base.生成纯特效(this.技能预制体[1], new Vector2(命中目标.底座位置.position.x + (float)this.攻击方向.x * 0f, 命中目标.底座位置.position.y), new Vector2(1f, 1f), (int)命中目标.攻击方向.x, "敌人小蛤蟆", "跟随底座", 命中目标);
             if (命中目标.GetComponentInChildren<Character>().当前血量 <= 800f)
             {
                 this.播放音效(62);

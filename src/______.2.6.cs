@@ -220,7 +220,7 @@ public class 攻击特效脚本 : MonoBehaviour
     }
 
     //高自由度单次限位功能，用于一些ARPG释放,允许超出边缘的距离
-    public void 特效单次限位(float 允许超出距离)
+    public void 特效单次限位(float 允许超出距离 = 0)
     {
         if(特效底座.transform.position.x <= 战斗通用事件.Instance.地图x轴边缘[0] - 允许超出距离 && 攻击方向 == -1) 
         {
@@ -285,7 +285,7 @@ public class 攻击特效脚本 : MonoBehaviour
     string 击退效果, int 击退强度, int 击退方向, float 击退速度, float 击退阻力,  //击退部分
     string 吸附效果, float 吸附水平位置, float 吸附时间, float 吸附速度, //吸附部分
     float 卡肉时间, float 自身卡肉时间, string 抖动类型, int 抖动参数, //摄像机相关, //结算相关
-    int 命中音效索引, string 命中特效类型, int 命中特效参数, string 命中滤镜, string 命中回调) //音效相关
+    int 命中音效索引, string 命中特效类型, int 命中特效参数, string 命中滤镜 = "暂无", string 命中回调 = "暂无") //音效相关
     {
         战斗通用事件.Instance.生成攻击框(生成位置, 跟随类型, 攻击框大小, 说明, 绑定角色, 绑定特效, 对空范围, 持续时间, 攻击伤害, 攻击强度, 给豆类型, 对浮空效果, 对浮空参数, 对浮空受击动作, 对站立效果, 对站立参数, 对站立受击动作, 对躺地效果, 对躺地参数, 对躺地受击动作, 对抓取效果, 对抓取参数, 对抓取受击动作, 破抓标志, 击退效果, 击退强度, 击退方向, 击退速度, 击退阻力, 吸附效果, 吸附水平位置, 吸附时间, 吸附速度, 卡肉时间, 自身卡肉时间, 抖动类型, 抖动参数, 命中音效索引, 命中特效类型, 命中特效参数, 命中滤镜, 命中回调);
     }
@@ -301,7 +301,7 @@ public class 攻击特效脚本 : MonoBehaviour
     string 击退效果, int 击退强度, int 击退方向, float 击退速度, float 击退阻力, //击退部分
     float 卡肉时间, float 自身卡肉时间, string 抖动类型, int 抖动参数, //摄像机相关, //结算相关
 
-    int 命中音效索引, string 命中特效类型, int 命中特效参数, string 命中滤镜, string 命中回调, string 抓取回调) //音效相关
+    int 命中音效索引, string 命中特效类型, int 命中特效参数, string 命中滤镜 = "暂无", string 命中回调 = "暂无", string 抓取回调 = "暂无") //音效相关
     {
         战斗通用事件.Instance.生成抓取框(生成位置, 跟随类型, 攻击框大小, 说明, 绑定角色, 绑定特效, 对空范围, 持续时间, 攻击伤害, 攻击强度, 给豆类型, 抓取是否对地, 抓取标志, 对抓取效果, 抓取高度, 对抓取受击动作, 抓取时间, 破抓标志, 抓取水平偏移, 击退效果, 击退强度, 击退方向, 击退速度, 击退阻力, 卡肉时间, 自身卡肉时间, 抖动类型, 抖动参数, 命中音效索引, 命中特效类型, 命中特效参数, 命中滤镜, 命中回调, 抓取回调);
     }
@@ -318,7 +318,7 @@ public class 攻击特效脚本 : MonoBehaviour
     }
 
     //阶段切换，用于一些分段活动的动画
-    public void 特效转阶段(string 动画, int 动画帧)
+    public void 特效转阶段(string 动画 = "", int 动画帧 = 0)
     {
         foreach (AnimationClip clip in 特效动画.runtimeAnimatorController.animationClips) 
         {

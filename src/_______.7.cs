@@ -52,7 +52,7 @@ public class 我爱罗特效脚本:攻击特效脚本
         if (是否设置界限)this.界限 = 界限;
         else this.界限 = 0;
     }
-    public void 我爱罗动画转(string 动画, int a) {
+    public void 我爱罗动画转(string 动画, int a = 0) {
         特效转阶段(动画, a);
     }
     protected override void B动画事件(int 触发帧)

@@ -1581,7 +1581,7 @@ public class 秽土柱间特效脚本 : 攻击特效脚本
 
         while (elapsedTime < totalDuration)
         {
-            target.伤害结算(damageAmount, -1, 1.5f);
+            target.伤害结算(damageAmount, -1, 1.5f, 0, false);
 
             yield return new WaitForSeconds(interval);
 
