@@ -56,7 +56,9 @@ namespace UnityEngine.UI
         public bool Click()
         {
             if (!isActiveAndEnabled || !interactable) return false;
-            onClick.Invoke();
+            // As Unity's event system does, an exception in a listener is logged and play goes on.
+            try { onClick.Invoke(); }
+            catch (Exception e) { Debug.LogException(e); }
             return true;
         }
     }

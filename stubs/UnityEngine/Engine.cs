@@ -365,6 +365,27 @@ namespace UnityEngine
 
         static readonly Assembly stubAssembly = typeof(Engine).Assembly;
 
+        /// <summary>As Unity's serializer does, gives a script's empty serialized strings, lists, arrays and serializable objects their empty values.</summary>
+        internal static void InitSerialized(object o, int depth = 0)
+        {
+            if (o.GetType().Assembly == stubAssembly || depth > 6) return;
+            for (var type = o.GetType(); type != null && type != typeof(MonoBehaviour) && type != typeof(ScriptableObject) && type != typeof(object); type = type.BaseType)
+                foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsNotSerialized || f.IsInitOnly || !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null || f.GetValue(o) != null) continue;
+                    var t = f.FieldType;
+                    if (t == typeof(string)) f.SetValue(o, "");
+                    else if (t.IsArray) f.SetValue(o, Array.CreateInstance(t.GetElementType(), 0));
+                    else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(o, Activator.CreateInstance(t));
+                    else if (t.IsClass && t.IsSerializable && t.Namespace == null && !typeof(Object).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null)
+                    {
+                        var v = Activator.CreateInstance(t);
+                        f.SetValue(o, v);
+                        InitSerialized(v, depth + 1);
+                    }
+                }
+        }
+
         static void CopyFields(object from, object to, Dictionary<Object, Object> map, int depth = 0)
         {
             for (var type = from.GetType(); type != null && type != typeof(Object) && type != typeof(object); type = type.BaseType)

@@ -95,6 +95,7 @@ namespace UnityEngine
             }
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
+            Engine.InitSerialized(c);
             components.Add(c);
             foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
                 foreach (var need in new[] { r.m_Type0, r.m_Type1 })
@@ -116,9 +117,10 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
             var found = new List<T>();
+            // The object itself is searched whatever its state; its children only while active.
             void Walk(Transform t)
             {
-                if (!includeInactive && !t.gameObject.activeInHierarchy) return;
+                if (!includeInactive && !t.gameObject.activeInHierarchy && t != transform) return;
                 found.AddRange(t.gameObject.GetComponents<T>());
                 foreach (var child in t.children.ToArray()) Walk(child);
             }
@@ -235,6 +237,7 @@ namespace UnityEngine
         {
             var so = (ScriptableObject)Activator.CreateInstance(type, true);
             so.name = type.Name;
+            Engine.InitSerialized(so);
             return so;
         }
     }
