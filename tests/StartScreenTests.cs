@@ -63,9 +63,9 @@ public class StartScreenTests : IDisposable
         host.Click("返回按钮");
         Assert.True(GameObject.Find("更新公告面板") == null);
 
-        var errors = new List<string>();
-        Application.LogCallback log = (text, _, type) => { if (type == LogType.Error) errors.Add(text); };
-        Application.logMessageReceived += log;
+        var loads = new List<string>();
+        System.Action<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> loaded = (scene, _) => loads.Add(scene.name);
+        UnityEngine.SceneManagement.SceneManager.sceneLoaded += loaded;
         try
         {
             host.Wait(1);
@@ -74,9 +74,9 @@ public class StartScreenTests : IDisposable
             Assert.Equal("主界面加载中，请勿退出…", host.Text("读档文本"));
             host.Wait(0.5f);
         }
-        finally { Application.logMessageReceived -= log; }
-        // 主界面 has no builder yet: one load was asked for, and Unity's error for it logged once.
-        Assert.Single(errors, e => e.Contains("'主界面'"));
+        finally { UnityEngine.SceneManagement.SceneManager.sceneLoaded -= loaded; }
+        Assert.Equal(new[] { "主界面" }, loads);
+        host = new Host(TextWriter.Null);
 
         host.Click("buttona");
         Assert.True(host.Quit);
