@@ -7,7 +7,7 @@ using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public static class Scenes
+public static partial class Scenes
 {
     /// <summary>Registers every scene builder; the first is the one the game starts in.</summary>
     public static void RegisterAll()
