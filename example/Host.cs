@@ -58,6 +58,10 @@ public class Host
     {
         output.WriteLine("[场景 " + SceneManager.GetActiveScene().name + "]");
         foreach (var t in Texts()) output.WriteLine("  " + t);
+        if (战斗通用事件.Instance != null)
+            foreach (var c in UnityEngine.Object.FindObjectsOfType<Character>())
+                output.WriteLine("  " + c.GetType().Name + " " + c.角色归属 + " HP " + c.当前血量 + "/" + c.总血量 + " 攻击状态 " + c.攻击状态
+                    + " 受击状态 " + c.受击状态 + " 奥义点 " + c.当前奥义点数 + " 位置 " + c.底座位置.position);
     }
 
     /// <summary>Carries out one typed command; false for one it does not know.</summary>

@@ -2,7 +2,9 @@
 // the scrolls and summons by the names 秘卷通灵功能 dispatches on. Art is blank.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
 using UnityEngine;
 
 public static class Pools
@@ -34,18 +36,108 @@ public static class Pools
     }
 
     static readonly Dictionary<Type, GameObject> fighters = new Dictionary<Type, GameObject>();
+    static Dictionary<string, JsonElement> clipData;
+    const int 技能预制体数量 = 20, 音频数量 = 60;
 
-    /// <summary>A fighter prefab: a Rigidbody2D root holding the fighter's object (its class, the AI and an Animator).</summary>
+    /// <summary>
+    /// The clips of <paramref name="name"/> from clips.json (name, length, frame rate, loop, events as
+    /// [time, method, argument]); a blank 待机 clip for anything the file does not list.
+    /// </summary>
+    public static RuntimeAnimatorController Controller(string name)
+    {
+        clipData ??= JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "clips.json")));
+        var clips = new List<AnimationClip>();
+        if (clipData.TryGetValue(name, out var list))
+            foreach (var c in list.EnumerateArray())
+            {
+                var clip = new AnimationClip
+                {
+                    name = c.GetProperty("name").GetString(), length = c.GetProperty("length").GetSingle(),
+                    frameRate = c.TryGetProperty("frameRate", out var fr) ? fr.GetSingle() : 60,
+                    isLooping = c.TryGetProperty("loop", out var loop) && loop.GetBoolean(),
+                };
+                if (c.TryGetProperty("events", out var events))
+                    foreach (var e in events.EnumerateArray())
+                    {
+                        var ev = new AnimationEvent { time = e[0].GetSingle(), functionName = e[1].GetString() };
+                        if (e.GetArrayLength() > 2)
+                        {
+                            if (e[2].ValueKind == JsonValueKind.String) ev.stringParameter = e[2].GetString();
+                            else { ev.intParameter = (int)e[2].GetDouble(); ev.floatParameter = e[2].GetSingle(); }
+                        }
+                        clip.AddEvent(ev);
+                    }
+                clips.Add(clip);
+            }
+        else clips.Add(new AnimationClip { name = "待机", isLooping = true });
+        return new RuntimeAnimatorController { name = name, animationClips = clips.ToArray() };
+    }
+
+    static GameObject Sprited(string name, params Type[] types)
+    {
+        var g = new GameObject(name, types.Append(typeof(SpriteRenderer)).ToArray());
+        g.GetComponent<SpriteRenderer>().sprite = new Sprite { name = name };
+        return g;
+    }
+
+    static GameObject Under(GameObject child, GameObject parent) { child.transform.SetParent(parent.transform, false); return child; }
+
+    /// <summary>
+    /// A fighter prefab as Character.Awake/Start need it: a Rigidbody2D root (the base, 底座位置) with
+    /// the base sprite (贴图存储脚本: own and enemy colours) and the fighter's object: its class, the AI,
+    /// an Animator with the fighter's clips, its sprite and body collider; effect prefabs carrying the
+    /// fighter's effect scripts, blank sounds and icons.
+    /// </summary>
     public static GameObject Fighter(Type type)
     {
         if (fighters.TryGetValue(type, out var made) && made != null) return made;
         return fighters[type] = Engine.Asset(() =>
         {
             var root = new GameObject(type.Name, typeof(Rigidbody2D));
-            var body = new GameObject(type.Name + "角色", type, typeof(人机控制脚本), typeof(Animator));
-            body.transform.SetParent(root.transform, false);
-            body.GetComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { name = type.Name };
+            var 底座 = Under(Sprited("底座", typeof(贴图存储脚本)), root);
+            底座.GetComponent<贴图存储脚本>().贴图 = new List<Sprite> { new Sprite { name = "己方底座" }, new Sprite { name = "敌方底座" } };
+            var body = Under(Sprited(type.Name + "角色", type, typeof(人机控制脚本), typeof(Animator), typeof(BoxCollider2D)), root);
+            var 碰撞 = body.GetComponent<BoxCollider2D>();
+            碰撞.size = new Vector2(1.5f, 4);
+            碰撞.offset = new Vector2(0, 2);
+            body.GetComponent<Animator>().runtimeAnimatorController = Controller(type.Name);
+            var c = (Character)body.GetComponent(type);
+            c.底座位置 = root.transform;
+            c.角色位置 = body.transform;
+            c.底座贴图 = 底座.GetComponent<SpriteRenderer>();
+            c.角色贴图 = body.GetComponent<SpriteRenderer>();
+            c.角色碰撞 = 碰撞;
+            c.角色名称 = type.Name;
+            c.角色头像 = new Sprite { name = type.Name };
+            c.技能图标 = Enumerable.Range(0, 10).Select(i => new Sprite { name = type.Name + "图标" + i }).ToList();
+            c.角色音频 = Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = type.Name + "音频" + i }).ToList();
+            c.命中音效 = Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = type.Name + "命中" + i }).ToList();
+            var 特效类 = typeof(攻击特效脚本).Assembly.GetTypes()
+                .Where(t => t.IsSubclassOf(typeof(攻击特效脚本)) && t.Name.StartsWith(type.Name)).OrderBy(t => t.Name, StringComparer.Ordinal).ToList();
+            if (特效类.Count == 0) 特效类.Add(typeof(攻击特效脚本));
+            c.技能预制体 = Enumerable.Range(0, 技能预制体数量).Select(i => Effect(type.Name + "特效" + i, 特效类[i % 特效类.Count])).ToList();
+            c.通用特效预制体 = Enumerable.Range(0, 技能预制体数量).Select(i => Effect(type.Name + "通用特效" + i, null)).ToList();
+            c.替身特效 = Effect(type.Name + "替身", null);
             return root;
         });
+    }
+
+    /// <summary>
+    /// An effect prefab: its root is a pure effect (纯特效脚本) and the effect base (特效底座) of an
+    /// attack effect script of <paramref name="script"/> on its child.
+    /// </summary>
+    public static GameObject Effect(string name, Type script)
+    {
+        var root = Sprited(name, typeof(纯特效脚本), typeof(Animator));
+        root.GetComponent<Animator>().runtimeAnimatorController = Controller(name);
+        if (script == null) return root;
+        var child = Under(Sprited("特效", script, typeof(Animator), typeof(BoxCollider2D)), root);
+        child.GetComponent<Animator>().runtimeAnimatorController = root.GetComponent<Animator>().runtimeAnimatorController;
+        var effect = (攻击特效脚本)child.GetComponent(script);
+        effect.特效底座 = root;
+        effect.底座碰撞 = child.GetComponent<BoxCollider2D>();
+        effect.特效音频 = Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = name + "音频" + i }).ToList();
+        effect.命中音效 = Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = name + "命中" + i }).ToList();
+        return root;
     }
 }

@@ -15,6 +15,7 @@ public static partial class Scenes
         SceneManager.Register("开始界面", 开始界面);
         SceneManager.Register("主界面", 主界面);
         SceneManager.Register("选人界面", 选人界面);
+        SceneManager.Register("通用战斗场景", 通用战斗场景);
     }
 
     static void 开始界面()
@@ -51,8 +52,9 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// Gives each empty Inspector field of <paramref name="script"/> that holds an object a placeholder
-    /// named after the field: a child object carrying the component (panels start hidden), or a blank asset.
+    /// Gives each empty Inspector field of <paramref name="script"/> that holds an engine object a
+    /// placeholder named after the field: a child object carrying the component (panels start hidden),
+    /// or a blank asset. Fields holding the game's own scripts are the builder's to set.
     /// </summary>
     public static void Wire(MonoBehaviour script)
     {
@@ -62,10 +64,11 @@ public static partial class Scenes
                 if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null || f.GetValue(script) as UnityEngine.Object != null) continue;
                 object value = null;
                 if (f.FieldType == typeof(GameObject)) value = Child(script, f.Name, !f.Name.EndsWith("面板"));
-                else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract)
+                else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.FieldType.Assembly == typeof(Component).Assembly)
                     value = Child(script, f.Name, true, f.FieldType).GetComponent(f.FieldType) ?? Child(script, f.Name, true).AddComponent(f.FieldType);
                 else if (typeof(ScriptableObject).IsAssignableFrom(f.FieldType)) value = ScriptableObject.CreateInstance(f.FieldType);
-                else if (f.FieldType.IsArray && f.GetValue(script) is Array items && typeof(Component).IsAssignableFrom(f.FieldType.GetElementType()))
+                else if (f.FieldType.IsArray && f.GetValue(script) is Array items && typeof(Component).IsAssignableFrom(f.FieldType.GetElementType())
+                    && f.FieldType.GetElementType().Assembly == typeof(Component).Assembly)
                     for (int i = 0; i < items.Length; i++)
                         if (items.GetValue(i) as UnityEngine.Object == null)
                         {

@@ -63,7 +63,7 @@ namespace UnityEngine
         readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
         string state;
         AnimationClip clip;
-        float normalized;
+        float normalized, firedUpTo;
 
         public RuntimeAnimatorController runtimeAnimatorController { get => controller; set => controller = value; }
         public float speed { get; set; } = 1;
@@ -89,17 +89,25 @@ namespace UnityEngine
             state = stateName;
             clip = ClipFor(stateName);
             normalized = float.IsNegativeInfinity(normalizedTime) ? 0 : normalizedTime;
-            // Events at the very start of the clip fire as play begins.
-            if (normalized == 0) Fire(-1e-6f, 0);
+            // Events at the very start of the clip fire with the next update.
+            firedUpTo = normalized == 0 ? -1e-6f : normalized;
+        }
+
+        // An animator with a controller starts in its default state, the controller's first clip.
+        void EnsureState()
+        {
+            if (state == null && controller != null && controller.animationClips.Length > 0) Play(controller.animationClips[0].name, 0, 0);
         }
         public void CrossFade(string stateName, float duration, int layer = -1, float normalizedTime = float.NegativeInfinity) => Play(stateName, layer, normalizedTime);
-        public void Rebind() { state = null; clip = null; normalized = 0; }
+        public void Rebind() { state = null; clip = null; normalized = 0; firedUpTo = 0; }
 
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { EnsureState(); return StateInfo(); }
+        AnimatorStateInfo StateInfo() => new AnimatorStateInfo
         {
             state = state, normalizedTime = normalized, length = clip?.length ?? 0, speed = speed, loop = clip?.isLooping ?? false,
         };
-        public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) =>
+        public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) { EnsureState(); return ClipInfo(); }
+        AnimatorClipInfo[] ClipInfo() =>
             clip == null ? new AnimatorClipInfo[0] : new[] { new AnimatorClipInfo { clip = clip, weight = 1 } };
         public bool IsInTransition(int layerIndex) => false;
 
@@ -114,9 +122,11 @@ namespace UnityEngine
 
         internal void Tick(float dt)
         {
+            EnsureState();
             if (clip == null || clip.length <= 0) return;
-            float from = normalized;
             normalized += dt * speed / clip.length;
+            float from = firedUpTo;
+            firedUpTo = normalized;
             Fire(from, normalized);
         }
 
