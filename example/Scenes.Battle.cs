@@ -22,6 +22,8 @@ public static partial class Scenes
         blur.色相分离材质 = new Material((Shader)null) { name = "色相分离" };
         blur.黑白闪材质 = new Material((Shader)null) { name = "黑白闪" };
 
+        布置地图(相机);
+
         var 事件 = new GameObject("战斗通用事件").AddComponent<战斗通用事件>();
         事件.镜头 = 相机.GetComponent<镜头跟随脚本>();
         事件.攻击框预制体 = Box<攻击框>("攻击框");
@@ -66,6 +68,9 @@ public static partial class Scenes
             return g;
         });
     }
+
+    /// <summary>The map and what the camera carries for it (parallax), where a builder part gives them.</summary>
+    static partial void 布置地图(GameObject 相机);
 
     /// <summary>A hit, grab or wall box prefab: a trigger box collider and its script.</summary>
     static GameObject Box<T>(string name) where T : Component => Engine.Asset(() =>
