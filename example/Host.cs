@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using TMPro;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
@@ -45,6 +46,40 @@ public class Host
         Frames(1);
     }
 
+    static T[] Handlers<T>(string name) =>
+        UnityEngine.Object.FindObjectsOfType<MonoBehaviour>().Where(m => m.name == name).OfType<T>().ToArray();
+
+    /// <summary>A finger on the object so named for some frames, as the event system tells its pointer handlers.</summary>
+    public bool Press(string name, int frames)
+    {
+        var e = new PointerEventData();
+        var targets = Handlers<IEventSystemHandler>(name);
+        Input.SetKey(KeyCode.Mouse0, true);
+        foreach (var h in Handlers<IPointerEnterHandler>(name)) h.OnPointerEnter(e);
+        foreach (var h in Handlers<IPointerDownHandler>(name)) h.OnPointerDown(e);
+        Frames(Math.Max(1, frames));
+        Input.SetKey(KeyCode.Mouse0, false);
+        foreach (var h in Handlers<IPointerUpHandler>(name)) h.OnPointerUp(e);
+        foreach (var h in Handlers<IPointerExitHandler>(name)) h.OnPointerExit(e);
+        Frames(1);
+        return targets.Length > 0;
+    }
+
+    /// <summary>A finger dragged on the object so named to (x, y) from its centre, held some frames, then lifted.</summary>
+    public bool Drag(string name, float x, float y, int frames)
+    {
+        var e = new PointerEventData { position = new Vector2(x, y) };
+        var targets = Handlers<IEventSystemHandler>(name);
+        foreach (var h in Handlers<IInitializePotentialDragHandler>(name)) h.OnInitializePotentialDrag(e);
+        foreach (var h in Handlers<IBeginDragHandler>(name)) h.OnBeginDrag(e);
+        foreach (var h in Handlers<IDragHandler>(name)) h.OnDrag(e);
+        Frames(Math.Max(1, frames));
+        foreach (var h in Handlers<IEndDragHandler>(name)) h.OnEndDrag(e);
+        foreach (var h in Handlers<IPointerUpHandler>(name)) h.OnPointerUp(e);
+        Frames(1);
+        return targets.Length > 0;
+    }
+
     /// <summary>The texts of the active UI, by object name.</summary>
     public string[] Texts() =>
         UnityEngine.Object.FindObjectsOfType<Text>().Select(t => t.name + ": " + t.text)
@@ -77,6 +112,13 @@ public class Host
             case "key" when words.Length > 1 && Enum.TryParse(words[1], out KeyCode key):
                 Key(key, words.Length > 2 ? int.Parse(words[2]) : 1);
                 break;
+            case "press" when words.Length > 1:
+                if (!Press(words[1], words.Length > 2 ? int.Parse(words[2]) : 1)) output.WriteLine("nothing to press named " + words[1]);
+                break;
+            case "drag" when words.Length > 3:
+                if (!Drag(words[1], float.Parse(words[2], CultureInfo.InvariantCulture), float.Parse(words[3], CultureInfo.InvariantCulture), words.Length > 4 ? int.Parse(words[4]) : 30))
+                    output.WriteLine("nothing to drag named " + words[1]);
+                break;
             case "wait" when words.Length > 1:
                 Wait(float.Parse(words[1], CultureInfo.InvariantCulture));
                 break;
@@ -86,7 +128,7 @@ public class Host
                 Quit = true;
                 return true;
             default:
-                output.WriteLine("commands: click <object name> | key <KeyCode> [frames] | wait <seconds> | show | quit");
+                output.WriteLine("commands: click <object name> | key <KeyCode> [frames] | press <object name> [frames] | drag <object name> <x> <y> [frames] | wait <seconds> | show | quit");
                 return false;
         }
         if (!Quit) Show();

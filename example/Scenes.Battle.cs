@@ -44,12 +44,17 @@ public static partial class Scenes
         hud.己方普攻.AddComponent<手机普攻脚本>().归属 = "己方";
         hud.战败红叉 = Enumerable.Range(0, 6).Select(i => Under(new GameObject("战败红叉" + i, typeof(RectTransform), typeof(Image)), hud.gameObject).GetComponent<Image>()).ToList();
         Wire(hud);
+        foreach (var 面板 in new[] { hud.己方UI面板, hud.敌方UI面板, hud.敌方状态面板 }) 面板.SetActive(true);
         hud.己方连击文本.gameObject.AddComponent<Animator>();
         hud.敌方连击文本.gameObject.AddComponent<Animator>();
         // The mobile skill buttons, numbered as 手机按键脚本 reads them.
         string[] 按键名 = { "", "一技能", "二技能", "奥义", "替身", "秘卷", "通灵", "子技能一", "子技能二" };
         for (int i = 1; i < 按键名.Length; i++)
-            Under(new GameObject("手机" + 按键名[i] + "按钮", typeof(RectTransform), typeof(Image)), hud.己方UI面板).AddComponent<手机按键脚本>().按键功能 = i;
+        {
+            var 按键 = Under(new GameObject("手机" + 按键名[i] + "按钮", typeof(RectTransform), typeof(Image)), hud.己方UI面板).AddComponent<手机按键脚本>();
+            按键.按键功能 = i;
+            按键.归属 = "己方";
+        }
 
         var 战斗UI = Under(new GameObject("战斗UI", typeof(RectTransform)), 界面).AddComponent<战斗UI管理脚本>();
         战斗UI.战斗结束按钮 = new List<Button>();
