@@ -59,7 +59,7 @@ public static partial class Scenes
         var 战斗UI = Under(new GameObject("战斗UI", typeof(RectTransform)), 界面).AddComponent<战斗UI管理脚本>();
         战斗UI.战斗结束按钮 = new List<Button>();
         Wire(战斗UI);
-        string[] 结束按钮名 = { "再战按钮", "结束退出按钮", "复活按钮", "继续按钮" };
+        string[] 结束按钮名 = { "再战按钮", "结束退出按钮", "玩法复活按钮", "玩法继续按钮" };
         foreach (var name in 结束按钮名)
             战斗UI.战斗结束按钮.Add(Under(new GameObject(name, typeof(RectTransform), typeof(Image), typeof(Button)), 战斗UI.战斗结束面板).GetComponent<Button>());
         foreach (var 按钮 in new[] { 战斗UI.人机按钮, 战斗UI.无限火力按钮 })
