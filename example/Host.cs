@@ -28,10 +28,11 @@ public class Host
     public void Frames(int count) { for (int i = 0; i < count && !Quit; i++) Engine.Step(Step); }
     public void Wait(float seconds) => Frames((int)Math.Ceiling(seconds / Step - 1e-4));
 
-    /// <summary>Clicks the active button on the object so named; false when there is none.</summary>
+    /// <summary>Clicks the active button on the object so named, else the first in its children; false when there is none.</summary>
     public bool Click(string name)
     {
-        var button = UnityEngine.Object.FindObjectsOfType<Button>().FirstOrDefault(b => b.name == name);
+        var button = UnityEngine.Object.FindObjectsOfType<Button>().FirstOrDefault(b => b.name == name)
+            ?? UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.name == name).Select(t => t.GetComponentInChildren<Button>()).FirstOrDefault(b => b != null);
         bool clicked = button != null && button.Click();
         Frames(1);
         return clicked;

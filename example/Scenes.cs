@@ -20,9 +20,9 @@ public static partial class Scenes
     static void 开始界面()
     {
         var 全局 = new GameObject("全局管理").AddComponent<全局管理脚本>();
-        // The Inspector's line-ups: 3 fighters, 3 scrolls, 3 summons a side, as pool indices.
-        全局.己方阵容 = new List<int>(new int[9]);
-        全局.敌方阵容 = new List<int>(new int[9]);
+        // The Inspector's line-ups: 3 fighters, 3 scrolls, 3 summons a side, as pool indices; -1 is an empty slot.
+        全局.己方阵容 = Enumerable.Repeat(-1, 9).ToList();
+        全局.敌方阵容 = Enumerable.Repeat(-1, 9).ToList();
         var 池 = new GameObject("预制体池").AddComponent<预制体池>();
         Wire(池);
         Pools.Fill(池);
@@ -43,7 +43,8 @@ public static partial class Scenes
             new GameObject("按钮", typeof(RectTransform), typeof(UnityEngine.UI.Button), typeof(UnityEngine.UI.Image)).transform.SetParent(icon.transform, false);
             return icon;
         });
-        var 选人 = new GameObject("Canvas", typeof(RectTransform)).AddComponent<选人界面脚本>();
+        // 记录阵容 plays the AudioSource on the script's own object.
+        var 选人 = new GameObject("Canvas", typeof(RectTransform), typeof(AudioSource)).AddComponent<选人界面脚本>();
         选人.可选图标 = 图标;
         选人.角色名文本 = new UnityEngine.UI.Text[2];
         选人.选择方提示图片组 = new[] { new Sprite { name = "己方" }, new Sprite { name = "敌方" } };
