@@ -19,6 +19,8 @@ public class Host
     {
         this.output = output;
         Engine.Reset();
+        // A run starts the game's static state afresh, as a new process would: the play save is read again.
+        typeof(存档读档脚本).TypeInitializer.Invoke(null, null);
         Application.quitting += () => Quit = true;
         Scenes.RegisterAll();
         SceneManager.LoadScene("开始界面");

@@ -15,6 +15,7 @@ public static partial class Scenes
         SceneManager.Register("开始界面", 开始界面);
         SceneManager.Register("主界面", 主界面);
         SceneManager.Register("选人界面", 选人界面);
+        SceneManager.Register("战斗加载场景", 战斗加载场景);
     }
 
     static void 开始界面()

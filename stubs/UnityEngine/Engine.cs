@@ -1,12 +1,14 @@
 // Stand-in for the part of Unity that runs inside the engine: the frame loop with the script
 // messages (Awake, OnEnable, Start, FixedUpdate, Update, LateUpdate, OnDisable, OnDestroy),
-// coroutines and Invoke, Instantiate and Destroy. The host (example/ and tests/) calls Step to run
+// coroutines and Invoke, Instantiate and Destroy, and Unity's synchronization context (an await on
+// the main thread resumes there, in the frame loop). The host (example/ and tests/) calls Step to run
 // a frame, Asset to make prefabs that do not run, and Reset between runs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 
 namespace UnityEngine
 {
@@ -21,6 +23,9 @@ namespace UnityEngine
         static readonly List<Object> destroyQueue = new List<Object>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static float fixedAccumulator;
+        static MainThreadContext context = new MainThreadContext();
+        static readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+        static double pacedUntil;
 
         internal static IEnumerable<GameObject> Live => all.Where(g => !g.destroyed && !g.isAsset).ToList();
 
@@ -46,6 +51,15 @@ namespace UnityEngine
         /// <summary>Runs one frame of <paramref name="dt"/> real seconds.</summary>
         public static void Step(float dt)
         {
+            SynchronizationContext.SetSynchronizationContext(context);
+            // An async method waits on the real clock (Task.Delay), so while one is waiting the
+            // frames keep pace with real time, as Unity's do.
+            if (context.Waiting)
+            {
+                double now = clock.Elapsed.TotalSeconds;
+                if (now < pacedUntil) Thread.Sleep(TimeSpan.FromSeconds(pacedUntil - now));
+                pacedUntil = Math.Max(now, pacedUntil) + dt;
+            }
             Time.Advance(dt);
             Input.BeginFrame();
             RunStarts();
@@ -60,6 +74,7 @@ namespace UnityEngine
             Call("Update");
             RunInvokes();
             RunCoroutines();
+            context.Run();
             foreach (var a in Live.SelectMany(g => g.GetComponents<Animator>()).Where(a => a.isActiveAndEnabled).ToList())
                 a.Tick(a.updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledDeltaTime : Time.deltaTime);
             Call("LateUpdate");
@@ -85,6 +100,9 @@ namespace UnityEngine
         {
             foreach (var g in all.Where(g => !g.destroyed && g.transform.parent == null).ToList()) DestroyNow(g);
             all.Clear(); coroutines.Clear(); invokes.Clear(); timedDestroys.Clear(); destroyQueue.Clear();
+            // Awaits of the last run are dropped; this thread's awaits resume in the new run's loop.
+            context.Close();
+            SynchronizationContext.SetSynchronizationContext(context = new MainThreadContext());
             fixedAccumulator = 0;
             Time.Reset(); Input.Reset(); Physics2D.Reset();
             SceneManagement.SceneManager.Reset();
@@ -430,6 +448,35 @@ namespace UnityEngine
                 result = copy; return true;
             }
             return false;
+        }
+    }
+
+    /// <summary>Unity's synchronization context: continuations posted from any thread run on the main thread once a frame.</summary>
+    sealed class MainThreadContext : SynchronizationContext
+    {
+        readonly Queue<(SendOrPostCallback call, object state)> posted = new Queue<(SendOrPostCallback, object)>();
+        int operations;
+        bool closed;
+
+        /// <summary>An async void method started on the main thread has not finished yet.</summary>
+        internal bool Waiting => Volatile.Read(ref operations) > 0;
+        public override void OperationStarted() => Interlocked.Increment(ref operations);
+        public override void OperationCompleted() => Interlocked.Decrement(ref operations);
+        public override void Post(SendOrPostCallback d, object state) { lock (posted) if (!closed) posted.Enqueue((d, state)); }
+        public override void Send(SendOrPostCallback d, object state) => d(state);
+        public override SynchronizationContext CreateCopy() => this;
+        internal void Close() { lock (posted) { closed = true; posted.Clear(); } }
+
+        /// <summary>Runs what was posted before this frame's turn; an exception is logged, as Unity does.</summary>
+        internal void Run()
+        {
+            (SendOrPostCallback call, object state)[] due;
+            lock (posted) { due = posted.ToArray(); posted.Clear(); }
+            foreach (var (call, state) in due)
+            {
+                try { call(state); }
+                catch (Exception ex) { Debug.LogException(ex); }
+            }
         }
     }
 
