@@ -20,6 +20,9 @@ public static class Pools
         return types;
     }
 
+    // The gallery splits an intro at 'M' into the entry's text and its skills' text.
+    static string 介绍(string name) => name + "M" + name + "的技能";
+
     // Each pool ends with an entry named "暂无", where 选人界面脚本 stops reading it.
     static 角色信息类[] Ended(IEnumerable<角色信息类> entries) => entries.Append(new 角色信息类 { 图标名称 = "暂无", 展示名称 = "暂无" }).ToArray();
 
@@ -27,10 +30,10 @@ public static class Pools
     {
         pool.忍者池.角色信息 = Ended(忍者类().Select(t => new 角色信息类
         {
-            图标名称 = t.Name, 展示名称 = t.Name, 图标贴图 = new Sprite { name = t.Name }, 图标绑定对象 = Fighter(t), 介绍文案 = t.Name,
+            图标名称 = t.Name, 展示名称 = t.Name, 图标贴图 = new Sprite { name = t.Name }, 图标绑定对象 = Fighter(t), 介绍文案 = 介绍(t.Name),
         }));
-        pool.秘卷池.角色信息 = Ended(秘卷.Select(n => new 角色信息类 { 图标名称 = n, 展示名称 = n, 图标贴图 = new Sprite { name = n }, 介绍文案 = n }));
-        pool.通灵池.角色信息 = Ended(通灵.Select(n => new 角色信息类 { 图标名称 = n, 展示名称 = n, 图标贴图 = new Sprite { name = n }, 介绍文案 = n }));
+        pool.秘卷池.角色信息 = Ended(秘卷.Select(n => new 角色信息类 { 图标名称 = n, 展示名称 = n, 图标贴图 = new Sprite { name = n }, 介绍文案 = 介绍(n) }));
+        pool.通灵池.角色信息 = Ended(通灵.Select(n => new 角色信息类 { 图标名称 = n, 展示名称 = n, 图标贴图 = new Sprite { name = n }, 介绍文案 = 介绍(n) }));
     }
 
     static readonly Dictionary<Type, GameObject> fighters = new Dictionary<Type, GameObject>();

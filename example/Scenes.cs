@@ -32,7 +32,9 @@ public static partial class Scenes
 
     static void 主界面()
     {
-        Wire(new GameObject("Canvas", typeof(RectTransform)).AddComponent<主界面脚本>());
+        var 主 = new GameObject("Canvas", typeof(RectTransform)).AddComponent<主界面脚本>();
+        菜单面板(主);
+        Wire(主);
     }
 
     static void 选人界面()

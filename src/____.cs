@@ -104,7 +104,7 @@ public class 按键修改 : MonoBehaviour
     // 单步法的读取按钮
     public void 读取()
     {
-        存档类键位 存档置物架=SaveSystem.读取键位存档();
+        存档类键位 存档置物架=SaveSystem.读取键位存档() ?? new 存档类键位();
         if (存档置物架 != null)
         {
             位置 = 存档置物架.手机键位;

@@ -160,7 +160,7 @@ public class 轮播图脚本 : MonoBehaviour
 
     void 返回主界面()
     {
-        SceneManager.LoadScene("SampleScene");
+        SceneManager.LoadScene("主界面");
     }
 
     /// <summary>
