@@ -20,7 +20,7 @@ public class Host
         this.output = output;
         Engine.Reset();
         // A run starts the game's static state afresh, as a new process would: the play save is read again.
-        typeof(存档读档脚本).TypeInitializer.Invoke(null, null);
+        存档读档脚本.存档实例玩法 = 存档读档脚本.读取玩法存档();
         Application.quitting += () => Quit = true;
         Scenes.RegisterAll();
         SceneManager.LoadScene("开始界面");

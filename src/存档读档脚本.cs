@@ -8,7 +8,7 @@ public static class 存档读档脚本
     const string 基本存档名 = "/game_Base.txt";
     const string 玩法存档名 = "/game_Play130.txt";
 
-    public static 存档类玩法 存档实例玩法 = 读取<存档类玩法>(玩法存档名) ?? new 存档类玩法();
+    public static 存档类玩法 存档实例玩法 = 读取玩法存档();
 
     //"基本" 存金币；玩法存档每次都存（游戏只在花费金币后调用保存）
     public static void 保存存档(string 存档类型)
@@ -28,6 +28,12 @@ public static class 存档读档脚本
         {
             全局管理脚本.Instance.金币数量 = 基本.金币数量;
         }
+    }
+
+    //读回玩法存档，没有时是新的一局
+    public static 存档类玩法 读取玩法存档()
+    {
+        return 读取<存档类玩法>(玩法存档名) ?? new 存档类玩法();
     }
 
     static void 写入(string 文件名, object 存档)
