@@ -62,6 +62,14 @@ public class Host
             foreach (var c in UnityEngine.Object.FindObjectsOfType<Character>())
                 output.WriteLine("  " + c.GetType().Name + " " + c.角色归属 + " HP " + c.当前血量 + "/" + c.总血量 + " 攻击状态 " + c.攻击状态
                     + " 受击状态 " + c.受击状态 + " 奥义点 " + c.当前奥义点数 + " 位置 " + c.底座位置.position);
+        if (战斗通用事件.Instance != null && Camera.main != null)
+        {
+            var blur = Camera.main.GetComponent<RadialBlur>();
+            output.WriteLine("  镜头 " + Camera.main.transform.position + " 大小 " + Camera.main.orthographicSize
+                + (blur != null && blur.是否启用 ? " 滤镜 " + blur._material?.name + " " + blur.持续时间.ToString("F2", CultureInfo.InvariantCulture) + "s" : ""));
+            foreach (var layer in UnityEngine.Object.FindObjectsOfType<ParallaxLayer>())
+                output.WriteLine("  " + layer.name + " 视差 " + layer.parallaxFactor + " 位置 " + layer.transform.localPosition);
+        }
     }
 
     /// <summary>Carries out one typed command; false for one it does not know.</summary>
