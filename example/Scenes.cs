@@ -25,6 +25,9 @@ public static partial class Scenes
         // The Inspector's line-ups: 3 fighters, 3 scrolls, 3 summons a side, as pool indices; -1 is an empty slot.
         全局.己方阵容 = Enumerable.Repeat(-1, 9).ToList();
         全局.敌方阵容 = Enumerable.Repeat(-1, 9).ToList();
+        // Inspector settings: screen shake and motion blur on.
+        全局.是否屏幕抖动 = true;
+        全局.是否动态模糊 = true;
         var 池 = new GameObject("预制体池").AddComponent<预制体池>();
         Wire(池);
         Pools.Fill(池);

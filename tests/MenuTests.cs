@@ -136,7 +136,7 @@ public class MenuTests : IDisposable
         host.Wait(3.6f);
         Assert.Contains("开始战斗!", logs);
         AssertBattleLoaded();
-        Assert.Empty(exceptions);
+        Assert.True(exceptions.Count == 0, string.Join("\n", exceptions.Select(e => e.Substring(0, Math.Min(400, e.Length)))));
     }
 
     /// <summary>From the main menu into the endless trial's loading screen with a random squad.</summary>
