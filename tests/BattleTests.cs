@@ -30,10 +30,11 @@ public class BattleTests : IDisposable
     }
 
     // The line-up as 选人界面 leaves it on 全局管理脚本, then the battle scene.
-    (Character own, Character enemy) Battle(string mode, Type own, Type enemy)
+    (Character own, Character enemy) Battle(string mode, Type own, Type enemy, Action before = null)
     {
         host = new Host(TextWriter.Null);
         host.Frames(1);
+        before?.Invoke();
         var global = 全局管理脚本.Instance;
         global.玩法模式 = mode;
         global.己方登场角色 = Pools.Fighter(own);
@@ -156,6 +157,22 @@ public class BattleTests : IDisposable
         host.Click("结束退出按钮");
         host.Frames(1);
         Assert.Equal("主界面", SceneManager.GetActiveScene().name);
+    }
+
+    [Fact]
+    public void An_endless_trial_win_carries_the_fighter_to_the_next_floor()
+    {
+        var (三船, 纲手) = Battle("无尽试炼", typeof(三船), typeof(纲手),
+            () => 存档读档脚本.存档实例玩法 = new 存档类玩法 { 无尽当前血量比例 = 0.5f, 无尽当前奥义点 = 3, 无尽是否再战 = true });
+        Assert.Equal(三船.总血量 / 2, 三船.当前血量);
+        Assert.Equal(3, 三船.当前奥义点数);
+        纲手.当前血量 = 0;
+        host.Frames(2);
+        host = new Host(TextWriter.Null);
+        var 玩法 = 存档读档脚本.存档实例玩法;
+        Assert.Equal(2, 玩法.无尽试炼当前层);
+        Assert.False(玩法.无尽是否再战);
+        Assert.Equal(0.5f, 玩法.无尽当前血量比例);
     }
 
     [Fact]
