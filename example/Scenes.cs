@@ -16,6 +16,7 @@ public static partial class Scenes
         SceneManager.Register("主界面", 主界面);
         SceneManager.Register("选人界面", 选人界面);
         SceneManager.Register("通用战斗场景", 通用战斗场景);
+        ResourceAssets.Register();
     }
 
     static void 开始界面()

@@ -1,6 +1,7 @@
 // Stand-in for Unity's Animator: states named after their clips, Play with layer and normalized time,
-// speed, normalized time advancing with the clip's length, and clip events calling their method on
-// the object's scripts when play passes their time. A state with no clip plays a blank one-second
+// speed, normalized time advancing with the clip's length, clip events calling their method on the
+// object's scripts when play passes their time, transitions with exit time, and the default state
+// again after the Animator is disabled. A state with no clip plays a blank one-second
 // clip with no events, since the art is not here.
 using System;
 using System.Collections.Generic;
@@ -34,6 +35,8 @@ namespace UnityEngine
     public class RuntimeAnimatorController : Object
     {
         public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
+        /// <summary>Host side: the controller's transitions with exit time, state to next state when the state's clip ends.</summary>
+        public Dictionary<string, string> exitTransitions { get; } = new Dictionary<string, string>();
     }
 
     public struct AnimatorStateInfo
@@ -69,6 +72,7 @@ namespace UnityEngine
         public float speed { get; set; } = 1;
         public AnimatorUpdateMode updateMode { get; set; }
         public bool applyRootMotion { get; set; }
+        public bool keepAnimatorStateOnDisable { get; set; }
 
         public static int StringToHash(string name) => name == null ? 0 : name.GetHashCode();
 
@@ -100,6 +104,8 @@ namespace UnityEngine
         }
         public void CrossFade(string stateName, float duration, int layer = -1, float normalizedTime = float.NegativeInfinity) => Play(stateName, layer, normalizedTime);
         public void Rebind() { state = null; clip = null; normalized = 0; firedUpTo = 0; }
+        // As in Unity, a disabled Animator goes back to its default state unless told to keep it.
+        void OnDisable() { if (!keepAnimatorStateOnDisable) Rebind(); }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { EnsureState(); return StateInfo(); }
         AnimatorStateInfo StateInfo() => new AnimatorStateInfo
@@ -127,7 +133,12 @@ namespace UnityEngine
             normalized += dt * speed / clip.length;
             float from = firedUpTo;
             firedUpTo = normalized;
+            var playing = clip;
             Fire(from, normalized);
+            // A state whose clip has ended goes on by its transition with exit time, if it has one.
+            if (ReferenceEquals(clip, playing) && !playing.isLooping && normalized >= 1 && !destroyed && isActiveAndEnabled
+                && controller != null && controller.exitTransitions.TryGetValue(state, out var next))
+                Play(next, 0, 0);
         }
 
         // Fires the events whose time lies in (from, to], in clip time, wrapping for looping clips.

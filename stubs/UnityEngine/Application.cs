@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
@@ -70,12 +71,19 @@ namespace UnityEngine
 
     public static class Resources
     {
-        static readonly Dictionary<string, Object> registered = new Dictionary<string, Object>();
-        /// <summary>Host side: what Resources.Load returns for <paramref name="path"/>.</summary>
-        public static void Register(string path, Object asset) => registered[path] = asset;
-        public static Object Load(string path) => registered.TryGetValue(path, out var o) ? o : null;
-        public static T Load<T>(string path) where T : Object => Load(path) as T;
-        public static Object Load(string path, Type type) => type.IsInstanceOfType(Load(path)) ? Load(path) : null;
+        // As in Unity, one path may hold assets of several types (a prefab and a sound of one name).
+        static readonly Dictionary<string, List<Object>> registered = new Dictionary<string, List<Object>>();
+        /// <summary>Host side: what Resources.Load returns for <paramref name="path"/> and the asset's type.</summary>
+        public static void Register(string path, Object asset)
+        {
+            if (!registered.TryGetValue(path, out var assets)) registered[path] = assets = new List<Object>();
+            assets.RemoveAll(a => a.GetType() == asset.GetType());
+            assets.Add(asset);
+        }
+        public static Object Load(string path) => Load(path, typeof(Object));
+        public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
+        public static Object Load(string path, Type type) =>
+            registered.TryGetValue(path, out var assets) ? assets.FirstOrDefault(type.IsInstanceOfType) : null;
     }
 
     public static class JsonUtility
