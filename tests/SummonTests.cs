@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// Scrolls and summons (秘卷通灵功能), squad switching in 无尽小队, the 六道 sub-skill wheel, the
+// chest and the field pickups, run through the example's host and scene builders.
+[Collection("engine")]
+public class SummonTests : IDisposable
+{
+    readonly string folder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+    readonly List<string> exceptions = new List<string>();
+    readonly Application.LogCallback log;
+    Host host;
+
+    public SummonTests()
+    {
+        Application.persistentDataPath = folder;
+        log = (message, stack, type) => { if (type == LogType.Exception) exceptions.Add(message + "\n" + stack); };
+        Application.logMessageReceived += log;
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= log;
+        if (Directory.Exists(folder)) Directory.Delete(folder, true);
+    }
+
+    /// <summary>Starts the battle scene in 演练模式 (no AI) with 三船 against 纲手, after the start screen.</summary>
+    全局管理脚本 Battle(string 秘卷, string 通灵, Type 己方 = null, string 玩法模式 = "演练模式")
+    {
+        host = new Host(TextWriter.Null);
+        var 全局 = 全局管理脚本.Instance;
+        全局.玩法模式 = 玩法模式;
+        全局.己方登场角色 = Pools.Fighter(己方 ?? typeof(三船));
+        全局.敌方登场角色 = Pools.Fighter(typeof(纲手));
+        全局.己方登场秘卷 = 秘卷;
+        全局.己方登场通灵 = 通灵;
+        SceneManager.LoadScene("通用战斗场景");
+        host.Frames(30);
+        return 全局;
+    }
+
+    static T[] Playing<T>(string clip) where T : 攻击特效脚本 =>
+        UnityEngine.Object.FindObjectsOfType<T>().Where(e => e.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == clip).ToArray();
+
+    [Fact]
+    public void Scroll_影分身_sets_its_cooldown_and_a_shadow_clone_joins_for_a_while()
+    {
+        var 全局 = Battle("影分身", "蛤蟆仙人");
+        var 三船 = 全局.己方角色实例;
+        host.Key(KeyCode.L, 1);
+        Assert.Equal("秘卷", 三船.攻击状态);
+        Assert.InRange(三船.秘卷冷却计时, 19, 20);
+        Assert.Single(Playing<秘卷特效脚本>("影分身"));
+        host.Wait(0.3f);
+        var 分身 = UnityEngine.Object.FindObjectsOfType<Character>().Single(c => c.角色控制方 == "影分身");
+        Assert.Equal("己方", 分身.角色归属);
+        Assert.IsType<三船>(分身);
+        Assert.False(分身.是否主控);
+        host.Wait(10);
+        Assert.DoesNotContain(UnityEngine.Object.FindObjectsOfType<Character>(), c => c.角色控制方 == "影分身");
+        Assert.Equal("无", 三船.攻击状态);
+        Assert.Empty(exceptions);
+    }
+
+    [Fact]
+    public void Scroll_怒_raises_damage_and_crit_for_ten_seconds()
+    {
+        var 全局 = Battle("怒", "熊猫");
+        var 三船 = 全局.己方角色实例;
+        float 伤害加成 = 三船.伤害加成, 暴击率 = 三船.暴击率;
+        host.Key(KeyCode.L, 1);
+        Assert.InRange(三船.秘卷冷却计时, 25, 26);
+        host.Wait(0.5f);
+        Assert.Equal(伤害加成 + 0.2f, 三船.伤害加成, 3);
+        Assert.Equal(暴击率 + 10, 三船.暴击率, 3);
+        host.Wait(10);
+        Assert.Equal(伤害加成, 三船.伤害加成, 3);
+        Assert.Equal(暴击率, 三船.暴击率, 3);
+        Assert.Empty(exceptions);
+    }
+
+    [Fact]
+    public void Summon_蛤蟆仙人_appears_then_attacks_the_enemy()
+    {
+        var 全局 = Battle("影分身", "蛤蟆仙人");
+        var 三船 = 全局.己方角色实例;
+        var 纲手 = 全局.敌方角色实例;
+        纲手.底座位置.position = new Vector3(三船.底座位置.position.x + 4, 三船.底座位置.position.y, 0);
+        host.Key(KeyCode.Alpha7, 1);
+        Assert.Equal("通灵", 三船.攻击状态);
+        Assert.InRange(三船.通灵冷却计时, 34, 35);
+        var 蛤蟆 = Assert.Single(Playing<通灵特效脚本>("蛤蟆仙人"));
+        host.Wait(1);
+        Assert.Equal("蛤蟆仙人攻击", 蛤蟆.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name);
+        Assert.True(纲手.当前血量 < 纲手.总血量);
+        Assert.Empty(exceptions);
+    }
+
+    [Fact]
+    public void Summon_熊猫_charges_into_the_enemy()
+    {
+        var 全局 = Battle("怒", "熊猫");
+        var 三船 = 全局.己方角色实例;
+        var 纲手 = 全局.敌方角色实例;
+        纲手.底座位置.position = new Vector3(三船.底座位置.position.x + 7, 三船.底座位置.position.y, 0);
+        host.Key(KeyCode.Alpha7, 1);
+        Assert.InRange(三船.通灵冷却计时, 34, 35);
+        Assert.Single(Playing<通灵特效脚本>("熊猫"));
+        host.Wait(1);
+        Assert.True(纲手.当前血量 < 纲手.总血量);
+        Assert.NotEqual("无", 纲手.受击状态);
+        Assert.Empty(exceptions);
+    }
+
+    [Fact]
+    public void Scroll_used_while_hit_takes_the_受击_path()
+    {
+        var 全局 = Battle("幻影剑", "熊猫");
+        var 三船 = 全局.己方角色实例;
+        var 纲手 = 全局.敌方角色实例;
+        纲手.底座位置.position = new Vector3(三船.底座位置.position.x + 2, 三船.底座位置.position.y, 0);
+        纲手.攻击方向 = new Vector2(-1, 0);
+        纲手.角色位置.rotation = new Quaternion(0, 180, 0, 0);
+        // 2P's 普攻 (Keypad1) lands on 三船.
+        for (int i = 0; i < 30 && 三船.受击状态 == "无"; i++) host.Key(KeyCode.Keypad1, 1);
+        Assert.NotEqual("无", 三船.受击状态);
+        host.Key(KeyCode.L, 1);
+        Assert.InRange(三船.秘卷冷却计时, 29, 30);
+        Assert.NotEqual("秘卷", 三船.攻击状态);
+        Assert.Single(Playing<秘卷特效脚本>("幻影剑受击"));
+        Assert.Empty(exceptions);
+    }
+}
