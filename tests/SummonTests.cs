@@ -135,4 +135,43 @@ public class SummonTests : IDisposable
         Assert.Single(Playing<秘卷特效脚本>("幻影剑受击"));
         Assert.Empty(exceptions);
     }
+
+    const string 待战斗通用事件 = "needs 战斗通用事件 to keep the bench of 无尽小队 active with 是否脱战 (the report of issue 6)";
+
+    [Fact(Skip = 待战斗通用事件)]
+    public void Squad_switches_the_active_fighter_with_the_scroll_and_summon_keys()
+    {
+        host = new Host(TextWriter.Null);
+        var 全局 = 全局管理脚本.Instance;
+        全局.玩法模式 = "无尽试炼";
+        全局.玩法模式细分 = "无尽小队";
+        var 池 = 预制体池.Instance.忍者池.角色信息.Select(x => x.图标名称).ToList();
+        全局.己方阵容[0] = 池.IndexOf("三船");
+        全局.己方阵容[1] = 池.IndexOf("纲手");
+        全局.己方阵容[2] = 池.IndexOf("佩恩六道");
+        全局.敌方登场角色 = Pools.Fighter(typeof(纲手));
+        SceneManager.LoadScene("通用战斗场景");
+        host.Frames(30);
+        var 队员 = 战斗通用事件.Instance.无尽小队角色.Select(g => g.GetComponentInChildren<Character>()).ToArray();
+        Assert.Same(队员[0], 全局.己方角色实例);
+        队员[0].当前血量 = 6000;
+
+        host.Key(KeyCode.L, 1);
+        Assert.Equal(new[] { 1, 0, 2 }, 战斗通用事件.Instance.无尽小队登场顺序);
+        Assert.Same(队员[1], 全局.己方角色实例);
+        Assert.True(队员[1].是否主控);
+        Assert.False(队员[0].是否主控);
+        Assert.True(队员[0].是否脱战);
+        Assert.Equal(6000, 队员[1].当前血量);
+        Assert.InRange(队员[1].秘卷冷却计时, 29, 30);
+
+        host.Key(KeyCode.Alpha7, 1);
+        Assert.Equal(new[] { 2, 0, 1 }, 战斗通用事件.Instance.无尽小队登场顺序);
+        Assert.Same(队员[2], 全局.己方角色实例);
+        Assert.True(队员[1].是否脱战);
+        Assert.Equal("出场", 队员[2].攻击状态);
+        host.Wait(2);
+        Assert.Equal(-99, 队员[1].底座位置.position.x);
+        Assert.Empty(exceptions);
+    }
 }
