@@ -174,4 +174,44 @@ public class SummonTests : IDisposable
         Assert.Equal(-99, 队员[1].底座位置.position.x);
         Assert.Empty(exceptions);
     }
+
+    [Fact]
+    public void 六道集结_keys_fire_the_sub_skill_wheel_and_switch_bodies()
+    {
+        host = new Host(TextWriter.Null);
+        var 全局 = 全局管理脚本.Instance;
+        全局.玩法模式 = "演练模式";
+        全局.己方登场角色 = SixPaths.六道集结();
+        全局.敌方登场角色 = SixPaths.六道集结();
+        SceneManager.LoadScene("通用战斗场景");
+        host.Frames(30);
+        var 管理器 = UnityEngine.Object.FindObjectsOfType<六道管理脚本>().ToDictionary(m => m.佩恩六道实例[0].GetComponentInChildren<Character>().角色归属);
+        佩恩六道 道(string 归属, int i) => 管理器[归属].佩恩六道实例[i].GetComponentInChildren<佩恩六道>();
+        var 天道 = 道("己方", 0);
+        Assert.Same(天道, 全局.己方角色实例);
+        Assert.True(管理器["己方"].子技能UI.GetComponentInChildren<六道子技能UI脚本>().是否启用);
+
+        // Key 3: the third path besides the main (天道) and the second (畜生道) takes the field.
+        host.Key(KeyCode.Alpha3, 1);
+        Assert.Equal(3, 管理器["己方"].当前主道序号);
+        Assert.Same(道("己方", 3), 全局.己方角色实例);
+        Assert.Equal(佩恩六道.E_所属六道.饿鬼道, ((佩恩六道)全局.己方角色实例).所属六道);
+        Assert.True(天道.是否脱战);
+        Assert.False(天道.是否主控);
+        Assert.InRange(道("己方", 5).子技能冷却, 11, 12);
+
+        // 二技能 swaps the main and the second path; with 饿鬼道 second, 子技能一 fires its sub-skill.
+        host.Key(KeyCode.I, 1);
+        Assert.Equal(3, 管理器["己方"].当前副道序号);
+        Assert.Same(道("己方", 5), 全局.己方角色实例);
+        host.Key(KeyCode.Alpha8, 1);
+        Assert.Equal("子技能1段", 道("己方", 3).攻击状态);
+        Assert.InRange(道("己方", 3).子技能冷却, 19, 20);
+
+        // 敌方's wheel answers the keypad.
+        host.Key(KeyCode.KeypadDivide, 1);
+        Assert.Equal(1, 管理器["敌方"].当前主道序号);
+        Assert.Same(道("敌方", 1), 全局.敌方角色实例);
+        Assert.Empty(exceptions);
+    }
 }
