@@ -60,6 +60,7 @@ public static partial class Scenes
         foreach (var 按钮 in new[] { 战斗UI.人机按钮, 战斗UI.无限火力按钮 })
             Under(new GameObject("文字", typeof(RectTransform), typeof(TextMeshProUGUI)), 按钮.gameObject);
 
+        布置宝箱(界面);
         new GameObject("秘卷通灵功能").AddComponent<秘卷通灵功能>();
         new GameObject("音频管理").AddComponent<音频管理脚本>().音频播放器预制体 = Engine.Asset(() =>
         {

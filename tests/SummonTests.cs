@@ -136,7 +136,7 @@ public class SummonTests : IDisposable
         Assert.Empty(exceptions);
     }
 
-    const string 待战斗通用事件 = "needs 战斗通用事件 to keep the bench of 无尽小队 active with 是否脱战 (the report of issue 6)";
+    const string 待战斗通用事件 = "needs 战斗通用事件 to keep the bench of 无尽小队 active with 是否脱战, and to open the chest (the report of issue 6)";
 
     [Fact(Skip = 待战斗通用事件)]
     public void Squad_switches_the_active_fighter_with_the_scroll_and_summon_keys()
@@ -152,6 +152,7 @@ public class SummonTests : IDisposable
         全局.敌方登场角色 = Pools.Fighter(typeof(纲手));
         SceneManager.LoadScene("通用战斗场景");
         host.Frames(30);
+        host.Click("宝箱选项1");
         var 队员 = 战斗通用事件.Instance.无尽小队角色.Select(g => g.GetComponentInChildren<Character>()).ToArray();
         Assert.Same(队员[0], 全局.己方角色实例);
         队员[0].当前血量 = 6000;
@@ -212,6 +213,87 @@ public class SummonTests : IDisposable
         host.Key(KeyCode.KeypadDivide, 1);
         Assert.Equal(1, 管理器["敌方"].当前主道序号);
         Assert.Same(道("敌方", 1), 全局.敌方角色实例);
+        Assert.Empty(exceptions);
+    }
+
+    const string 待宝箱祝福 = "needs 战斗通用事件 to open the chest and lay a blessing in 忍界大战 (the report of issue 6)";
+
+    [Fact(Skip = 待宝箱祝福)]
+    public void Chest_opens_in_忍界大战_and_a_pick_applies_its_stat_and_resumes_the_battle()
+    {
+        var 全局 = Battle("影分身", "熊猫", 玩法模式: "忍界大战");
+        var 宝箱 = UnityEngine.Object.FindObjectOfType<战斗玩法宝箱脚本>();
+        Assert.NotNull(宝箱);
+        Assert.False(战斗通用事件.Instance.是否战斗状态);
+        Assert.Equal("小宝箱", host.Text("宝箱名称文本4"));
+        Assert.All(宝箱.当前宝箱效果序号, i => Assert.InRange(i, 1, 6));
+
+        全局.金币数量 = 5;
+        host.Click("宝箱刷新按钮");
+        Assert.Equal("刷新成功！", host.Text("宝箱描述文本4"));
+        Assert.Equal("2", host.Text("金币数量文本"));
+        host.Click("宝箱刷新按钮");
+        Assert.Equal("金币不足！", host.Text("宝箱描述文本4"));
+
+        var 三船 = 全局.己方角色实例;
+        float[] Stats() => new[] { 三船.伤害加成, 三船.总血量, 三船.移动速度, 三船.暴击率, 三船.暴击倍率, 三船.替身冷却 };
+        var before = Stats();
+        int 效果 = 宝箱.当前宝箱效果序号[0];
+        Assert.Equal(new[] { "倍力丸", "兵粮丸", "飞毛腿", "精准", "愤怒", "替身精进" }[效果 - 1], host.Text("宝箱名称文本1"));
+        host.Click("宝箱选项1");
+        var after = Stats();
+        float[] 增量 = { 0.1f, (int)(before[1] * 0.2f), 2, 15, 0.3f, Mathf.Clamp(before[5] - 2, 3, 15) - before[5] };
+        for (int i = 0; i < 6; i++) Assert.Equal(before[i] + (i == 效果 - 1 ? 增量[i] : 0), after[i], 3);
+        Assert.Null(UnityEngine.Object.FindObjectOfType<战斗玩法宝箱脚本>());
+        Assert.True(战斗通用事件.Instance.是否战斗状态);
+        Assert.Empty(exceptions);
+    }
+
+    [Fact(Skip = 待宝箱祝福)]
+    public void Blessing_in_忍界大战_is_picked_up_by_walking_into_it()
+    {
+        var 全局 = Battle("影分身", "熊猫", 玩法模式: "忍界大战");
+        host.Click("宝箱选项1");
+        var 三船 = 全局.己方角色实例;
+        var 祝福 = Assert.Single(UnityEngine.Object.FindObjectsOfType<忍界大战祝福脚本>());
+        string 种类 = 祝福.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name;
+        三船.当前血量 = 三船.总血量 / 2;
+        float 伤害加成 = 三船.伤害加成, 防御 = 三船.叠加防御力;
+        int 血量 = 三船.当前血量, 奥义点 = 三船.当前奥义点数;
+        host.Wait(0.5f);
+        三船.底座位置.position = new Vector3(祝福.特效底座.transform.position.x, 三船.底座位置.position.y, 0);
+        host.Frames(3);
+        var 得到 = new Dictionary<string, Func<bool>>
+        {
+            ["忍界大战祝福风"] = () => Playing<秘卷特效脚本>("风杀阵（忍战）").Length == 1,
+            ["忍界大战祝福攻"] = () => Math.Abs(三船.伤害加成 - 伤害加成 - 0.3f) < 1e-3,
+            ["忍界大战祝福火"] = () => Playing<秘卷特效脚本>("火炎阵（忍战）").Length == 1,
+            ["忍界大战祝福韧"] = () => 三船.是否霸体,
+            ["忍界大战祝福土"] = () => Math.Abs(三船.叠加防御力 - 防御 - 4) < 1e-3,
+            ["忍界大战祝福命"] = () => 三船.当前血量 > 血量,
+            ["忍界大战祝福暴"] = () => 三船.当前奥义点数 > 奥义点,
+        };
+        Assert.True(得到[种类](), 种类);
+        Assert.Empty(exceptions);
+    }
+
+    [Fact]
+    public void Summon_新春木龙_drops_red_envelopes_its_owner_picks_up()
+    {
+        var 全局 = Battle("影分身", "新春木龙");
+        var 三船 = 全局.己方角色实例;
+        host.Key(KeyCode.Alpha7, 1);
+        Assert.InRange(三船.通灵冷却计时, 29, 30);
+        host.Wait(1.5f);
+        var 红包 = UnityEngine.Object.FindObjectsOfType<新春木龙红包脚本>();
+        Assert.Equal(3, 红包.Length);
+        Assert.All(红包, r => Assert.Equal("红包1", r.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name));
+        float 伤害加成 = 三船.伤害加成, 冷却 = 三船.通灵冷却计时;
+        var 远处 = 红包.OrderBy(r => r.特效底座.transform.position.x).Last();
+        三船.底座位置.position = new Vector3(远处.特效底座.transform.position.x, 三船.底座位置.position.y, 0);
+        host.Frames(3);
+        Assert.True(三船.伤害加成 > 伤害加成 + 0.04f);
+        Assert.True(三船.通灵冷却计时 < 冷却 - 1.9f);
         Assert.Empty(exceptions);
     }
 }
