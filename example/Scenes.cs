@@ -17,6 +17,7 @@ public static partial class Scenes
         SceneManager.Register("选人界面", 选人界面);
         SceneManager.Register("通用战斗场景", 通用战斗场景);
         SceneManager.Register("战斗加载场景", 战斗加载场景);
+        ResourceAssets.Register();
     }
 
     static void 开始界面()

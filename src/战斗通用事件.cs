@@ -54,13 +54,13 @@ public class 战斗通用事件 : MonoBehaviour
         全局管理脚本 全局 = 全局管理脚本.Instance;
         if (全局.玩法模式 == "无尽试炼" && 全局.玩法模式细分 == "无尽小队")
         {
-            //己方三人依次登场，先登场的在前
+            //己方三人依次登场，先登场的在前；其余脱战，候在场外
             for (int i = 0; i < 3 && i < 全局.己方阵容.Count; i++)
             {
-                GameObject 队员 = 角色登场(预制体池.Instance.忍者池.角色信息[全局.己方阵容[i]].图标绑定对象, "己方", 己方出生点, i == 0);
+                GameObject 队员 = 角色登场(预制体池.Instance.忍者池.角色信息[全局.己方阵容[i]].图标绑定对象, "己方", i == 0 ? 己方出生点 : new Vector2(-99, 己方出生点.y), i == 0);
                 无尽小队角色.Add(队员);
                 无尽小队登场顺序.Add(i);
-                队员.SetActive(i == 0);
+                队员.GetComponentInChildren<Character>().是否脱战 = i != 0;
             }
             全局.己方角色实例 = 无尽小队角色[0].GetComponentInChildren<Character>();
         }
@@ -82,6 +82,21 @@ public class 战斗通用事件 : MonoBehaviour
         显示UI脚本.Instance.UI绑定(全局.己方角色实例, "己方");
         显示UI脚本.Instance.UI绑定(全局.敌方角色实例, "敌方");
         是否战斗状态 = true;
+        if (全局.玩法模式 == "忍界大战" || 全局.玩法模式 == "无尽试炼")
+        {
+            //开战前先开宝箱，选完才开打
+            战斗玩法宝箱脚本 宝箱 = FindObjectOfType<战斗玩法宝箱脚本>(true);
+            宝箱.gameObject.SetActive(true);
+            宝箱.初始化("小宝箱");
+            是否战斗状态 = false;
+        }
+        if (全局.玩法模式 == "忍界大战")
+        {
+            //场上放一个随机的忍界大战祝福
+            string[] 祝福 = { "忍界大战祝福风", "忍界大战祝福攻", "忍界大战祝福火", "忍界大战祝福韧", "忍界大战祝福土", "忍界大战祝福命", "忍界大战祝福暴" };
+            全局.己方角色实例.生成攻击特效(Resources.Load<GameObject>("忍界大战祝福"), new Vector2(0, 己方出生点.y), Vector2.one, 1, 祝福[Random.Range(0, 祝福.Length)], 全局.己方角色实例, "己方")
+                .GetComponentInChildren<忍界大战祝福脚本>().祝福初始化();
+        }
     }
 
     private GameObject 角色登场(GameObject 预制体, string 归属, Vector2 位置, bool 是否主控)

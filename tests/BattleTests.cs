@@ -166,6 +166,7 @@ public class BattleTests : IDisposable
             () => 存档读档脚本.存档实例玩法 = new 存档类玩法 { 无尽当前血量比例 = 0.5f, 无尽当前奥义点 = 3, 无尽是否再战 = true });
         Assert.Equal(三船.总血量 / 2, 三船.当前血量);
         Assert.Equal(3, 三船.当前奥义点数);
+        host.Click("宝箱选项1");   // the chest opens first; a pick starts the fight
         纲手.当前血量 = 0;
         host.Frames(2);
         host = new Host(TextWriter.Null);
