@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text.Json;
 using UnityEngine;
 
-public static class Pools
+public static partial class Pools
 {
     public static readonly string[] 秘卷 = { "影分身", "怒", "愈", "反", "复", "散", "子弹", "傀儡术", "八连臭火", "幻影剑", "扦插", "斩龙剑", "时空间", "朗枪", "查克拉", "死亡笔记", "毒池", "气旋", "水牢术", "水龙卷", "沸遁", "火炎阵", "粽子", "豪火矢", "雷电击", "霸体", "风杀阵", "鬼灯笼", "龙骨炮" };
     public static readonly string[] 通灵 = { "蛤蟆仙人", "熊猫", "蛤蟆岩宿", "黑绝", "皮卡丘", "贝利亚", "新春木龙", "新春熊猫", "亚古兽", "卡提", "外道魔像", "大象", "奶龙", "忍犬", "怒鬼", "星空饿狼", "波奇酱", "犀牛", "玛修", "索伦森", "艾斯利尔", "花火", "蛞蝓", "螃蟹", "西瓜", "谱尼", "贝壳", "赛迦", "通哥", "金木", "队长", "骷髅骑士", "鲨鱼", "鹰", "黑山羊" };
@@ -33,11 +33,14 @@ public static class Pools
         }));
         pool.秘卷池.角色信息 = Ended(秘卷.Select(n => new 角色信息类 { 图标名称 = n, 展示名称 = n, 图标贴图 = new Sprite { name = n }, 介绍文案 = n }));
         pool.通灵池.角色信息 = Ended(通灵.Select(n => new 角色信息类 { 图标名称 = n, 展示名称 = n, 图标贴图 = new Sprite { name = n }, 介绍文案 = n }));
+        // What the fighters' code loads from Resources: pure effects and the guard sound.
+        foreach (var name in new[] { "霸体", "buff特效", "通灵印", "时空间特效" }) Resources.Register(name, Effect(name, null));
+        Resources.Register("通用格挡音效", new AudioClip { name = "通用格挡音效" });
     }
 
     static readonly Dictionary<Type, GameObject> fighters = new Dictionary<Type, GameObject>();
     static Dictionary<string, JsonElement> clipData;
-    const int 技能预制体数量 = 20, 音频数量 = 60;
+    const int 预制体数量 = 20, 图标数量 = 20, 音频数量 = 120;
 
     /// <summary>
     /// The clips of <paramref name="name"/> from clips.json (name, length, frame rate, loop, events as
@@ -83,10 +86,11 @@ public static class Pools
     static GameObject Under(GameObject child, GameObject parent) { child.transform.SetParent(parent.transform, false); return child; }
 
     /// <summary>
-    /// A fighter prefab as Character.Awake/Start need it: a Rigidbody2D root (the base, 底座位置) with
-    /// the base sprite (贴图存储脚本: own and enemy colours) and the fighter's object: its class, the AI,
-    /// an Animator with the fighter's clips, its sprite and body collider; effect prefabs carrying the
-    /// fighter's effect scripts, blank sounds and icons.
+    /// A fighter prefab as Character.Awake/Start need it: a Rigidbody2D root (the base, 底座位置) whose
+    /// first child is the fighter's object (its class, the AI, an Animator with the fighter's clips, its
+    /// sprite and body collider) and whose second is the base sprite (贴图存储脚本: own and
+    /// enemy colours); the parts of the table in Pools.Parts.cs; effect prefabs carrying the fighter's
+    /// effect scripts, blank sounds, icons and 奥义图.
     /// </summary>
     public static GameObject Fighter(Type type)
     {
@@ -94,9 +98,9 @@ public static class Pools
         return fighters[type] = Engine.Asset(() =>
         {
             var root = new GameObject(type.Name, typeof(Rigidbody2D));
+            var body = Under(Sprited(type.Name + "角色", type, typeof(人机控制脚本), typeof(Animator), typeof(BoxCollider2D)), root);
             var 底座 = Under(Sprited("底座", typeof(贴图存储脚本)), root);
             底座.GetComponent<贴图存储脚本>().贴图 = new List<Sprite> { new Sprite { name = "己方底座" }, new Sprite { name = "敌方底座" } };
-            var body = Under(Sprited(type.Name + "角色", type, typeof(人机控制脚本), typeof(Animator), typeof(BoxCollider2D)), root);
             var 碰撞 = body.GetComponent<BoxCollider2D>();
             碰撞.size = new Vector2(1.5f, 4);
             碰撞.offset = new Vector2(0, 2);
@@ -109,35 +113,60 @@ public static class Pools
             c.角色碰撞 = 碰撞;
             c.角色名称 = type.Name;
             c.角色头像 = new Sprite { name = type.Name };
-            c.技能图标 = Enumerable.Range(0, 10).Select(i => new Sprite { name = type.Name + "图标" + i }).ToList();
+            c.技能图标 = Enumerable.Range(0, 图标数量).Select(i => new Sprite { name = type.Name + "图标" + i }).ToList();
             c.角色音频 = Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = type.Name + "音频" + i }).ToList();
             c.命中音效 = Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = type.Name + "命中" + i }).ToList();
-            var 特效类 = typeof(攻击特效脚本).Assembly.GetTypes()
-                .Where(t => t.IsSubclassOf(typeof(攻击特效脚本)) && t.Name.StartsWith(type.Name)).OrderBy(t => t.Name, StringComparer.Ordinal).ToList();
-            if (特效类.Count == 0) 特效类.Add(typeof(攻击特效脚本));
-            c.技能预制体 = Enumerable.Range(0, 技能预制体数量).Select(i => Effect(type.Name + "特效" + i, 特效类[i % 特效类.Count])).ToList();
-            c.通用特效预制体 = Enumerable.Range(0, 技能预制体数量).Select(i => Effect(type.Name + "通用特效" + i, null)).ToList();
+            c.奥义图信息 = Enumerable.Range(0, 2).Select(i => new Character.奥义图类 { 奥义击杀文字 = "", 奥义图图片 = new Sprite { name = type.Name + "奥义图" + i } }).ToList();
+            c.彩蛋图信息 = Enumerable.Range(0, 2).Select(i => new Character.彩蛋图类 { 敌方名称 = "", 奥义击杀文字 = "", 奥义图图片 = new Sprite { name = type.Name + "彩蛋图" + i } }).ToList();
+            var 特效类 = 特效脚本(type);
+            // The effects' own 通用特效预制体: one list a fighter, its entries carrying the fighter's script.
+            var 子特效 = new List<GameObject>();
+            子特效.AddRange(Enumerable.Range(0, 预制体数量).Select(i => Effect(type.Name + "子特效" + i, 特效类, 子特效)));
+            c.技能预制体 = Enumerable.Range(0, 预制体数量)
+                .Select(i => Effect(type.Name + "特效" + i, 例外(type, "技能预制体", i) ?? 特效类, 子特效)).ToList();
+            c.通用特效预制体 = Enumerable.Range(0, 预制体数量)
+                .Select(i => Effect(type.Name + "通用特效" + i, 例外(type, "通用特效预制体", i) ?? 特效类, 子特效)).ToList();
             c.替身特效 = Effect(type.Name + "替身", null);
+            装配(c, body);
             return root;
         });
     }
 
     /// <summary>
-    /// An effect prefab: its root is a pure effect (纯特效脚本) and the effect base (特效底座) of an
-    /// attack effect script of <paramref name="script"/> on its child.
+    /// The effect script a fighter's effect prefabs carry: the table's, else the 攻击特效脚本 subclass
+    /// named 角色名+特效脚本, else the first whose name starts with the fighter's, else the base class.
     /// </summary>
-    public static GameObject Effect(string name, Type script)
+    static Type 特效脚本(Type fighter)
     {
-        var root = Sprited(name, typeof(纯特效脚本), typeof(Animator));
+        if (默认特效.TryGetValue(fighter, out var set)) return set;
+        var 特效类 = typeof(攻击特效脚本).Assembly.GetTypes()
+            .Where(t => t.IsSubclassOf(typeof(攻击特效脚本)) && t.Name.StartsWith(fighter.Name)).OrderBy(t => t.Name, StringComparer.Ordinal).ToList();
+        return 特效类.FirstOrDefault(t => t.Name == fighter.Name + "特效脚本") ?? 特效类.FirstOrDefault() ?? typeof(攻击特效脚本);
+    }
+
+    /// <summary>An effect prefab as below, a pure one for a null <paramref name="script"/>, with blank pure effects of its own.</summary>
+    public static GameObject Effect(string name, Type script) => Effect(name, script, null);
+
+    /// <summary>
+    /// An effect prefab. Its root carries 纯特效脚本 (or the subclass <paramref name="script"/>) and an
+    /// Animator, so that 生成纯特效 can show it; given an 攻击特效脚本 subclass, the root carries that too,
+    /// being its own 特效底座, so that 生成攻击特效 and GetComponent on the spawned object both find it.
+    /// The effect's own 通用特效预制体 are <paramref name="子特效"/>, else blank pure effects.
+    /// </summary>
+    public static GameObject Effect(string name, Type script, List<GameObject> 子特效)
+    {
+        bool 攻击 = script != null && script.IsSubclassOf(typeof(攻击特效脚本)) || script == typeof(攻击特效脚本);
+        var pure = script != null && script.IsSubclassOf(typeof(纯特效脚本)) ? script : typeof(纯特效脚本);
+        var root = Engine.Asset(() => Sprited(name, 攻击 ? new[] { pure, typeof(Animator), typeof(BoxCollider2D), script } : new[] { pure, typeof(Animator) }));
         root.GetComponent<Animator>().runtimeAnimatorController = Controller(name);
-        if (script == null) return root;
-        var child = Under(Sprited("特效", script, typeof(Animator), typeof(BoxCollider2D)), root);
-        child.GetComponent<Animator>().runtimeAnimatorController = root.GetComponent<Animator>().runtimeAnimatorController;
-        var effect = (攻击特效脚本)child.GetComponent(script);
+        if (!攻击) return root;
+        var effect = (攻击特效脚本)root.GetComponent(script);
         effect.特效底座 = root;
-        effect.底座碰撞 = child.GetComponent<BoxCollider2D>();
+        effect.底座碰撞 = root.GetComponent<BoxCollider2D>();
         effect.特效音频 = Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = name + "音频" + i }).ToList();
         effect.命中音效 = Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = name + "命中" + i }).ToList();
+        effect.通用特效预制体 = 子特效 ?? Enumerable.Range(0, 预制体数量).Select(i => Effect(name + "子特效" + i, null)).ToList();
+        Engine.Asset(() => { 装配(effect, root); return root; });
         return root;
     }
 }

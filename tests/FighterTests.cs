@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// Fighters from the pool in the battle scene (演练模式), as the example program places them.
+[Collection("engine")]
+public class FighterTests : IDisposable
+{
+    readonly string folder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+    readonly List<string> exceptions = new List<string>();
+    readonly Application.LogCallback log;
+
+    public FighterTests()
+    {
+        Application.persistentDataPath = folder;
+        log = (text, _, type) => { if (type == LogType.Exception) exceptions.Add(text); };
+        Application.logMessageReceived += log;
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= log;
+        if (Directory.Exists(folder)) Directory.Delete(folder, true);
+    }
+
+    /// <summary>A fresh run (whose start screen builds the pool anew) in battle: <paramref name="mine"/> against <paramref name="theirs"/>.</summary>
+    static Host Battle(Func<GameObject> mine, Type theirs)
+    {
+        var host = new Host(TextWriter.Null);
+        全局管理脚本.Instance.玩法模式 = "演练模式";
+        全局管理脚本.Instance.己方登场角色 = mine();
+        全局管理脚本.Instance.敌方登场角色 = Pools.Fighter(theirs);
+        SceneManager.LoadScene("通用战斗场景");
+        host.Frames(1);
+        // Until the battle scene's builder gives them: 显示UI脚本.子技能关闭 reads the mobile button on each sub-skill icon.
+        var hud = UnityEngine.Object.FindObjectOfType<显示UI脚本>();
+        foreach (var icon in new[] { hud.己方子技能一图标, hud.己方子技能二图标, hud.敌方子技能一图标, hud.敌方子技能二图标 })
+            icon.gameObject.AddComponent<手机按键脚本>();
+        host.Frames(1);
+        return host;
+    }
+
+    static Character Mine => 全局管理脚本.Instance.己方角色实例;
+    static Character Theirs => 全局管理脚本.Instance.敌方角色实例;
+
+    [Fact]
+    public void Every_pooled_fighter_moves_and_attacks_the_dummy_without_an_exception()
+    {
+        var failed = new List<string>();
+        new Host(TextWriter.Null);
+        var names = 预制体池.Instance.忍者池.角色信息.Select(e => e.图标名称).TakeWhile(n => n != "暂无").ToList();
+        for (int n = 0; n < names.Count; n++)
+        {
+            exceptions.Clear();
+            var host = Battle(() => 预制体池.Instance.忍者池.角色信息[n].图标绑定对象, typeof(假人脚本));
+            host.Key(KeyCode.D, 20);
+            host.Key(KeyCode.A, 20);
+            for (int i = 0; i < 6; i++) { host.Key(KeyCode.J, 2); host.Wait(0.5f); }
+            if (exceptions.Count > 0) failed.Add(names[n] + ": " + exceptions[0].Split('\n')[0]);
+        }
+        Assert.True(failed.Count == 0, string.Join("\n", failed));
+    }
+
+    /// <summary>A hit box of <paramref name="attacker"/> (bound to <paramref name="effect"/> if given) on <paramref name="at"/>: 400 damage, stagger.</summary>
+    static void HitBox(Character attacker, Vector2 at, 攻击特效脚本 effect = null)
+    {
+        var args = new object[] { at, "不跟随", new Vector2(3, 6), "测试", attacker, new float[] { 0, 6 }, 0.5f, 400, 1, "普攻",
+            "击飞", 8f, "空中受击2", "僵直", 1f, "地面受击2", "击飞", 12f, "空中受击2", "暂无", 0f, "受击动作", "",
+            "水平击退", 1, 1, 10f, 15f, "暂无", 0f, 0f, 0f, 0f, 0f, "单次", 1, 0, "打击", 1, "暂无", "暂无" };
+        if (effect == null) typeof(Character).GetMethod("生成攻击框").Invoke(attacker, args);
+        else typeof(攻击特效脚本).GetMethod("生成攻击框").Invoke(effect, args.Take(5).Append(effect).Concat(args.Skip(5)).ToArray());
+    }
+
+    /// <summary>Puts a 三船 hit box on the counter fighter, with its counter window opened or not; true when the hit was countered.</summary>
+    bool Countered<T>(Action<T> open, bool opened) where T : Character
+    {
+        var host = Battle(() => Pools.Fighter(typeof(T)), typeof(三船));
+        var fighter = (T)Mine;
+        if (opened) open(fighter);
+        HitBox(Theirs, fighter.底座位置.position);
+        host.Frames(4);
+        Assert.Empty(exceptions);
+        bool countered = fighter.是否无敌 && Theirs.是否时停;
+        Assert.Equal(countered, fighter.当前血量 == fighter.总血量);
+        return countered;
+    }
+
+    [Fact]
+    public void 一式_absorbs_a_blow_only_while_its_second_skill_fades_it()
+    {
+        Assert.True(Countered<一式>(f => f.二技能虚化计时 = 1, true));
+        Assert.False(Countered<一式>(f => f.二技能虚化计时 = 1, false));
+        Assert.False(Countered<一式>(f => { f.二技能虚化计时 = 1; f.替身无敌计时 = 1; }, true), "not while a substitution's invincibility lasts");
+    }
+
+    [Fact]
+    public void 桃式_counters_once_while_shielded_in_its_second_skill()
+    {
+        Action<桃式> open = f => { f.攻击状态 = "二技能1段"; f.防反(0.5f); };
+        Assert.True(Countered(open, true));
+        Assert.True(((桃式)Mine).二技能是否触发防反);
+        Assert.Equal((Vector2)Mine.底座位置.position, ((桃式)Mine).二技能标记位置);
+        Assert.False(Countered(open, false));
+        Assert.False(Countered<桃式>(f => f.攻击状态 = "二技能1段", true), "not without the shield");
+    }
+
+    [Fact]
+    public void 破面带土_counters_perfectly_inside_its_window()
+    {
+        Assert.True(Countered<破面带土>(f => f.完美防反触发计时 = 1, true));
+        Assert.True(((破面带土)Mine).二技能是否触发完美防反);
+        Assert.False(Countered<破面带土>(f => f.完美防反触发计时 = 1, false));
+        Assert.False(Countered<破面带土>(f => { f.完美防反触发计时 = 1; f.二技能是否触发完美防反 = true; }, true), "once a window");
+    }
+
+    [Fact]
+    public void 九鸣_clone_turns_back_an_enemy_projectile_while_rebounding()
+    {
+        foreach (bool opened in new[] { true, false })
+        {
+            var host = Battle(() => Pools.Fighter(typeof(九鸣)), typeof(三船));
+            var 九鸣 = (九鸣)Mine;
+            if (opened) { 九鸣.攻击状态 = "二技能反弹"; 九鸣.反弹可触发计时 = 1; }
+            // The first skill's clone, away from 九鸣, meets a flying 三船 sword wave.
+            var clone = new GameObject("一技能分身", typeof(BoxCollider2D), typeof(九鸣反弹脚本));
+            clone.transform.position = new Vector3(0, -2, 0);
+            clone.GetComponent<九鸣反弹脚本>().绑定九鸣 = 九鸣;
+            var wave = Theirs.生成攻击特效(Theirs.技能预制体[0], new Vector2(0, -2), Vector2.one, -1, "一技能剑气", Theirs, "敌方").GetComponent<攻击特效脚本>();
+            wave.飞行物(1);
+            HitBox(Theirs, new Vector2(0, -2), wave);
+            host.Frames(3);
+            Assert.Empty(exceptions);
+            var box = UnityEngine.Object.FindObjectsOfType<攻击框>().Single(b => b.绑定特效 == wave);
+            Assert.Equal(opened ? "己方" : "敌方", box.归属);
+            Assert.Equal(opened ? "己方" : "敌方", wave.归属);
+            Assert.Equal(opened ? 1 : -1, wave.攻击方向);
+            Assert.Equal(opened, Theirs.是否时停);
+        }
+    }
+}
