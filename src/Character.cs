@@ -2882,7 +2882,7 @@ public class Character : MonoBehaviour
     #region 音效控制
     public GameObject 播放音效(int 音频索引)
     {
-        if (角色音频.Count > 音频索引)
+        if (音频索引 >= 0 && 角色音频.Count > 音频索引)
         {
             return 音频管理脚本.Instance.播放音频(角色音频[音频索引], 1);
         }
@@ -2895,11 +2895,11 @@ public class Character : MonoBehaviour
             int 是否 = UnityEngine.Random.Range(0, 2);
             if (是否 == 0)
             {
-                音频管理脚本.Instance.播放音频(角色音频[音频索引], 1);
+                播放音效(音频索引);
             }
             else
             {
-                音频管理脚本.Instance.播放音频(角色音频[音频索引2], 1);
+                播放音效(音频索引2);
             }
         }
     }
@@ -2910,15 +2910,15 @@ public class Character : MonoBehaviour
             int 是否 = UnityEngine.Random.Range(0, 3);
             if (是否 == 0)
             {
-                音频管理脚本.Instance.播放音频(角色音频[音频索引], 1);
+                播放音效(音频索引);
             }
             else if (是否 == 1)
             {
-                音频管理脚本.Instance.播放音频(角色音频[音频索引2], 1);
+                播放音效(音频索引2);
             }
             else
             {
-                音频管理脚本.Instance.播放音频(角色音频[音频索引3], 1);
+                播放音效(音频索引3);
             }
         }
     }
@@ -2929,19 +2929,19 @@ public class Character : MonoBehaviour
             int 是否 = UnityEngine.Random.Range(0, 4);
             if (是否 == 0)
             {
-                音频管理脚本.Instance.播放音频(角色音频[音频索引], 1);
+                播放音效(音频索引);
             }
             else if (是否 == 1)
             {
-                音频管理脚本.Instance.播放音频(角色音频[音频索引2], 1);
+                播放音效(音频索引2);
             }
             else if (是否 == 2)
             {
-                音频管理脚本.Instance.播放音频(角色音频[音频索引3], 1);
+                播放音效(音频索引3);
             }
             else
             {
-                音频管理脚本.Instance.播放音频(角色音频[音频索引4], 1);
+                播放音效(音频索引4);
             }
         }
     }
