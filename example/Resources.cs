@@ -42,14 +42,12 @@ public static class ResourceAssets
     }
 
     /// <summary>
-    /// An attack effect prefab: Pools.Effect's, less the Animator on its root, so that the Play of
-    /// 生成攻击特效 (GetComponentInChildren&lt;Animator&gt;) reaches the Animator beside the script, whose
-    /// clip events the script answers; then the fields that the script's code reads.
+    /// An attack effect prefab: Pools.Effect's (the script beside the Animator whose clip events it
+    /// answers), then the fields that the script's code reads.
     /// </summary>
     public static GameObject 攻击特效(string name, Type script) => Engine.Asset(() =>
     {
         var root = Pools.Effect(name, script);
-        UnityEngine.Object.DestroyImmediate(root.GetComponent<Animator>());
         var effect = root.GetComponentInChildren<攻击特效脚本>();
         // 特效动画 is set in the Inspector, as callers (红包初始化, 皮卡丘初始化) use it before Start.
         effect.特效动画 = effect.GetComponent<Animator>();

@@ -47,14 +47,15 @@ public static partial class Scenes
         foreach (var 面板 in new[] { hud.己方UI面板, hud.敌方UI面板, hud.敌方状态面板 }) 面板.SetActive(true);
         hud.己方连击文本.gameObject.AddComponent<Animator>();
         hud.敌方连击文本.gameObject.AddComponent<Animator>();
-        // The mobile skill buttons, numbered as 手机按键脚本 reads them.
-        string[] 按键名 = { "", "一技能", "二技能", "奥义", "替身", "秘卷", "通灵", "子技能一", "子技能二" };
+        // The mobile skill buttons, numbered as 手机按键脚本 reads them; the sub-skill buttons are their
+        // icons, on both sides, where 显示UI脚本.子技能关闭 looks for them.
+        string[] 按键名 = { "", "一技能", "二技能", "奥义", "替身", "秘卷", "通灵" };
         for (int i = 1; i < 按键名.Length; i++)
-        {
-            var 按键 = Under(new GameObject("手机" + 按键名[i] + "按钮", typeof(RectTransform), typeof(Image)), hud.己方UI面板).AddComponent<手机按键脚本>();
-            按键.按键功能 = i;
-            按键.归属 = "己方";
-        }
+            手机按键(Under(new GameObject("手机" + 按键名[i] + "按钮", typeof(RectTransform), typeof(Image)), hud.己方UI面板), i, "己方");
+        手机按键(hud.己方子技能一图标.gameObject, 7, "己方");
+        手机按键(hud.己方子技能二图标.gameObject, 8, "己方");
+        手机按键(hud.敌方子技能一图标.gameObject, 7, "敌方");
+        手机按键(hud.敌方子技能二图标.gameObject, 8, "敌方");
 
         var 战斗UI = Under(new GameObject("战斗UI", typeof(RectTransform)), 界面).AddComponent<战斗UI管理脚本>();
         战斗UI.战斗结束按钮 = new List<Button>();
@@ -93,10 +94,18 @@ public static partial class Scenes
                 break;
             case 墙体框 w:
                 w.碰撞组件 = box;
+                w.弹墙命中特效 = Pools.Effect("弹墙命中特效", null);
                 break;
         }
         return g;
     });
+
+    static void 手机按键(GameObject 按键, int 功能, string 归属)
+    {
+        var 脚本 = 按键.AddComponent<手机按键脚本>();
+        脚本.按键功能 = 功能;
+        脚本.归属 = 归属;
+    }
 
     static GameObject Under(GameObject child, GameObject parent)
     {
