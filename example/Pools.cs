@@ -33,6 +33,10 @@ public static partial class Pools
         pool.忍者池.角色信息 = Ended(忍者类().Select(t => new 角色信息类
         {
             图标名称 = t.Name, 展示名称 = t.Name, 图标贴图 = new Sprite { name = t.Name }, 图标绑定对象 = Fighter(t), 介绍文案 = 介绍(t.Name),
+        }).Append(new 角色信息类
+        {
+            // 佩恩六道 gathered as six bodies, which the line-up offers only where 六道集结 is unlocked.
+            图标名称 = "六道集结", 展示名称 = "六道集结", 图标贴图 = new Sprite { name = "六道集结" }, 图标绑定对象 = SixPaths.六道集结(), 介绍文案 = 介绍("六道集结"),
         }));
         pool.秘卷池.角色信息 = Ended(秘卷.Select(n => new 角色信息类 { 图标名称 = n, 展示名称 = n, 图标贴图 = new Sprite { name = n }, 介绍文案 = 介绍(n) }));
         pool.通灵池.角色信息 = Ended(通灵.Select(n => new 角色信息类 { 图标名称 = n, 展示名称 = n, 图标贴图 = new Sprite { name = n }, 介绍文案 = 介绍(n) }));
