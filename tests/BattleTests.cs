@@ -8,40 +8,16 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 [Collection("engine")]
-public class BattleTests : IDisposable
+public class BattleTests : GameTest
 {
-    readonly string folder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
-    readonly List<string> exceptions = new List<string>();
-    readonly Application.LogCallback log;
     Host host;
 
-    public BattleTests()
-    {
-        Application.persistentDataPath = folder;
-        UnityEngine.Random.InitState(7);
-        log = (text, _, type) => { if (type == LogType.Exception) exceptions.Add(text); };
-        Application.logMessageReceived += log;
-    }
+    public BattleTests() { UnityEngine.Random.InitState(7); }
 
-    public void Dispose()
-    {
-        Application.logMessageReceived -= log;
-        if (Directory.Exists(folder)) Directory.Delete(folder, true);
-    }
-
-    // The line-up as 选人界面 leaves it on 全局管理脚本, then the battle scene.
     (Character own, Character enemy) Battle(string mode, Type own, Type enemy, Action before = null)
     {
-        host = new Host(TextWriter.Null);
-        host.Frames(1);
-        before?.Invoke();
-        var global = 全局管理脚本.Instance;
-        global.玩法模式 = mode;
-        global.己方登场角色 = Pools.Fighter(own);
-        global.敌方登场角色 = Pools.Fighter(enemy);
-        SceneManager.LoadScene("通用战斗场景");
-        host.Frames(2);
-        return (global.己方角色实例, global.敌方角色实例);
+        host = Battle(mode, () => Pools.Fighter(own), () => Pools.Fighter(enemy), _ => before?.Invoke());
+        return (全局管理脚本.Instance.己方角色实例, 全局管理脚本.Instance.敌方角色实例);
     }
 
     static void Near(Character a, Character b, float gap = 2)

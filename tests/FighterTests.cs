@@ -8,36 +8,10 @@ using Xunit;
 
 // Fighters from the pool in the battle scene (演练模式), as the example program places them.
 [Collection("engine")]
-public class FighterTests : IDisposable
+public class FighterTests : GameTest
 {
-    readonly string folder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
-    readonly List<string> exceptions = new List<string>();
-    readonly Application.LogCallback log;
-
-    public FighterTests()
-    {
-        Application.persistentDataPath = folder;
-        log = (text, _, type) => { if (type == LogType.Exception) exceptions.Add(text); };
-        Application.logMessageReceived += log;
-    }
-
-    public void Dispose()
-    {
-        Application.logMessageReceived -= log;
-        if (Directory.Exists(folder)) Directory.Delete(folder, true);
-    }
-
-    /// <summary>A fresh run (whose start screen builds the pool anew) in battle: <paramref name="mine"/> against <paramref name="theirs"/>.</summary>
-    static Host Battle(Func<GameObject> mine, Type theirs)
-    {
-        var host = new Host(TextWriter.Null);
-        全局管理脚本.Instance.玩法模式 = "演练模式";
-        全局管理脚本.Instance.己方登场角色 = mine();
-        全局管理脚本.Instance.敌方登场角色 = Pools.Fighter(theirs);
-        SceneManager.LoadScene("通用战斗场景");
-        host.Frames(2);
-        return host;
-    }
+    /// <summary>A fresh run in battle: <paramref name="mine"/> against <paramref name="theirs"/>.</summary>
+    static Host Battle(Func<GameObject> mine, Type theirs) => Battle("演练模式", mine, () => Pools.Fighter(theirs));
 
     static Character Mine => 全局管理脚本.Instance.己方角色实例;
     static Character Theirs => 全局管理脚本.Instance.敌方角色实例;

@@ -7,30 +7,8 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 [Collection("engine")]
-public class MenuTests : IDisposable
+public class MenuTests : GameTest
 {
-    readonly string folder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
-    readonly List<string> logs = new List<string>();
-    readonly List<string> exceptions = new List<string>();
-    readonly List<string> loads = new List<string>();
-
-    public MenuTests()
-    {
-        Application.persistentDataPath = folder;
-        Application.logMessageReceived += Logged;
-        SceneManager.sceneLoaded += Loaded;
-    }
-
-    public void Dispose()
-    {
-        Application.logMessageReceived -= Logged;
-        SceneManager.sceneLoaded -= Loaded;
-        if (Directory.Exists(folder)) Directory.Delete(folder, true);
-    }
-
-    void Logged(string text, string stack, LogType type) { logs.Add(text); if (type == LogType.Exception) exceptions.Add(text); }
-    void Loaded(Scene scene, LoadSceneMode mode) => loads.Add(scene.name);
-
     /// <summary>Clicks a button that loads a scene and waits for the scene's scripts to start.</summary>
     static void Open(Host host, string button)
     {

@@ -7,36 +7,10 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 [Collection("engine")]
-public class RestTests : IDisposable
+public class RestTests : GameTest
 {
-    readonly string folder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
-    readonly List<string> exceptions = new List<string>();
-
-    public RestTests()
-    {
-        Application.persistentDataPath = folder;
-        Application.logMessageReceived += Log;
-    }
-
-    public void Dispose()
-    {
-        Application.logMessageReceived -= Log;
-        if (Directory.Exists(folder)) Directory.Delete(folder, true);
-    }
-
-    void Log(string message, string stack, LogType type) { if (type == LogType.Exception) exceptions.Add(message + "\n" + stack); }
-
     /// <summary>A practice battle of <paramref name="own"/> against <paramref name="enemy"/>, started.</summary>
-    static Host Battle(Type own, Type enemy)
-    {
-        var host = new Host(TextWriter.Null);
-        全局管理脚本.Instance.玩法模式 = "演练模式";
-        全局管理脚本.Instance.己方登场角色 = Pools.Fighter(own);
-        全局管理脚本.Instance.敌方登场角色 = Pools.Fighter(enemy);
-        SceneManager.LoadScene("通用战斗场景");
-        host.Frames(2);
-        return host;
-    }
+    static Host Battle(Type own, Type enemy) => Battle("演练模式", () => Pools.Fighter(own), () => Pools.Fighter(enemy));
 
     [Fact]
     public void Camera_follows_a_far_walk_but_stays_inside_the_map_edges()

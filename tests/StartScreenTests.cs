@@ -4,18 +4,9 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Every test runs the game on the one stand-in engine, so none runs in parallel.
-[CollectionDefinition("engine", DisableParallelization = true)]
-public class EngineCollection { }
-
 [Collection("engine")]
-public class StartScreenTests : IDisposable
+public class StartScreenTests : GameTest
 {
-    readonly string folder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
-
-    public StartScreenTests() { Application.persistentDataPath = folder; }
-    public void Dispose() { if (Directory.Exists(folder)) Directory.Delete(folder, true); }
-
     [Fact]
     public void Boot_resets_missing_saves_then_reads_them_back()
     {
@@ -63,18 +54,12 @@ public class StartScreenTests : IDisposable
         host.Click("返回按钮");
         Assert.True(GameObject.Find("更新公告面板") == null);
 
-        var loads = new List<string>();
-        System.Action<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> loaded = (scene, _) => loads.Add(scene.name);
-        UnityEngine.SceneManagement.SceneManager.sceneLoaded += loaded;
-        try
-        {
-            host.Wait(1);
-            host.Click("button");
-            host.Click("button");
-            Assert.Equal("主界面加载中，请勿退出…", host.Text("读档文本"));
-            host.Wait(0.5f);
-        }
-        finally { UnityEngine.SceneManagement.SceneManager.sceneLoaded -= loaded; }
+        host.Wait(1);
+        loads.Clear();
+        host.Click("button");
+        host.Click("button");
+        Assert.Equal("主界面加载中，请勿退出…", host.Text("读档文本"));
+        host.Wait(0.5f);
         Assert.Equal(new[] { "主界面" }, loads);
         host = new Host(TextWriter.Null);
 

@@ -9,39 +9,19 @@ using Xunit;
 // Scrolls and summons (秘卷通灵功能), squad switching in 无尽小队, the 六道 sub-skill wheel, the
 // chest and the field pickups, run through the example's host and scene builders.
 [Collection("engine")]
-public class SummonTests : IDisposable
+public class SummonTests : GameTest
 {
-    readonly string folder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
-    readonly List<string> exceptions = new List<string>();
-    readonly Application.LogCallback log;
     Host host;
-
-    public SummonTests()
-    {
-        Application.persistentDataPath = folder;
-        log = (message, stack, type) => { if (type == LogType.Exception) exceptions.Add(message + "\n" + stack); };
-        Application.logMessageReceived += log;
-    }
-
-    public void Dispose()
-    {
-        Application.logMessageReceived -= log;
-        if (Directory.Exists(folder)) Directory.Delete(folder, true);
-    }
 
     /// <summary>Starts the battle scene in 演练模式 (no AI) with 三船 against 纲手, after the start screen.</summary>
     全局管理脚本 Battle(string 秘卷, string 通灵, Type 己方 = null, string 玩法模式 = "演练模式")
     {
-        host = new Host(TextWriter.Null);
-        var 全局 = 全局管理脚本.Instance;
-        全局.玩法模式 = 玩法模式;
-        全局.己方登场角色 = Pools.Fighter(己方 ?? typeof(三船));
-        全局.敌方登场角色 = Pools.Fighter(typeof(纲手));
-        全局.己方登场秘卷 = 秘卷;
-        全局.己方登场通灵 = 通灵;
-        SceneManager.LoadScene("通用战斗场景");
-        host.Frames(30);
-        return 全局;
+        host = Battle(玩法模式, () => Pools.Fighter(己方 ?? typeof(三船)), () => Pools.Fighter(typeof(纲手)), 全局 =>
+        {
+            全局.己方登场秘卷 = 秘卷;
+            全局.己方登场通灵 = 通灵;
+        }, 30);
+        return 全局管理脚本.Instance;
     }
 
     static T[] Playing<T>(string clip) where T : 攻击特效脚本 =>
