@@ -2956,7 +2956,7 @@ public class Character : MonoBehaviour
         }
         if (音频索引.Length > 0)
         {
-            音频管理脚本.Instance.播放音频(角色音频[音频索引[UnityEngine.Random.Range(0, 音频索引.Length)]], 1);
+            播放音效(音频索引[UnityEngine.Random.Range(0, 音频索引.Length)]);
         }
     }
     #endregion 
