@@ -28,18 +28,16 @@ public static partial class Pools
     // Each pool ends with an entry named "暂无", where 选人界面脚本 stops reading it.
     static 角色信息类[] Ended(IEnumerable<角色信息类> entries) => entries.Append(new 角色信息类 { 图标名称 = "暂无", 展示名称 = "暂无" }).ToArray();
 
+    // An entry named, shown and introduced by its name, with a blank icon.
+    static 角色信息类 Entry(string name, GameObject bound = null) =>
+        new 角色信息类 { 图标名称 = name, 展示名称 = name, 图标贴图 = new Sprite { name = name }, 图标绑定对象 = bound, 介绍文案 = 介绍(name) };
+
     public static void Fill(预制体池 pool)
     {
-        pool.忍者池.角色信息 = Ended(忍者类().Select(t => new 角色信息类
-        {
-            图标名称 = t.Name, 展示名称 = t.Name, 图标贴图 = new Sprite { name = t.Name }, 图标绑定对象 = Fighter(t), 介绍文案 = 介绍(t.Name),
-        }).Append(new 角色信息类
-        {
-            // 佩恩六道 gathered as six bodies, which the line-up offers only where 六道集结 is unlocked.
-            图标名称 = "六道集结", 展示名称 = "六道集结", 图标贴图 = new Sprite { name = "六道集结" }, 图标绑定对象 = SixPaths.六道集结(), 介绍文案 = 介绍("六道集结"),
-        }));
-        pool.秘卷池.角色信息 = Ended(秘卷.Select(n => new 角色信息类 { 图标名称 = n, 展示名称 = n, 图标贴图 = new Sprite { name = n }, 介绍文案 = 介绍(n) }));
-        pool.通灵池.角色信息 = Ended(通灵.Select(n => new 角色信息类 { 图标名称 = n, 展示名称 = n, 图标贴图 = new Sprite { name = n }, 介绍文案 = 介绍(n) }));
+        // 佩恩六道 gathered as six bodies (六道集结), which the line-up offers only where it is unlocked.
+        pool.忍者池.角色信息 = Ended(忍者类().Select(t => Entry(t.Name, Fighter(t))).Append(Entry("六道集结", SixPaths.六道集结())));
+        pool.秘卷池.角色信息 = Ended(秘卷.Select(n => Entry(n)));
+        pool.通灵池.角色信息 = Ended(通灵.Select(n => Entry(n)));
     }
 
     static readonly Dictionary<Type, GameObject> fighters = new Dictionary<Type, GameObject>();
@@ -87,7 +85,11 @@ public static partial class Pools
         return g;
     }
 
-    static GameObject Under(GameObject child, GameObject parent) { child.transform.SetParent(parent.transform, false); return child; }
+    /// <summary><paramref name="child"/>, put under <paramref name="parent"/> in its local place.</summary>
+    public static GameObject Under(GameObject child, GameObject parent) { child.transform.SetParent(parent.transform, false); return child; }
+
+    // Blank sounds, enough for the indices the code plays.
+    static List<AudioClip> 音频(string name) => Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = name + i }).ToList();
 
     /// <summary>
     /// A fighter prefab as Character.Awake/Start need it: a Rigidbody2D root (the base, 底座位置) whose
@@ -118,8 +120,8 @@ public static partial class Pools
             c.角色名称 = type.Name;
             c.角色头像 = new Sprite { name = type.Name };
             c.技能图标 = Enumerable.Range(0, 图标数量).Select(i => new Sprite { name = type.Name + "图标" + i }).ToList();
-            c.角色音频 = Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = type.Name + "音频" + i }).ToList();
-            c.命中音效 = Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = type.Name + "命中" + i }).ToList();
+            c.角色音频 = 音频(type.Name + "音频");
+            c.命中音效 = 音频(type.Name + "命中");
             c.奥义图信息 = Enumerable.Range(0, 2).Select(i => new Character.奥义图类 { 奥义击杀文字 = "", 奥义图图片 = new Sprite { name = type.Name + "奥义图" + i } }).ToList();
             c.彩蛋图信息 = Enumerable.Range(0, 2).Select(i => new Character.彩蛋图类 { 敌方名称 = "", 奥义击杀文字 = "", 奥义图图片 = new Sprite { name = type.Name + "彩蛋图" + i } }).ToList();
             var 特效类 = 特效脚本(type);
@@ -167,8 +169,8 @@ public static partial class Pools
         var effect = (攻击特效脚本)root.GetComponent(script);
         effect.特效底座 = root;
         effect.底座碰撞 = root.GetComponent<BoxCollider2D>();
-        effect.特效音频 = Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = name + "音频" + i }).ToList();
-        effect.命中音效 = Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = name + "命中" + i }).ToList();
+        effect.特效音频 = 音频(name + "音频");
+        effect.命中音效 = 音频(name + "命中");
         effect.通用特效预制体 = 子特效 ?? Enumerable.Range(0, 预制体数量).Select(i => Effect(name + "子特效" + i, null)).ToList();
         Engine.Asset(() => { 装配(effect, root); return root; });
         return root;

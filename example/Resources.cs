@@ -60,7 +60,7 @@ public static class ResourceAssets
                 // 死亡笔记命中 shows the hit mark (死亡笔记攻击脚本) and writes the target's name on the note.
                 effect.通用特效预制体[0] = Pools.Effect("死亡笔记攻击特效", null);
                 effect.通用特效预制体[0].AddComponent<死亡笔记攻击脚本>().音效 = new AudioClip { name = "死亡笔记" };
-                Under(new GameObject("名字", typeof(TextMeshPro)), effect.gameObject);
+                Pools.Under(new GameObject("名字", typeof(TextMeshPro)), effect.gameObject);
                 break;
             case 通灵特效脚本 s:
                 s.图标贴图 = Enumerable.Range(0, 4).Select(i => new Sprite { name = name + "图标" + i }).ToList();
@@ -68,7 +68,7 @@ public static class ResourceAssets
                 if (name == "新春木龙") s.通用特效预制体[0] = 攻击特效("新春木龙红包", typeof(新春木龙红包脚本));
                 break;
             case 皮卡丘脚本 p:
-                var 底座 = Under(new GameObject("底座", typeof(SpriteRenderer), typeof(贴图存储脚本)), root);
+                var 底座 = Pools.Under(new GameObject("底座", typeof(SpriteRenderer), typeof(贴图存储脚本)), root);
                 p.底座贴图 = 底座.GetComponent<SpriteRenderer>();
                 p.贴图 = 底座.GetComponent<贴图存储脚本>();
                 p.贴图.贴图 = new List<Sprite> { new Sprite { name = "己方底座" }, new Sprite { name = "敌方底座" } };
@@ -92,6 +92,4 @@ public static class ResourceAssets
         foreach (var c in clips.EnumerateArray())
             if (c.TryGetProperty("next", out var next)) yield return (c.GetProperty("name").GetString(), next.GetString());
     }
-
-    static GameObject Under(GameObject child, GameObject parent) { child.transform.SetParent(parent.transform, false); return child; }
 }

@@ -37,12 +37,12 @@ public static partial class Scenes
         });
 
         var 界面 = new GameObject("Canvas", typeof(RectTransform), typeof(Canvas));
-        var hud = Under(new GameObject("显示UI", typeof(RectTransform)), 界面).AddComponent<显示UI脚本>();
-        hud.虚拟摇杆 = Under(new GameObject("虚拟摇杆", typeof(RectTransform)), hud.gameObject);
-        hud.虚拟摇杆.AddComponent<Stick>().content = Under(new GameObject("摇杆点", typeof(RectTransform)), hud.虚拟摇杆).GetComponent<RectTransform>();
-        hud.己方普攻 = Under(new GameObject("己方普攻", typeof(RectTransform), typeof(Image)), hud.gameObject);
+        var hud = Pools.Under(new GameObject("显示UI", typeof(RectTransform)), 界面).AddComponent<显示UI脚本>();
+        hud.虚拟摇杆 = Pools.Under(new GameObject("虚拟摇杆", typeof(RectTransform)), hud.gameObject);
+        hud.虚拟摇杆.AddComponent<Stick>().content = Pools.Under(new GameObject("摇杆点", typeof(RectTransform)), hud.虚拟摇杆).GetComponent<RectTransform>();
+        hud.己方普攻 = Pools.Under(new GameObject("己方普攻", typeof(RectTransform), typeof(Image)), hud.gameObject);
         hud.己方普攻.AddComponent<手机普攻脚本>().归属 = "己方";
-        hud.战败红叉 = Enumerable.Range(0, 6).Select(i => Under(new GameObject("战败红叉" + i, typeof(RectTransform), typeof(Image)), hud.gameObject).GetComponent<Image>()).ToList();
+        hud.战败红叉 = Enumerable.Range(0, 6).Select(i => Pools.Under(new GameObject("战败红叉" + i, typeof(RectTransform), typeof(Image)), hud.gameObject).GetComponent<Image>()).ToList();
         Wire(hud);
         foreach (var 面板 in new[] { hud.己方UI面板, hud.敌方UI面板, hud.敌方状态面板 }) 面板.SetActive(true);
         hud.己方连击文本.gameObject.AddComponent<Animator>();
@@ -51,20 +51,20 @@ public static partial class Scenes
         // icons, on both sides, where 显示UI脚本.子技能关闭 looks for them.
         string[] 按键名 = { "", "一技能", "二技能", "奥义", "替身", "秘卷", "通灵" };
         for (int i = 1; i < 按键名.Length; i++)
-            手机按键(Under(new GameObject("手机" + 按键名[i] + "按钮", typeof(RectTransform), typeof(Image)), hud.己方UI面板), i, "己方");
+            手机按键(Pools.Under(new GameObject("手机" + 按键名[i] + "按钮", typeof(RectTransform), typeof(Image)), hud.己方UI面板), i, "己方");
         手机按键(hud.己方子技能一图标.gameObject, 7, "己方");
         手机按键(hud.己方子技能二图标.gameObject, 8, "己方");
         手机按键(hud.敌方子技能一图标.gameObject, 7, "敌方");
         手机按键(hud.敌方子技能二图标.gameObject, 8, "敌方");
 
-        var 战斗UI = Under(new GameObject("战斗UI", typeof(RectTransform)), 界面).AddComponent<战斗UI管理脚本>();
+        var 战斗UI = Pools.Under(new GameObject("战斗UI", typeof(RectTransform)), 界面).AddComponent<战斗UI管理脚本>();
         战斗UI.战斗结束按钮 = new List<Button>();
         Wire(战斗UI);
         string[] 结束按钮名 = { "再战按钮", "结束退出按钮", "玩法复活按钮", "玩法继续按钮" };
         foreach (var name in 结束按钮名)
-            战斗UI.战斗结束按钮.Add(Under(new GameObject(name, typeof(RectTransform), typeof(Image), typeof(Button)), 战斗UI.战斗结束面板).GetComponent<Button>());
+            战斗UI.战斗结束按钮.Add(Pools.Under(new GameObject(name, typeof(RectTransform), typeof(Image), typeof(Button)), 战斗UI.战斗结束面板).GetComponent<Button>());
         foreach (var 按钮 in new[] { 战斗UI.人机按钮, 战斗UI.无限火力按钮 })
-            Under(new GameObject("文字", typeof(RectTransform), typeof(TextMeshProUGUI)), 按钮.gameObject);
+            Pools.Under(new GameObject("文字", typeof(RectTransform), typeof(TextMeshProUGUI)), 按钮.gameObject);
 
         布置宝箱(界面);
         new GameObject("秘卷通灵功能").AddComponent<秘卷通灵功能>();
@@ -105,11 +105,5 @@ public static partial class Scenes
         var 脚本 = 按键.AddComponent<手机按键脚本>();
         脚本.按键功能 = 功能;
         脚本.归属 = 归属;
-    }
-
-    static GameObject Under(GameObject child, GameObject parent)
-    {
-        child.transform.SetParent(parent.transform, false);
-        return child;
     }
 }

@@ -20,7 +20,7 @@ public static partial class Scenes
         地图.parallaxCamera = 相机.AddComponent<ParallaxCamera>();
         foreach (var (name, factor) in 地图层)
         {
-            var 层 = Under(new GameObject(name, typeof(SpriteRenderer), typeof(ParallaxLayer)), 地图.gameObject);
+            var 层 = Pools.Under(new GameObject(name, typeof(SpriteRenderer), typeof(ParallaxLayer)), 地图.gameObject);
             层.GetComponent<SpriteRenderer>().sprite = new Sprite { name = name };
             层.GetComponent<ParallaxLayer>().parallaxFactor = factor;
         }
