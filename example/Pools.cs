@@ -127,11 +127,13 @@ public static partial class Pools
             var 特效类 = 特效脚本(type);
             // The effects' own 通用特效预制体: one list a fighter, its entries carrying the fighter's script.
             var 子特效 = new List<GameObject>();
-            子特效.AddRange(Enumerable.Range(0, 预制体数量).Select(i => Effect(type.Name + "子特效" + i, 特效类, 子特效)));
+            // All of them play the clips listed in clips.json under 角色名+特效.
+            string 特效动画 = type.Name + "特效";
+            子特效.AddRange(Enumerable.Range(0, 预制体数量).Select(i => Effect(type.Name + "子特效" + i, 特效类, 子特效, 特效动画)));
             c.技能预制体 = Enumerable.Range(0, 预制体数量)
-                .Select(i => Effect(type.Name + "特效" + i, 例外(type, "技能预制体", i) ?? 特效类, 子特效)).ToList();
+                .Select(i => Effect(type.Name + "特效" + i, 例外(type, "技能预制体", i) ?? 特效类, 子特效, 特效动画)).ToList();
             c.通用特效预制体 = Enumerable.Range(0, 预制体数量)
-                .Select(i => Effect(type.Name + "通用特效" + i, 例外(type, "通用特效预制体", i) ?? 特效类, 子特效)).ToList();
+                .Select(i => Effect(type.Name + "通用特效" + i, 例外(type, "通用特效预制体", i) ?? 特效类, 子特效, 特效动画)).ToList();
             c.替身特效 = Effect(type.Name + "替身", null);
             装配(c, body);
             return root;
@@ -157,14 +159,15 @@ public static partial class Pools
     /// An effect prefab. Its root carries 纯特效脚本 (or the subclass <paramref name="script"/>) and an
     /// Animator, so that 生成纯特效 can show it; given an 攻击特效脚本 subclass, the root carries that too,
     /// being its own 特效底座, so that 生成攻击特效 and GetComponent on the spawned object both find it.
-    /// The effect's own 通用特效预制体 are <paramref name="子特效"/>, else blank pure effects.
+    /// The effect's own 通用特效预制体 are <paramref name="子特效"/>, else blank pure effects. Its clips
+    /// are those clips.json lists under <paramref name="clips"/>, else under its name.
     /// </summary>
-    public static GameObject Effect(string name, Type script, List<GameObject> 子特效)
+    public static GameObject Effect(string name, Type script, List<GameObject> 子特效, string clips = null)
     {
         bool 攻击 = script != null && script.IsSubclassOf(typeof(攻击特效脚本)) || script == typeof(攻击特效脚本);
         var pure = script != null && script.IsSubclassOf(typeof(纯特效脚本)) ? script : typeof(纯特效脚本);
         var root = Engine.Asset(() => Sprited(name, 攻击 ? new[] { pure, typeof(Animator), typeof(BoxCollider2D), script } : new[] { pure, typeof(Animator) }));
-        root.GetComponent<Animator>().runtimeAnimatorController = Controller(name);
+        root.GetComponent<Animator>().runtimeAnimatorController = Controller(clips ?? name);
         if (!攻击) return root;
         var effect = (攻击特效脚本)root.GetComponent(script);
         effect.特效底座 = root;

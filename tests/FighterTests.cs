@@ -16,20 +16,53 @@ public class FighterTests : GameTest
     static Character Mine => 全局管理脚本.Instance.己方角色实例;
     static Character Theirs => 全局管理脚本.Instance.敌方角色实例;
 
+    // The fighters whose own moves are not in the code: their clips only bring each state back to 无.
+    static readonly string[] 不出手 = { "一式", "九鸣", "桃式", "破面带土" };
+
+    /// <summary>Waits up to <paramref name="seconds"/> for <paramref name="done"/>; its value then.</summary>
+    static bool Until(Host host, Func<bool> done, float seconds)
+    {
+        for (int i = 0; i < seconds * 60 && !done(); i++) host.Frames(1);
+        return done();
+    }
+
     [Fact]
-    public void Every_pooled_fighter_moves_and_attacks_the_dummy_without_an_exception()
+    public void Every_pooled_fighter_moves_and_its_attacks_land_on_纲手_and_end()
     {
         var failed = new List<string>();
         new Host(TextWriter.Null);
         var names = 预制体池.Instance.忍者池.角色信息.Select(e => e.图标名称).TakeWhile(n => n != "暂无").ToList();
         for (int n = 0; n < names.Count; n++)
         {
+            // The training dummy's own code throws when it is hit.
+            if (names[n] == "假人脚本") continue;
             exceptions.Clear();
-            var host = Battle(() => 预制体池.Instance.忍者池.角色信息[n].图标绑定对象, typeof(假人脚本));
+            var host = Battle(() => 预制体池.Instance.忍者池.角色信息[n].图标绑定对象, typeof(纲手));
             host.Key(KeyCode.D, 20);
             host.Key(KeyCode.A, 20);
-            for (int i = 0; i < 6; i++) { host.Key(KeyCode.J, 2); host.Wait(0.5f); }
-            if (exceptions.Count > 0) failed.Add(names[n] + ": " + exceptions[0].Split('\n')[0]);
+            var 纲手 = Theirs;
+            var 问题 = new List<string>();
+            foreach (var (key, 奥义点) in new[] { (KeyCode.J, 0), (KeyCode.U, 0), (KeyCode.I, 0), (KeyCode.O, 4) })
+            {
+                // 纲手 stands three ahead of the fighter, facing it.
+                纲手.底座位置.position = Mine.底座位置.position + new Vector3(3 * Math.Sign(Mine.攻击方向.x == 0 ? 1 : Mine.攻击方向.x), 0, 0);
+                if (奥义点 > 0) Mine.当前奥义点数 = 奥义点;
+                host.Key(key, 1);
+                if (!Until(host, () => Mine.攻击状态 == "无", 6)) 问题.Add(key + " stays in " + Mine.攻击状态);
+            }
+            if (!不出手.Contains(names[n]) && 纲手.当前血量 == 纲手.总血量) 问题.Add("纲手 kept her HP");
+            // K while 纲手's 普攻 (2P, Keypad1) lands on the fighter.
+            Until(host, () => 纲手.受击状态 == "无" && 纲手.攻击状态 == "无", 6);
+            纲手.底座位置.position = Mine.底座位置.position + new Vector3(2, 0, 0);
+            纲手.攻击方向 = new Vector2(-1, 0);
+            纲手.角色位置.rotation = new Quaternion(0, 180, 0, 0);
+            Mine.当前奥义点数 = 1;
+            for (int i = 0; i < 30 && Mine.受击状态 == "无"; i++) host.Key(KeyCode.Keypad1, 1);
+            host.Key(KeyCode.K, 1);
+            if (Mine.攻击状态 != "替身") 问题.Add("K gave " + Mine.攻击状态);
+            else if (!Until(host, () => Mine.攻击状态 == "无", 6)) 问题.Add("K stays in " + Mine.攻击状态);
+            if (exceptions.Count > 0) 问题.Add(exceptions[0].Split('\n')[0]);
+            if (问题.Count > 0) failed.Add(names[n] + ": " + string.Join("; ", 问题));
         }
         Assert.True(failed.Count == 0, string.Join("\n", failed));
     }
