@@ -32,10 +32,20 @@ public static partial class Pools
     static 角色信息类 Entry(string name, GameObject bound = null) =>
         new 角色信息类 { 图标名称 = name, 展示名称 = name, 图标贴图 = new Sprite { name = name }, 图标绑定对象 = bound, 介绍文案 = 介绍(name) };
 
+    // Fighters whose entry the code names otherwise than their class: the loading screen's 强者挑战
+    // target "牢大", the line-up's lock list "Sans".
+    static readonly Dictionary<string, string> 图标名 = new Dictionary<string, string> { ["青年牢大"] = "牢大", ["杉斯"] = "Sans" };
+
+    static 角色信息类 Named(角色信息类 entry)
+    {
+        if (图标名.TryGetValue(entry.图标名称, out var name)) entry.图标名称 = name;
+        return entry;
+    }
+
     public static void Fill(预制体池 pool)
     {
         // 佩恩六道 gathered as six bodies (六道集结), which the line-up offers only where it is unlocked.
-        pool.忍者池.角色信息 = Ended(忍者类().Select(t => Entry(t.Name, Fighter(t))).Append(Entry("六道集结", SixPaths.六道集结())));
+        pool.忍者池.角色信息 = Ended(忍者类().Select(t => Named(Entry(t.Name, Fighter(t)))).Append(Entry("六道集结", SixPaths.六道集结())));
         pool.秘卷池.角色信息 = Ended(秘卷.Select(n => Entry(n)));
         pool.通灵池.角色信息 = Ended(通灵.Select(n => Entry(n)));
     }

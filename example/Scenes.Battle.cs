@@ -44,14 +44,21 @@ public static partial class Scenes
         hud.己方普攻.AddComponent<手机普攻脚本>().归属 = "己方";
         hud.战败红叉 = Enumerable.Range(0, 6).Select(i => Pools.Under(new GameObject("战败红叉" + i, typeof(RectTransform), typeof(Image)), hud.gameObject).GetComponent<Image>()).ToList();
         Wire(hud);
+        // The squad's other portraits and their crosses show only when 小队头像显示 turns them on.
+        foreach (var 图 in hud.战败红叉.Append(hud.己方角色头像2).Append(hud.己方角色头像3).Append(hud.敌方角色头像2).Append(hud.敌方角色头像3)) 图.gameObject.SetActive(false);
         foreach (var 面板 in new[] { hud.己方UI面板, hud.敌方UI面板, hud.敌方状态面板 }) 面板.SetActive(true);
         hud.己方连击文本.gameObject.AddComponent<Animator>();
         hud.敌方连击文本.gameObject.AddComponent<Animator>();
         // The mobile skill buttons, numbered as 手机按键脚本 reads them; the sub-skill buttons are their
         // icons, on both sides, where 显示UI脚本.子技能关闭 looks for them.
         string[] 按键名 = { "", "一技能", "二技能", "奥义", "替身", "秘卷", "通灵" };
+        // 替身 is a tap (手机点按脚本), the others 手机按键脚本.
         for (int i = 1; i < 按键名.Length; i++)
-            手机按键(Pools.Under(new GameObject("手机" + 按键名[i] + "按钮", typeof(RectTransform), typeof(Image)), hud.己方UI面板), i, "己方");
+        {
+            var 按键 = Pools.Under(new GameObject("手机" + 按键名[i] + "按钮", typeof(RectTransform), typeof(Image)), hud.己方UI面板);
+            if (i == 4) { var 点按 = 按键.AddComponent<手机点按脚本>(); 点按.按键功能 = 4; 点按.归属 = "己方"; }
+            else 手机按键(按键, i, "己方");
+        }
         手机按键(hud.己方子技能一图标.gameObject, 7, "己方");
         手机按键(hud.己方子技能二图标.gameObject, 8, "己方");
         手机按键(hud.敌方子技能一图标.gameObject, 7, "敌方");

@@ -207,6 +207,7 @@ public class 显示UI脚本 : MonoBehaviour
 
     public void UI绑定(Character 绑定角色, string 归属)
     {
+        归属 = 归属 == "" ? 绑定角色.角色归属 : 归属; //空归属即角色自己的归属（切人时）
         if (归属 == "己方")
         {
             己方角色 = 绑定角色;
@@ -541,6 +542,7 @@ public class 显示UI脚本 : MonoBehaviour
     }
     public void 子技能关闭(Character 绑定角色, string 控制方, int 序号)
     {
+        控制方 = 控制方 == "" ? 绑定角色.角色归属 : 控制方; //空控制方即角色自己的归属（切人时）
         if (控制方 == "己方" && 绑定角色 == 己方角色)
         {
             if (序号 == 1)

@@ -98,6 +98,7 @@ public class 轮播图脚本 : MonoBehaviour
             描述文本.text = 选项数据[(当前页数 - 1) * 显示数量 + i].选项说明;
         }
 
+        选择目标 = 选项数据[(当前页数 - 1) * 显示数量 + i].选项名称;
         Debug.Log("选择挑战目标：" + 选项数据[(当前页数 - 1) * 显示数量 + i].选项名称);
     }
 
@@ -129,6 +130,17 @@ public class 轮播图脚本 : MonoBehaviour
         退出按钮.onClick.AddListener(返回主界面);
         上翻页按钮.onClick.AddListener(上翻页);
         下翻页按钮.onClick.AddListener(下翻页);
+        确认按钮.onClick.AddListener(确认挑战);
+    }
+
+    //确认：选中的对手成为强者挑战目标，进入选人界面（玩法由主界面的强者挑战按钮设定）
+    void 确认挑战()
+    {
+        if (选择目标 != null)
+        {
+            全局管理脚本.Instance.强者挑战目标 = 选择目标;
+            SceneManager.LoadScene("选人界面");
+        }
     }
 
     void 上翻页()

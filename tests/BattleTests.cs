@@ -108,6 +108,29 @@ public class BattleTests : GameTest
     }
 
     [Fact]
+    public void The_HUD_shows_each_placed_fighter_s_skill_icons()
+    {
+        var (三船, 纲手) = Battle("演练模式", typeof(三船), typeof(纲手));
+        var hud = 显示UI脚本.Instance;
+        Assert.Equal(new[] { 三船.技能图标[0], 三船.技能图标[5], 纲手.技能图标[0], 纲手.技能图标[1] },
+            new[] { hud.己方一技能图标.sprite, hud.己方二技能图标.sprite, hud.敌方一技能图标.sprite, hud.敌方二技能图标.sprite });
+    }
+
+    [Fact]
+    public void The_mobile_substitute_button_escapes_a_hit()
+    {
+        var (三船, 纲手) = Battle("演练模式", typeof(三船), typeof(纲手));
+        Near(纲手, 三船);
+        纲手.使用普攻();
+        host.Wait(0.3f);
+        Assert.NotEqual("无", 三船.受击状态);
+        int points = 三船.当前奥义点数;
+        host.Press("手机替身按钮", 1);
+        Assert.Equal("替身", 三船.攻击状态);
+        Assert.Equal(points - 1, 三船.当前奥义点数);
+    }
+
+    [Fact]
     public void Death_ends_the_battle_and_the_end_buttons_load_their_scenes()
     {
         var (三船, 纲手) = Battle("忍术对战", typeof(三船), typeof(纲手));

@@ -249,17 +249,15 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void Carousel_pages_and_shows_a_challenger()
+    public void Strong_challenge_picks_a_challenger_in_the_carousel_and_fights_it()
     {
         var host = 主界面();
-        host.Click("强者轮播按钮");
+        host.Click("强者挑战按钮");
         Assert.Equal("1/2", host.Text("页数显示文本"));
         host.Click("上翻页按钮");   // no page before the first
         Assert.Equal("1/2", host.Text("页数显示文本"));
         host.Click("1");
-        Assert.Equal("白面具", host.Text("名称文本"));
         Assert.Equal("白面具：强者挑战的对手", host.Text("描述文本"));
-
         host.Click("下翻页按钮");
         host.Click("下翻页按钮");   // no page after the last
         Assert.Equal("2/2", host.Text("页数显示文本"));
@@ -268,9 +266,144 @@ public class MenuTests : GameTest
         host.Click("背景板按钮");
         Assert.Equal("请选择想挑战的强者！", host.Text("名称文本"));
 
-        Open(host, "退出按钮");
-        Assert.Null(GameObject.Find("强者轮播面板"));
-        Assert.Equal("主界面", SceneManager.GetActiveScene().name);
+        Open(host, "确认按钮");
+        Assert.Equal("选人界面", SceneManager.GetActiveScene().name);
+        Assert.Equal("鬼鲛", 全局管理脚本.Instance.强者挑战目标);
+        host.Click("己方已选按钮组9");
+        host.Click("确认按钮");
+        host.Wait(6);
+        var 鬼鲛 = 全局管理脚本.Instance.敌方角色实例;
+        Assert.IsType<鬼鲛>(鬼鲛);
+        Assert.Equal((预制体池.Instance.秘卷池.角色信息[4].图标名称, 预制体池.Instance.通灵池.角色信息[5].图标名称), (鬼鲛.绑定秘卷, 鬼鲛.绑定通灵));
+        Assert.True(exceptions.Count == 0, exceptions.FirstOrDefault());
+    }
+
+    /// <summary>Clicks the line-up icon of the entry named <paramref name="name"/> on page <paramref name="page"/> (0 fighters, 1 scrolls, 2 summons).</summary>
+    static void Pick(Host host, int page, string name)
+    {
+        host.Click("切页按钮组" + page);
+        var 选人 = UnityEngine.Object.FindObjectOfType<选人界面脚本>();
+        var 池 = new[] { 预制体池.Instance.忍者池, 预制体池.Instance.秘卷池, 预制体池.Instance.通灵池 }[page].角色信息;
+        var 可选 = new[] { 选人.可选忍者池, 选人.可选秘卷池, 选人.可选通灵池 }[page];
+        host.Click(可选.IndexOf(Array.FindIndex(池, e => e.图标名称 == name)).ToString());
+    }
+
+    [Fact]
+    public void Line_up_scrolls_and_summons_are_bound_to_the_fighters_in_battle()
+    {
+        var host = 主界面();
+        Open(host, "演练模式按钮");
+        foreach (var (page, name) in new[] { (0, "三船"), (1, "影分身"), (2, "蛤蟆仙人") }) Pick(host, page, name);
+        host.Click("切页按钮组4");
+        foreach (var (page, name) in new[] { (0, "纲手"), (1, "怒"), (2, "熊猫") }) Pick(host, page, name);
+        host.Click("确认按钮");
+        host.Wait(2.7f);
+        var (三船, 纲手) = (全局管理脚本.Instance.己方角色实例, 全局管理脚本.Instance.敌方角色实例);
+        Assert.Equal(("影分身", "蛤蟆仙人", "怒", "熊猫"), (三船.绑定秘卷, 三船.绑定通灵, 纲手.绑定秘卷, 纲手.绑定通灵));
+
+        float 伤害加成 = 纲手.伤害加成;
+        host.Key(KeyCode.Keypad3, 1);
+        host.Wait(0.5f);
+        Assert.True(纲手.伤害加成 > 伤害加成);
+        host.Key(KeyCode.L, 1);
+        host.Wait(0.3f);
+        Assert.Equal("20", host.Text("己方秘卷冷却文本"));
+        Assert.Contains(UnityEngine.Object.FindObjectsOfType<Character>(), c => c.角色控制方 == "影分身");
+        host.Wait(1);
+        纲手.底座位置.position = 三船.底座位置.position + new Vector3(4, 0, 0);
+        host.Key(KeyCode.Alpha7, 1);
+        host.Wait(1);
+        Assert.True(纲手.当前血量 < 纲手.总血量);
+        host.Wait(1);
+        float 冷却 = 三船.秘卷冷却计时;
+        host.Key(KeyCode.L, 1);   // still cooling down
+        Assert.Equal("无", 三船.攻击状态);
+        Assert.True(三船.秘卷冷却计时 <= 冷却);   // not set again
+        Assert.Empty(exceptions);
+    }
+
+    [Fact]
+    public void Squad_battle_plays_three_rounds_through_the_loading_screen()
+    {
+        var host = 主界面();
+        Open(host, "小队对战按钮");
+        host.Click("己方已选按钮组9");
+        host.Click("敌方已选按钮组9");
+        host.Click("确认按钮");
+        host.Wait(6);
+        var 全局 = 全局管理脚本.Instance;
+        for (int 回合 = 0; 回合 < 3; 回合++)
+        {
+            var 敌方 = 全局.敌方角色实例;
+            Assert.Equal(预制体池.Instance.忍者池.角色信息[全局.敌方阵容[回合]].图标绑定对象.name, 敌方.底座位置.name.Replace("(Clone)", ""));
+            Assert.Equal(预制体池.Instance.秘卷池.角色信息[全局.敌方阵容[回合 + 3]].图标名称, 敌方.绑定秘卷);
+            Assert.Equal(预制体池.Instance.通灵池.角色信息[全局.敌方阵容[回合 + 6]].图标名称, 敌方.绑定通灵);
+            Assert.Equal(回合 > 0, GameObject.Find("战败红叉2") != null);
+            敌方.当前血量 = 0;
+            host.Wait(2.1f);
+            if (回合 == 2) break;
+            Assert.Equal("战斗加载场景", SceneManager.GetActiveScene().name);
+            Assert.Equal((回合 + 2).ToString(), host.Text("小队出场序号文本1"));
+            Assert.Equal("1", host.Text("小队出场序号文本0"));
+            host.Wait(3.5f);
+        }
+        Assert.Equal("通用战斗场景", SceneManager.GetActiveScene().name);
+        Assert.True(GameObject.Find("战斗结束面板") != null);
+        Assert.True(exceptions.Count == 0, exceptions.FirstOrDefault());
+    }
+
+    [Fact]
+    public void Ninja_war_picks_both_sides_and_reaches_its_battle()
+    {
+        var host = 主界面();
+        Open(host, "忍界大战按钮");
+        host.Click("己方已选按钮组9");
+        host.Click("敌方已选按钮组9");
+        host.Click("确认按钮");
+        host.Wait(6);
+        Assert.Equal("通用战斗场景", SceneManager.GetActiveScene().name);
+        Assert.NotNull(全局管理脚本.Instance.敌方角色实例);
+        Assert.False(全局管理脚本.Instance.敌方角色实例.GetComponent<人机控制脚本>().是否启用人机);   // 2P plays it
+        host.Wait(1);
+        Assert.True(exceptions.Count == 0, exceptions.FirstOrDefault());
+    }
+
+    [Fact]
+    public void AI_difficulty_chosen_in_the_main_menu_drives_the_enemy()
+    {
+        var host = 主界面();
+        Assert.Equal("人机难度：简单", host.Text("人机难度文本"));
+        host.Click("人机难度按钮");
+        host.Click("人机难度按钮");
+        Assert.Equal("人机难度：困难", host.Text("人机难度文本"));
+        Open(host, "单人对战按钮");
+        host.Click("己方已选按钮组9");
+        host.Click("敌方已选按钮组9");
+        host.Click("确认按钮");
+        host.Wait(6);
+        host.Click("人机按钮");
+        var 人机 = 全局管理脚本.Instance.敌方角色实例.GetComponent<人机控制脚本>();
+        Assert.True(人机.是否启用人机);
+        Assert.Equal(E_人机难度.困难, 人机.人机难度);
+    }
+
+    [Fact]
+    public void Touch_control_scale_follows_the_slider_and_is_kept_across_a_restart()
+    {
+        var host = 主界面();
+        host.Click("按键修改按钮");
+        host.Click("手机按键按钮");
+        host.Click("普攻触摸键");
+        Assert.Equal("100%", host.Text("放缩显示2"));
+        host.Drag("放缩调整", 30, 0, 2);
+        Assert.Equal("130%", host.Text("放缩显示2"));
+        host.Click("手机保存按钮");
+
+        host = 主界面();
+        host.Click("按键修改按钮");
+        host.Click("手机按键按钮");
+        host.Click("普攻触摸键");
+        Assert.Equal("130%", host.Text("放缩显示2"));
         Assert.Empty(exceptions);
     }
 }

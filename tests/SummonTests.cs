@@ -16,10 +16,11 @@ public class SummonTests : GameTest
     /// <summary>Starts the battle scene in 演练模式 (no AI) with 三船 against 纲手, after the start screen.</summary>
     全局管理脚本 Battle(string 秘卷, string 通灵, Type 己方 = null, string 玩法模式 = "演练模式")
     {
+        // The line-up's scroll and summon of fighter slot 0, as 选人界面 writes them.
         host = Battle(玩法模式, () => Pools.Fighter(己方 ?? typeof(三船)), () => Pools.Fighter(typeof(纲手)), 全局 =>
         {
-            全局.己方登场秘卷 = 秘卷;
-            全局.己方登场通灵 = 通灵;
+            全局.己方阵容[3] = Array.FindIndex(预制体池.Instance.秘卷池.角色信息, e => e.图标名称 == 秘卷);
+            全局.己方阵容[6] = Array.FindIndex(预制体池.Instance.通灵池.角色信息, e => e.图标名称 == 通灵);
         }, 30);
         return 全局管理脚本.Instance;
     }
@@ -144,6 +145,8 @@ public class SummonTests : GameTest
         Assert.True(队员[0].是否脱战);
         Assert.Equal(6000, 队员[1].当前血量);
         Assert.InRange(队员[1].秘卷冷却计时, 29, 30);
+        host.Wait(0.2f);
+        Assert.Equal("30", host.Text("己方秘卷冷却文本"));   // the HUD follows the newcomer
 
         host.Key(KeyCode.Alpha7, 1);
         Assert.Equal(new[] { 2, 0, 1 }, 战斗通用事件.Instance.无尽小队登场顺序);
@@ -184,6 +187,8 @@ public class SummonTests : GameTest
         host.Key(KeyCode.I, 1);
         Assert.Equal(3, 管理器["己方"].当前副道序号);
         Assert.Same(道("己方", 5), 全局.己方角色实例);
+        host.Wait(0.2f);
+        Assert.Equal(Mathf.Ceil(道("己方", 5).二技能冷却计时).ToString(), host.Text("己方二技能冷却文本"));
         host.Key(KeyCode.Alpha8, 1);
         Assert.Equal("子技能1段", 道("己方", 3).攻击状态);
         Assert.InRange(道("己方", 3).子技能冷却, 19, 20);

@@ -71,8 +71,14 @@ namespace UnityEngine.UI
         public bool isOn { get => on; set { if (on == value) return; on = value; onValueChanged.Invoke(value); } }
     }
 
-    public class Slider : Selectable
+    /// <summary>A press or drag puts the value where the pointer stands along its width (position from its centre).</summary>
+    public class Slider : Selectable, IPointerDownHandler, IDragHandler
     {
+        public void OnPointerDown(PointerEventData eventData) => OnDrag(eventData);
+        public void OnDrag(PointerEventData eventData)
+        {
+            if (interactable) value = Mathf.Lerp(minValue, maxValue, eventData.position.x / ((RectTransform)transform).sizeDelta.x + 0.5f);
+        }
         public class SliderEvent : UnityEvent<float> { }
         float v;
         public SliderEvent onValueChanged { get; set; } = new SliderEvent();
