@@ -29,6 +29,8 @@ public static partial class Pools
         [(typeof(创立斑), "技能预制体", 2)] = typeof(创立斑火龙卷),
         [(typeof(创立斑), "技能预制体", 3)] = typeof(创立斑火龙卷),
         [(typeof(百战水), "技能预制体", 8)] = typeof(百战水奥义),
+        // 虚白 shows this one only with 生成纯特效, which leaves an attack script on it unbound.
+        [(typeof(虚白), "技能预制体", 1)] = typeof(纯特效脚本),
     };
 
     /// <summary>Components that a fighter's code gets from its own object, besides the default ones.</summary>
