@@ -51,8 +51,8 @@ public class FighterTests : GameTest
                 if (!Until(host, () => Mine.攻击状态 == "无", 6)) 问题.Add(key + " stays in " + Mine.攻击状态);
             }
             if (!不出手.Contains(names[n]) && 纲手.当前血量 == 纲手.总血量) 问题.Add("纲手 kept her HP");
-            // K while 纲手's 普攻 (2P, Keypad1) lands on the fighter.
-            Until(host, () => 纲手.受击状态 == "无" && 纲手.攻击状态 == "无", 6);
+            // K while 纲手's 普攻 (2P, Keypad1) lands on the fighter, once it can be hit again.
+            Until(host, () => 纲手.受击状态 == "无" && 纲手.攻击状态 == "无" && !Mine.是否无敌, 10);
             纲手.底座位置.position = Mine.底座位置.position + new Vector3(2, 0, 0);
             纲手.攻击方向 = new Vector2(-1, 0);
             纲手.角色位置.rotation = new Quaternion(0, 180, 0, 0);
