@@ -102,9 +102,10 @@ public static partial class Pools
     static List<AudioClip> 音频(string name) => Enumerable.Range(0, 音频数量).Select(i => new AudioClip { name = name + i }).ToList();
 
     /// <summary>
-    /// A fighter prefab as Character.Awake/Start need it: a Rigidbody2D root (the base, 底座位置) whose
-    /// first child is the fighter's object (its class, the AI, an Animator with the fighter's clips, its
-    /// sprite and body collider) and whose second is the base sprite (贴图存储脚本: own and
+    /// A fighter prefab as Character.Awake/Start need it: a Rigidbody2D root (the base, 底座位置) with the
+    /// body collider on the ground (角色碰撞: hit boxes judge height by 对空范围, and the code sizes it
+    /// 3 × 1.2), whose first child is the fighter's object (its class, the AI, an Animator with the
+    /// fighter's clips, its sprite) and whose second is the base sprite (贴图存储脚本: own and
     /// enemy colours); the parts of the table in Pools.Parts.cs; effect prefabs carrying the fighter's
     /// effect scripts, blank sounds, icons and 奥义图.
     /// </summary>
@@ -113,13 +114,12 @@ public static partial class Pools
         if (fighters.TryGetValue(type, out var made) && made != null) return made;
         return fighters[type] = Engine.Asset(() =>
         {
-            var root = new GameObject(type.Name, typeof(Rigidbody2D));
-            var body = Under(Sprited(type.Name + "角色", type, typeof(人机控制脚本), typeof(Animator), typeof(BoxCollider2D)), root);
+            var root = new GameObject(type.Name, typeof(Rigidbody2D), typeof(BoxCollider2D));
+            var body = Under(Sprited(type.Name + "角色", type, typeof(人机控制脚本), typeof(Animator)), root);
             var 底座 = Under(Sprited("底座", typeof(贴图存储脚本)), root);
             底座.GetComponent<贴图存储脚本>().贴图 = new List<Sprite> { new Sprite { name = "己方底座" }, new Sprite { name = "敌方底座" } };
-            var 碰撞 = body.GetComponent<BoxCollider2D>();
-            碰撞.size = new Vector2(1.5f, 4);
-            碰撞.offset = new Vector2(0, 2);
+            var 碰撞 = root.GetComponent<BoxCollider2D>();
+            碰撞.size = new Vector2(3, 1.2f);
             body.GetComponent<Animator>().runtimeAnimatorController = Controller(type.Name);
             var c = (Character)body.GetComponent(type);
             c.底座位置 = root.transform;

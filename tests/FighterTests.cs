@@ -16,8 +16,9 @@ public class FighterTests : GameTest
     static Character Mine => 全局管理脚本.Instance.己方角色实例;
     static Character Theirs => 全局管理脚本.Instance.敌方角色实例;
 
-    // The fighters whose own moves are not in the code: their clips only bring each state back to 无.
-    static readonly string[] 不出手 = { "一式", "九鸣", "桃式", "破面带土" };
+    // The fighters whose own moves are not in the code (秽土鼬 handles no clip event): their clips only
+    // bring each state back to 无.
+    static readonly string[] 不出手 = { "一式", "九鸣", "桃式", "破面带土", "秽土鼬" };
 
     /// <summary>Waits up to <paramref name="seconds"/> for <paramref name="done"/>; its value then.</summary>
     static bool Until(Host host, Func<bool> done, float seconds)
@@ -42,15 +43,14 @@ public class FighterTests : GameTest
             host.Key(KeyCode.A, 20);
             var 纲手 = Theirs;
             var 问题 = new List<string>();
-            foreach (var (key, 奥义点) in new[] { (KeyCode.J, 0), (KeyCode.U, 0), (KeyCode.I, 0), (KeyCode.O, 4) })
+            // 纲手 stands three ahead of the fighter, facing it.
+            void Ahead() => 纲手.底座位置.position = Mine.底座位置.position + new Vector3(3 * Math.Sign(Mine.攻击方向.x == 0 ? 1 : Mine.攻击方向.x), 0, 0);
+            void Press(KeyCode key)
             {
-                // 纲手 stands three ahead of the fighter, facing it.
-                纲手.底座位置.position = Mine.底座位置.position + new Vector3(3 * Math.Sign(Mine.攻击方向.x == 0 ? 1 : Mine.攻击方向.x), 0, 0);
-                if (奥义点 > 0) Mine.当前奥义点数 = 奥义点;
                 host.Key(key, 1);
                 if (!Until(host, () => Mine.攻击状态 == "无", 6)) 问题.Add(key + " stays in " + Mine.攻击状态);
             }
-            if (!不出手.Contains(names[n]) && 纲手.当前血量 == 纲手.总血量) 问题.Add("纲手 kept her HP");
+            foreach (var key in new[] { KeyCode.J, KeyCode.U, KeyCode.I }) { Ahead(); Press(key); }
             // K while 纲手's 普攻 (2P, Keypad1) lands on the fighter, once it can be hit again.
             Until(host, () => 纲手.受击状态 == "无" && 纲手.攻击状态 == "无" && !Mine.是否无敌, 10);
             纲手.底座位置.position = Mine.底座位置.position + new Vector3(2, 0, 0);
@@ -61,6 +61,12 @@ public class FighterTests : GameTest
             host.Key(KeyCode.K, 1);
             if (Mine.攻击状态 != "替身") 问题.Add("K gave " + Mine.攻击状态);
             else if (!Until(host, () => Mine.攻击状态 == "无", 6)) 问题.Add("K stays in " + Mine.攻击状态);
+            // O last: several 奥义 leave the fighter in a form that no blow staggers for a while.
+            Until(host, () => Mine.受击状态 == "无" && 纲手.受击状态 == "无", 6);
+            Ahead();
+            Mine.当前奥义点数 = 4;
+            Press(KeyCode.O);
+            if (!不出手.Contains(names[n]) && 纲手.当前血量 == 纲手.总血量) 问题.Add("纲手 kept her HP");
             if (exceptions.Count > 0) 问题.Add(exceptions[0].Split('\n')[0]);
             if (问题.Count > 0) failed.Add(names[n] + ": " + string.Join("; ", 问题));
         }

@@ -325,6 +325,7 @@ public class MenuTests : GameTest
     [Fact]
     public void Squad_battle_plays_three_rounds_through_the_loading_screen()
     {
+        UnityEngine.Random.InitState(1);
         var host = 主界面();
         Open(host, "小队对战按钮");
         host.Click("己方已选按钮组9");
