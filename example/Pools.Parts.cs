@@ -75,6 +75,8 @@ public static partial class Pools
         [typeof(一式)] = new[] { P("防反", typeof(BoxCollider2D), typeof(一式防反脚本)) },
         [typeof(桃式)] = new[] { P("防反", typeof(BoxCollider2D), typeof(桃式防反脚本)) },
         [typeof(破面带土)] = new[] { P("防反", typeof(BoxCollider2D), typeof(破面带土防反脚本)) },
+        [typeof(晓鼬)] = new[] { P("防反", typeof(BoxCollider2D), typeof(晓鼬防反脚本)) },
+        [typeof(杉斯)] = new[] { P("防反", typeof(BoxCollider2D), typeof(杉斯防反脚本)) },
         [typeof(红面具)] = new[] { P("虚化特效"), P("虚化特效动画") },
         [typeof(舍人)] = new[] { P("月球地图") },
         [typeof(虚白)] = new[] { P("t2"), P("t3") },
