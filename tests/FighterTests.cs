@@ -51,8 +51,8 @@ public class FighterTests : GameTest
                 if (!Until(host, () => Mine.攻击状态 == "无", 6)) 问题.Add(key + " stays in " + Mine.攻击状态);
             }
             foreach (var key in new[] { KeyCode.J, KeyCode.U, KeyCode.I }) { Ahead(); Press(key); }
-            // K while 纲手's 普攻 (2P, Keypad1) lands on the fighter, once it can be hit again.
-            Until(host, () => 纲手.受击状态 == "无" && 纲手.攻击状态 == "无" && !Mine.是否无敌, 10);
+            // K while 纲手's 普攻 (2P, Keypad1) lands on the fighter, once it can be hit and staggered again.
+            Until(host, () => 纲手.受击状态 == "无" && 纲手.攻击状态 == "无" && !Mine.是否无敌 && Mine.霸体等级 == 0, 10);
             纲手.底座位置.position = Mine.底座位置.position + new Vector3(2, 0, 0);
             纲手.攻击方向 = new Vector2(-1, 0);
             纲手.角色位置.rotation = new Quaternion(0, 180, 0, 0);
