@@ -56,12 +56,14 @@ public static partial class Pools
 
     /// <summary>
     /// The clips of <paramref name="name"/> from clips.json (name, length, frame rate, loop, events as
-    /// [time, method, argument]); a blank 待机 clip for anything the file does not list.
+    /// [time, method, argument], and the state that follows when the clip ends: "next", a transition
+    /// with exit time); a blank 待机 clip for anything the file does not list.
     /// </summary>
     public static RuntimeAnimatorController Controller(string name)
     {
         clipData ??= JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "clips.json")));
         var clips = new List<AnimationClip>();
+        var controller = new RuntimeAnimatorController { name = name };
         if (clipData.TryGetValue(name, out var list))
             foreach (var c in list.EnumerateArray())
             {
@@ -82,10 +84,12 @@ public static partial class Pools
                         }
                         clip.AddEvent(ev);
                     }
+                if (c.TryGetProperty("next", out var next)) controller.exitTransitions[clip.name] = next.GetString();
                 clips.Add(clip);
             }
         else clips.Add(new AnimationClip { name = "待机", isLooping = true });
-        return new RuntimeAnimatorController { name = name, animationClips = clips.ToArray() };
+        controller.animationClips = clips.ToArray();
+        return controller;
     }
 
     static GameObject Sprited(string name, params Type[] types)

@@ -4,9 +4,7 @@
 // Clips and their events come from clips.json under the prefab's name, as the fighters' do. Art is blank.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Text.Json;
 using TMPro;
 using UnityEngine;
 
@@ -51,8 +49,6 @@ public static class ResourceAssets
         var effect = root.GetComponentInChildren<攻击特效脚本>();
         // 特效动画 is set in the Inspector, as callers (红包初始化, 皮卡丘初始化) use it before Start.
         effect.特效动画 = effect.GetComponent<Animator>();
-        var 动画 = effect.特效动画.runtimeAnimatorController;
-        foreach (var (from, to) in 过渡(name)) 动画.exitTransitions[from] = to;
         effect.通用特效预制体 = new List<GameObject> { Pools.Effect(name + "特效0", null), Pools.Effect(name + "特效1", null) };
         switch (effect)
         {
@@ -81,15 +77,4 @@ public static class ResourceAssets
         if (effect is 新春木龙红包脚本 || effect is 忍界大战祝福脚本) effect.底座碰撞.isTrigger = true;
         return root;
     });
-
-    static Dictionary<string, JsonElement> clipData;
-
-    /// <summary>The transitions with exit time of <paramref name="name"/>'s clips: a clip's "next" in clips.json.</summary>
-    static IEnumerable<(string, string)> 过渡(string name)
-    {
-        clipData ??= JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "clips.json")));
-        if (!clipData.TryGetValue(name, out var clips)) yield break;
-        foreach (var c in clips.EnumerateArray())
-            if (c.TryGetProperty("next", out var next)) yield return (c.GetProperty("name").GetString(), next.GetString());
-    }
 }
