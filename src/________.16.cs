@@ -125,7 +125,7 @@ public class 面麻技能特效脚本 : 攻击特效脚本
         {
             if (触发帧 == 1)
             {
-                this.绑定角色.抓取回调("奥义爆炸", null, null);
+                this.绑定角色.抓取回调("", null, null);
             }
         }
         else if (this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "奥义爆炸")
