@@ -36,11 +36,12 @@ public static class SixPaths
         管理.二技能图标 = Enumerable.Range(0, 9).Select(i => new Sprite { name = "六道二技能图标" + i }).ToList();
         管理.奥义图标 = new Sprite { name = "六道奥义图标" };
         管理.角色头像 = new Sprite { name = "六道集结" };
+        // Its attack effects play 佩恩六道's effect clips, as the fighter's own effect prefabs do.
         管理.技能预制体 = new List<GameObject>
         {
             Pools.Effect("六道纯特效", null),
-            ResourceAssets.攻击特效("六道特效1", typeof(佩恩六道特效脚本)),
-            ResourceAssets.攻击特效("六道特效2", typeof(佩恩六道特效脚本)),
+            Pools.Effect("六道特效1", typeof(佩恩六道特效脚本), null, "佩恩六道特效"),
+            Pools.Effect("六道特效2", typeof(佩恩六道特效脚本), null, "佩恩六道特效"),
         };
         管理.音频列表 = Enumerable.Range(0, 3).Select(i => new AudioClip { name = "六道音频" + i }).ToList();
         管理.子技能UI预制体 = 子技能UI();

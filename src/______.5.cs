@@ -187,7 +187,7 @@ public class 六道管理脚本 : MonoBehaviour
                                 {
                                     int 上个道 = 当前主道序号;
                                     当前主道序号 = i;
-                                    佩恩六道实例[上个道].GetComponentInChildren<佩恩六道>().切换下一道(i, "");
+                                    佩恩六道实例[上个道].GetComponentInChildren<佩恩六道>().切换下一道(i, "子技能");
                                     佩恩六道实例[5].GetComponentInChildren<佩恩六道>().子技能冷却 = 12;
                                     播放音频(0, 1);
                                     if (当前副道序号 == 5)
