@@ -49,6 +49,9 @@ public static partial class Scenes
         foreach (var 面板 in new[] { hud.己方UI面板, hud.敌方UI面板, hud.敌方状态面板 }) 面板.SetActive(true);
         hud.己方连击文本.gameObject.AddComponent<Animator>();
         hud.敌方连击文本.gameObject.AddComponent<Animator>();
+        // The portraits' head-pat animation (己方表情/敌方表情).
+        hud.己方摸头.AddComponent<Animator>();
+        hud.敌方摸头.AddComponent<Animator>();
         // The mobile skill buttons, numbered as 手机按键脚本 reads them; the sub-skill buttons are their
         // icons, on both sides, where 显示UI脚本.子技能关闭 looks for them.
         string[] 按键名 = { "", "一技能", "二技能", "奥义", "替身", "秘卷", "通灵" };
