@@ -322,16 +322,22 @@ public class MenuTests : GameTest
         Assert.Empty(exceptions);
     }
 
+    /// <summary>A mode button, a full random line-up for both sides, then through the loading screen into battle.</summary>
+    static void 随机双方进战斗(Host host, string button)
+    {
+        Open(host, button);
+        host.Click("己方已选按钮组9");
+        host.Click("敌方已选按钮组9");
+        host.Click("确认按钮");
+        host.Wait(6);
+    }
+
     [Fact]
     public void Squad_battle_plays_three_rounds_through_the_loading_screen()
     {
         UnityEngine.Random.InitState(1);
         var host = 主界面();
-        Open(host, "小队对战按钮");
-        host.Click("己方已选按钮组9");
-        host.Click("敌方已选按钮组9");
-        host.Click("确认按钮");
-        host.Wait(6);
+        随机双方进战斗(host, "小队对战按钮");
         var 全局 = 全局管理脚本.Instance;
         for (int 回合 = 0; 回合 < 3; 回合++)
         {
@@ -357,11 +363,7 @@ public class MenuTests : GameTest
     public void Ninja_war_picks_both_sides_and_reaches_its_battle()
     {
         var host = 主界面();
-        Open(host, "忍界大战按钮");
-        host.Click("己方已选按钮组9");
-        host.Click("敌方已选按钮组9");
-        host.Click("确认按钮");
-        host.Wait(6);
+        随机双方进战斗(host, "忍界大战按钮");
         Assert.Equal("通用战斗场景", SceneManager.GetActiveScene().name);
         Assert.NotNull(全局管理脚本.Instance.敌方角色实例);
         Assert.False(全局管理脚本.Instance.敌方角色实例.GetComponent<人机控制脚本>().是否启用人机);   // 2P plays it
@@ -377,11 +379,7 @@ public class MenuTests : GameTest
         host.Click("人机难度按钮");
         host.Click("人机难度按钮");
         Assert.Equal("人机难度：困难", host.Text("人机难度文本"));
-        Open(host, "单人对战按钮");
-        host.Click("己方已选按钮组9");
-        host.Click("敌方已选按钮组9");
-        host.Click("确认按钮");
-        host.Wait(6);
+        随机双方进战斗(host, "单人对战按钮");
         host.Click("人机按钮");
         var 人机 = 全局管理脚本.Instance.敌方角色实例.GetComponent<人机控制脚本>();
         Assert.True(人机.是否启用人机);
