@@ -180,6 +180,10 @@ public class Attack : MonoBehaviour
             触发命中回调(敌人);
             allEnemys.Remove(敌人);
         }
+        else if (攻击效果 != "暂无")
+        {
+            allEnemys.Remove(敌人);
+        }
     }
 
     protected void 抓取攻击效果(Character 敌人, string 攻击效果, float 攻击效果参数, string 受击动作)
@@ -400,7 +404,7 @@ public class Attack : MonoBehaviour
                 }
                 else
                 {
-                    打击特效.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                    打击特效.transform.rotation = Quaternion.identity;
                 }
             }
         }
