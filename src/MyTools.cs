@@ -19,6 +19,6 @@ public class MyTools
     }
     public static float 生成随机小数(float i, float j)
     {
-        return UnityEngine.Random.Range(i, j + 1);
+        return UnityEngine.Random.Range(i, j);
     }
 }
