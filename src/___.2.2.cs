@@ -164,7 +164,7 @@ public class 攻击框 : Attack
         bool 位置变化条件1, 位置变化条件2, 位置变化条件3;
         // For example, range [0,2] against body [1.5,3.5] passes through its bottom edge; [4,5]
         // passes none of the tests.
-        位置变化条件1 = 对空范围[1] >= top && 对空范围[0] <= bottom;//上边界穿过区间
+        位置变化条件1 = 对空范围[0] >= bottom && 对空范围[1] <= top;//攻击范围位于区间内
         位置变化条件2 = 对空范围[1] >= bottom && 对空范围[0] <= bottom;//下边界穿过区间
         位置变化条件3 = 对空范围[1] >= top && 对空范围[0] <= top;//上边界穿过区间
         if (位置变化条件1 || 位置变化条件2 || 位置变化条件3)
