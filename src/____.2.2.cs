@@ -256,6 +256,7 @@ public class 图鉴脚本 : MonoBehaviour
     /// </summary>
     private void 图标位置初始化()
     {
+        打断计数 = 显示数量;
         # region 核心——预制体信息绑定
         if (选择目标 == E_选择目标.角色)
         {
@@ -276,8 +277,8 @@ public class 图鉴脚本 : MonoBehaviour
                 }
                 else   //是否打断
                 {
-                    // If no placeholder is found, 打断计数 keeps its value from the last page, so the
-                    // visible count can be stale.
+                    // If no placeholder is found, 打断计数 stays at 显示数量, so every icon is
+                    // shown.
                     打断计数 = i;
                     break;
                 }
