@@ -354,7 +354,7 @@ public class 仙自 : Character
                 }
                 else if ((int)攻击方向.x == 1)
                 {
-                    仙自蛤蟆.transform.rotation = new Quaternion(0, 0, 0, 0);
+                    仙自蛤蟆.transform.rotation = Quaternion.identity;
                     仙自蛤蟆.GetComponentInChildren<攻击特效脚本>().攻击方向 = (int)攻击方向.x;
                 }
             }
@@ -517,7 +517,7 @@ public class 仙自 : Character
                 }
                 else if ((int)攻击方向.x == 1)
                 {
-                    仙自蛤蟆.transform.rotation = new Quaternion(0, 0, 0, 0);
+                    仙自蛤蟆.transform.rotation = Quaternion.identity;
                     仙自蛤蟆.GetComponentInChildren<攻击特效脚本>().攻击方向 = (int)攻击方向.x;
                 }
                 仙自蛤蟆.GetComponentInChildren<仙自蛤蟆脚本>().特效转阶段("", 0);
@@ -623,7 +623,7 @@ public class 仙自 : Character
                     }
                     else if ((int)攻击方向.x == 1)
                     {
-                        仙自蛤蟆.transform.rotation = new Quaternion(0, 0, 0, 0);
+                        仙自蛤蟆.transform.rotation = Quaternion.identity;
                         仙自蛤蟆.GetComponentInChildren<攻击特效脚本>().攻击方向 = (int)攻击方向.x;
                     }
                     仙自蛤蟆.GetComponentInChildren<仙自蛤蟆脚本>().特效转阶段("", 0);
@@ -661,7 +661,7 @@ public class 仙自 : Character
                     }
                     else if ((int)攻击方向.x == 1)
                     {
-                        仙自蛤蟆.transform.rotation = new Quaternion(0, 0, 0, 0);
+                        仙自蛤蟆.transform.rotation = Quaternion.identity;
                         仙自蛤蟆.GetComponentInChildren<攻击特效脚本>().攻击方向 = (int)攻击方向.x;
                     }
                     仙自蛤蟆.GetComponentInChildren<仙自蛤蟆脚本>().特效转阶段("", 0);
@@ -713,7 +713,7 @@ public class 仙自 : Character
                     }
                     else if ((int)攻击方向.x == 1)
                     {
-                        仙自蛤蟆.transform.rotation = new Quaternion(0, 0, 0, 0);
+                        仙自蛤蟆.transform.rotation = Quaternion.identity;
                         仙自蛤蟆.GetComponentInChildren<攻击特效脚本>().攻击方向 = (int)攻击方向.x;
                     }
 
@@ -770,7 +770,7 @@ public class 仙自 : Character
                     }
                     else if ((int)攻击方向.x == 1)
                     {
-                        仙自蛤蟆.transform.rotation = new Quaternion(0, 0, 0, 0);
+                        仙自蛤蟆.transform.rotation = Quaternion.identity;
                         仙自蛤蟆.GetComponentInChildren<攻击特效脚本>().攻击方向 = (int)攻击方向.x;
                     }
                     仙自蛤蟆.GetComponentInChildren<仙自蛤蟆脚本>().特效转阶段("", 0);
@@ -838,7 +838,7 @@ public class 仙自 : Character
                     }
                     else if ((int)攻击方向.x == 1)
                     {
-                        仙自蛤蟆.transform.rotation = new Quaternion(0, 0, 0, 0);
+                        仙自蛤蟆.transform.rotation = Quaternion.identity;
                         仙自蛤蟆.GetComponentInChildren<攻击特效脚本>().攻击方向 = (int)攻击方向.x;
                     }
                     仙自蛤蟆.GetComponentInChildren<仙自蛤蟆脚本>().特效转阶段("", 0);
@@ -931,7 +931,7 @@ public class 仙自 : Character
                     }
                     else if ((int)攻击方向.x == 1)
                     {
-                        仙自蛤蟆.transform.rotation = new Quaternion(0, 0, 0, 0);
+                        仙自蛤蟆.transform.rotation = Quaternion.identity;
                         仙自蛤蟆.GetComponentInChildren<攻击特效脚本>().攻击方向 = (int)攻击方向.x;
                     }
                     仙自蛤蟆.GetComponentInChildren<仙自蛤蟆脚本>().特效转阶段("", 0);

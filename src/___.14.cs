@@ -93,9 +93,9 @@ public class 墙体框 : MonoBehaviour
         float 敌人打击点 = 敌人.浮空高度 + 敌人.角色体型[1];
         float 敌人底座点 = 敌人.浮空高度;
 
-        // Hit if the range [对空范围[0], 对空范围[1]] contains the span, its base or its top. For example,
+        // Hit if the range [对空范围[0], 对空范围[1]] lies inside the span or contains its base or its top. For example,
         // range [0,2] with a span of 1.5–3.5 hits, because the base lies inside.
-        if (对空范围[1] >= 敌人打击点 && 对空范围[0] <= 敌人底座点 || (对空范围[1] >= 敌人底座点 && 对空范围[0] <= 敌人底座点 || 对空范围[1] >= 敌人打击点 && 对空范围[0] <= 敌人打击点))
+        if (对空范围[0] >= 敌人底座点 && 对空范围[1] <= 敌人打击点 || (对空范围[1] >= 敌人底座点 && 对空范围[0] <= 敌人底座点 || 对空范围[1] >= 敌人打击点 && 对空范围[0] <= 敌人打击点))
         {
             // Only enemies already 浮空 or 躺地 bounce. Standing enemies pass through without damage.
             if (敌人.受击状态 == "浮空" || 敌人.受击状态 == "躺地")

@@ -152,9 +152,9 @@ public class 抓取框 : Attack
             bottom = 敌人.浮空高度;
         }
         bool 位置变化条件1, 位置变化条件2, 位置变化条件3;
-        // A hit needs the range to cover the body or contain one of its edges. For example, range
+        // A hit needs the range to lie inside the body or contain one of its edges. For example, range
         // [0,2] against body [1.5,3.5] hits through the bottom edge, while [4,5] misses.
-        位置变化条件1 = 对空范围[1] >= top && 对空范围[0] <= bottom;//上边界穿过区间
+        位置变化条件1 = 对空范围[0] >= bottom && 对空范围[1] <= top;//攻击范围位于区间内
         位置变化条件2 = 对空范围[1] >= bottom && 对空范围[0] <= bottom;//下边界穿过区间
         位置变化条件3 = 对空范围[1] >= top && 对空范围[0] <= top;//上边界穿过区间
         if (位置变化条件1 || 位置变化条件2 || 位置变化条件3)

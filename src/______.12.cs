@@ -52,7 +52,7 @@ public class 死二特效脚本 : 攻击特效脚本
                     if (绑定死二.普攻标记敌方.攻击方向.x == 1f)
                     {
                         攻击方向 = 1;
-                        特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                        特效底座.transform.rotation = Quaternion.identity;
                     }
                     else if (绑定死二.普攻标记敌方.攻击方向.x == -1f)
                     {
@@ -118,7 +118,7 @@ public class 死二特效脚本 : 攻击特效脚本
                     if (绑定死二.普攻标记敌方.攻击方向.x == 1f)
                     {
                         攻击方向 = 1;
-                        特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                        特效底座.transform.rotation = Quaternion.identity;
                     }
                     else if (绑定死二.普攻标记敌方.攻击方向.x == -1f)
                     {
@@ -178,7 +178,7 @@ public class 死二特效脚本 : 攻击特效脚本
                 else if (攻击方向 == -1 && 特效底座.transform.position.x < 战斗通用事件.Instance.地图x轴边缘[0] + 0.5f)
                 {
                     攻击方向 = 1;
-                    特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                    特效底座.transform.rotation = Quaternion.identity;
                 }
                 水平移动(8f, 45f);
             }
@@ -219,7 +219,7 @@ public class 死二特效脚本 : 攻击特效脚本
                     if (绑定死二.普攻标记敌方.攻击方向.x == 1f)
                     {
                         攻击方向 = 1;
-                        特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                        特效底座.transform.rotation = Quaternion.identity;
                     }
                     else if (绑定死二.普攻标记敌方.攻击方向.x == -1f)
                     {
@@ -276,7 +276,7 @@ public class 死二特效脚本 : 攻击特效脚本
                 else if (攻击方向 == -1 && 特效底座.transform.position.x < 战斗通用事件.Instance.地图x轴边缘[0] + 0.5f)
                 {
                     攻击方向 = 1;
-                    特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                    特效底座.transform.rotation = Quaternion.identity;
                 }
                 水平移动(8f, 45f);
             }
@@ -353,7 +353,7 @@ public class 死二特效脚本 : 攻击特效脚本
                     if (绑定死二.普攻标记敌方.攻击方向.x == 1f)
                     {
                         攻击方向 = 1;
-                        特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                        特效底座.transform.rotation = Quaternion.identity;
                     }
                     else if (绑定死二.普攻标记敌方.攻击方向.x == -1f)
                     {
