@@ -76,11 +76,11 @@ public class FighterTests : GameTest
         Assert.True(failed.Count == 0, string.Join("\n", failed));
     }
 
-    /// <summary>A hit box of <paramref name="attacker"/> (bound to <paramref name="effect"/> if given) on <paramref name="at"/>: 400 damage, stagger.</summary>
-    static void HitBox(Character attacker, Vector2 at, 攻击特效脚本 effect = null)
+    /// <summary>A hit box of <paramref name="attacker"/> (bound to <paramref name="effect"/> if given) on <paramref name="at"/>: 400 damage, for 0.5 s, by default from the ground up to 6 and staggering a standing target.</summary>
+    static void HitBox(Character attacker, Vector2 at, 攻击特效脚本 effect = null, float[] heights = null, string onStanding = "僵直")
     {
-        var args = new object[] { at, "不跟随", new Vector2(3, 6), "测试", attacker, new float[] { 0, 6 }, 0.5f, 400, 1, "普攻",
-            "击飞", 8f, "空中受击2", "僵直", 1f, "地面受击2", "击飞", 12f, "空中受击2", "暂无", 0f, "受击动作", "",
+        var args = new object[] { at, "不跟随", new Vector2(3, 6), "测试", attacker, heights ?? new float[] { 0, 6 }, 0.5f, 400, 1, "普攻",
+            "击飞", 8f, "空中受击2", onStanding, 1f, "地面受击2", "击飞", 12f, "空中受击2", "暂无", 0f, "受击动作", "",
             "水平击退", 1, 1, 10f, 15f, "暂无", 0f, 0f, 0f, 0f, 0f, "单次", 1, 0, "打击", 1, "暂无", "暂无" };
         if (effect == null) typeof(Character).GetMethod("生成攻击框").Invoke(attacker, args);
         else typeof(攻击特效脚本).GetMethod("生成攻击框").Invoke(effect, args.Take(5).Append(effect).Concat(args.Skip(5)).ToArray());
@@ -98,6 +98,15 @@ public class FighterTests : GameTest
         bool countered = fighter.是否无敌 && Theirs.是否时停;
         Assert.Equal(countered, fighter.当前血量 == fighter.总血量);
         return countered;
+    }
+
+    [Fact]
+    public void A_hit_box_lands_once_even_inside_the_body_and_with_天道超s_damage_only_effect()
+    {
+        var host = Battle(() => Pools.Fighter(typeof(纲手)), typeof(三船));
+        HitBox(Theirs, Mine.底座位置.position, heights: new float[] { 1, 3 }, onStanding: "无");
+        host.Wait(0.6f);
+        Assert.Equal("1hit", host.Text("己方连击文本"));
     }
 
     [Fact]
