@@ -26,9 +26,7 @@ public class MenuTests : GameTest
         return host;
     }
 
-    /// <summary>The battle scene is another issue's: until it is built its load is refused with Unity's error.</summary>
-    void AssertBattleLoaded() =>
-        Assert.True(loads.Contains("通用战斗场景") || logs.Any(l => l.StartsWith("Scene '通用战斗场景'")), string.Join("\n", logs));
+    void AssertBattleLoaded() => Assert.True(loads.Contains("通用战斗场景"), string.Join("\n", logs));
 
     static 存档类玩法 玩法 => 存档读档脚本.存档实例玩法;
 
