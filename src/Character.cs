@@ -316,7 +316,7 @@ public class Character : MonoBehaviour
             if (角色控制方 != "影分身")
             {
                 攻击方向 = new Vector2(1, 0);
-                角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                角色位置.rotation = Quaternion.identity;
             }
         }
         摇杆组件 = 显示UI脚本.Instance.虚拟摇杆.GetComponent<Stick>();
@@ -499,7 +499,7 @@ public class Character : MonoBehaviour
                 if (摇杆水平方向 == 1)
                 {
                     攻击方向.x = 1;
-                    角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                    角色位置.rotation = Quaternion.identity;
                 }
                 else if (摇杆水平方向 == -1)
                 {
@@ -513,7 +513,7 @@ public class Character : MonoBehaviour
                 {
                     移动方向.x = 1;
                     攻击方向.x = 1;
-                    角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                    角色位置.rotation = Quaternion.identity;
                 }
                 else
                 {
@@ -948,7 +948,7 @@ public class Character : MonoBehaviour
         if (输入方向.x > 0)
         {
             攻击方向.x = 1;
-            角色位置.rotation = new Quaternion(0, 0, 0, 0);
+            角色位置.rotation = Quaternion.identity;
         }
         if (输入方向.x < 0)
         {
@@ -978,7 +978,7 @@ public class Character : MonoBehaviour
         if (输入方向.x < 0)
         {
             攻击方向.x = 1;
-            角色位置.rotation = new Quaternion(0, 0, 0, 0);
+            角色位置.rotation = Quaternion.identity;
         }
         if (输入方向.y > 0)
         {
@@ -1003,7 +1003,7 @@ public class Character : MonoBehaviour
         else if (攻击方向.x == -1)
         {
             攻击方向.x = 1;
-            角色位置.rotation = new Quaternion(0, 0, 0, 0);
+            角色位置.rotation = Quaternion.identity;
         }
     }
 
@@ -1639,7 +1639,7 @@ public class Character : MonoBehaviour
                 if (minDirection == 1)
                 {
                     攻击方向.x = 1;
-                    角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                    角色位置.rotation = Quaternion.identity;
                 }
                 else if (minDirection == -1)
                 {
@@ -1675,7 +1675,7 @@ public class Character : MonoBehaviour
                 if (minDirection == 1)
                 {
                     攻击方向.x = 1;
-                    角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                    角色位置.rotation = Quaternion.identity;
                 }
                 else if (minDirection == -1)
                 {
@@ -2661,7 +2661,7 @@ public class Character : MonoBehaviour
                 else if (抓取方向 == -1)
                 {
                     攻击方向.x = 1;
-                    transform.rotation = new Quaternion(0, 0, 0, 0);
+                    transform.rotation = Quaternion.identity;
                 }
                 下落速度 = 0;
             }
@@ -2697,7 +2697,7 @@ public class Character : MonoBehaviour
                 else if (抓取方向 == -1)
                 {
                     攻击方向.x = 1;
-                    transform.rotation = new Quaternion(0, 0, 0, 0);
+                    transform.rotation = Quaternion.identity;
                 }
                 下落速度 = 0;
             }
@@ -2730,7 +2730,7 @@ public class Character : MonoBehaviour
                 else if (抓取方向 == -1)
                 {
                     攻击方向.x = 1;
-                    transform.rotation = new Quaternion(0, 0, 0, 0);
+                    transform.rotation = Quaternion.identity;
                 }
                 下落速度 = 0;
             }
@@ -2859,7 +2859,7 @@ public class Character : MonoBehaviour
         }
         else if (水平方向 == 1)
         {
-            clone.transform.rotation = new Quaternion(0, 0, 0, 0);
+            clone.transform.rotation = Quaternion.identity;
         }
         return clone;
     }

@@ -469,7 +469,7 @@ public class 三船 : Character
 							if (this.三船防反标记目标.攻击方向.x == 1f)
 							{
 								this.攻击方向.x = 1f;
-								this.角色位置.rotation = new Quaternion(0f, 0f, 0f, 0f);
+								this.角色位置.rotation = Quaternion.identity;
 							}
 							else if (this.三船防反标记目标.攻击方向.x == -1f)
 							{
@@ -757,7 +757,7 @@ public class 三船 : Character
 							if (this.三船防反标记目标.攻击方向.x == 1f)
 							{
 								this.攻击方向.x = 1f;
-								this.角色位置.rotation = new Quaternion(0f, 0f, 0f, 0f);
+								this.角色位置.rotation = Quaternion.identity;
 							}
 							else if (this.三船防反标记目标.攻击方向.x == -1f)
 							{

@@ -59,7 +59,7 @@ public class  九鸣反弹脚本  : MonoBehaviour
             }
             else
             {
-                反弹掉的攻击特效.特效底座.transform.rotation = new Quaternion(0, 0, 0, 0);
+                反弹掉的攻击特效.特效底座.transform.rotation = Quaternion.identity;
             }
 
             //特效脚本替换归属

@@ -599,7 +599,7 @@ public partial class 佩恩六道 : Character
             if (切换前角色.攻击方向.x == 1)
             {
                 切换后角色.攻击方向 = new Vector2(1, 0);
-                切换后角色.角色位置.rotation = new Quaternion(0.0f, 0.0f, 0.0f, 0f);
+                切换后角色.角色位置.rotation = Quaternion.identity;
             }
             else
             {

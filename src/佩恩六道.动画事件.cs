@@ -785,7 +785,7 @@ public partial class 佩恩六道 : Character
                         if(主道角色.攻击方向.x == 1)
                         {
                             攻击方向 = new Vector2(1, 0);
-                            角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                            角色位置.rotation = Quaternion.identity;
                         }
                         else
                         {

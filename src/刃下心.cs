@@ -209,7 +209,7 @@ public class 刃下心 : Character
                     if (目标.攻击方向.x == -1)
                     {
                         攻击方向.x = 1;
-                        角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                        角色位置.rotation = Quaternion.identity;
                     }
                     if (目标.攻击方向.x == 1)
                     {
@@ -449,7 +449,7 @@ public class 刃下心 : Character
                     if (目标.攻击方向.x == -1)
                     {
                         攻击方向.x = 1;
-                        角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                        角色位置.rotation = Quaternion.identity;
                     }
                     if (目标.攻击方向.x == 1)
                     {
@@ -545,7 +545,7 @@ public class 刃下心 : Character
                     if (目标.攻击方向.x == -1)
                     {
                         攻击方向.x = 1;
-                        角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                        角色位置.rotation = Quaternion.identity;
                     }
                     if (目标.攻击方向.x == 1)
                     {

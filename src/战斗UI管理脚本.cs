@@ -122,7 +122,7 @@ public class 战斗UI管理脚本 : MonoBehaviour
         if (全局管理脚本.Instance.己方角色实例.攻击方向.x > 0f)
         {
             全局管理脚本.Instance.敌方角色实例.攻击方向.x = 1f;
-            全局管理脚本.Instance.敌方角色实例.角色位置.rotation = new Quaternion(0, 0, 0, 0); ;
+            全局管理脚本.Instance.敌方角色实例.角色位置.rotation = Quaternion.identity; ;
         }
         else
         {

@@ -995,7 +995,7 @@ public class 承太郎特效脚本 : 攻击特效脚本
         }
         else if (攻击方向 == 1)
         {
-            transform.rotation = new Quaternion(0, 0, 0, 0);
+            transform.rotation = Quaternion.identity;
 
         }
     }

@@ -22,7 +22,7 @@ public class 文字方向固定 : MonoBehaviour
         }
         else if(特效底座.transform.rotation.y != 1f && 是否翻转 == true)
         {
-            文字贴图.localRotation = new Quaternion(0, 0, 0, 0);
+            文字贴图.localRotation = Quaternion.identity;
             是否翻转 = false;
         }
     }

@@ -604,7 +604,7 @@ public class 晓鼬 : Character
                         if (防反追踪敌方.攻击方向.x == 1f)
                         {
                             攻击方向.x = 1f;
-                            角色位置.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                            角色位置.rotation = Quaternion.identity;
                         }
                         else if (防反追踪敌方.攻击方向.x == -1f)
                         {

@@ -53,7 +53,7 @@ public class 晓鼬特效脚本 : 攻击特效脚本
                 else if (攻击方向 == -1)
                 {
                     攻击方向 = 1;
-                    特效底座.transform.rotation = new Quaternion(0, 0, 0, 0);
+                    特效底座.transform.rotation = Quaternion.identity;
                 }
             }
             else if (触发帧 == 1)
@@ -307,7 +307,7 @@ public class 晓鼬特效脚本 : 攻击特效脚本
     {
         if (方向 == 1)
         {
-            transform.rotation = new Quaternion(0, 0, 0, 0);
+            transform.rotation = Quaternion.identity;
         }
         else
         {

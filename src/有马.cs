@@ -346,7 +346,7 @@ public class 有马 : Character
                     if (target.攻击方向.x == -1)
                     {
                         攻击方向.x = 1;
-                        角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                        角色位置.rotation = Quaternion.identity;
                     }
                     else if (target.攻击方向.x == 1)
                     {
@@ -733,7 +733,7 @@ public class 有马 : Character
                     if (target.攻击方向.x == -1)
                     {
                         攻击方向.x = 1;
-                        角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                        角色位置.rotation = Quaternion.identity;
                     }
                     else if (target.攻击方向.x == 1)
                     {
@@ -879,7 +879,7 @@ public class 有马 : Character
                     if (target.攻击方向.x == -1)
                     {
                         攻击方向.x = 1;
-                        角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                        角色位置.rotation = Quaternion.identity;
                     }
                     else if (target.攻击方向.x == 1)
                     {

@@ -162,7 +162,7 @@ public class 死二 : Character
                     if (普攻标记敌方.攻击方向.x == 1f)
                     {
                         攻击方向.x = 1f;
-                        角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                        角色位置.rotation = Quaternion.identity;
                     }
                     else if (普攻标记敌方.攻击方向.x == -1f)
                     {
@@ -322,7 +322,7 @@ public class 死二 : Character
                     if (普攻标记敌方.攻击方向.x == 1f)
                     {
                         攻击方向.x = 1f;
-                        角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                        角色位置.rotation = Quaternion.identity;
                     }
                     else if (普攻标记敌方.攻击方向.x == -1f)
                     {
@@ -371,7 +371,7 @@ public class 死二 : Character
                     if (普攻标记敌方.攻击方向.x == 1f)
                     {
                         攻击方向.x = 1f;
-                        角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                        角色位置.rotation = Quaternion.identity;
                     }
                     else if (普攻标记敌方.攻击方向.x == -1f)
                     {
@@ -420,7 +420,7 @@ public class 死二 : Character
                     if (普攻标记敌方.攻击方向.x == 1f)
                     {
                         攻击方向.x = 1f;
-                        角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                        角色位置.rotation = Quaternion.identity;
                     }
                     else if (普攻标记敌方.攻击方向.x == -1f)
                     {

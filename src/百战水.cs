@@ -519,7 +519,7 @@ public class 百战水 : Character
                 if (攻击方向.x == -1)
                 {
                     攻击方向.x = 1;
-                    角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                    角色位置.rotation = Quaternion.identity;
                 }
                 else if (攻击方向.x == 1)
                 {
@@ -556,7 +556,7 @@ public class 百战水 : Character
         else if (当前动画名 == "一技能5段")
         {
             if (触发帧 == 0) { 超级无敌飞雷神 = 生成攻击特效(技能预制体[0], new Vector2(底座位置.position.x, 底座位置.position.y), new Vector2(1, 1), (int)攻击方向.x, "s一技能3", this, 角色归属); return; }
-            if (触发帧 == 1) { 底座位置.position += new Vector3(14f * 攻击方向.x, 0, 0); if (攻击方向.x == -1) { 攻击方向.x = 1; 角色位置.rotation = new Quaternion(0, 0, 0, 0); } else if (攻击方向.x == 1) { 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); } return; }
+            if (触发帧 == 1) { 底座位置.position += new Vector3(14f * 攻击方向.x, 0, 0); if (攻击方向.x == -1) { 攻击方向.x = 1; 角色位置.rotation = Quaternion.identity; } else if (攻击方向.x == 1) { 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); } return; }
             if (触发帧 == 2) { 生成抓取框(new Vector2(底座位置.position.x + (-2.62f) * 攻击方向.x, 底座位置.position.y), "不跟随", new Vector2(15, 2.5f), "", this, new float[] { 0, 7 }, 0.25f, 200, 2, "一技能", true, "水门抓", "固定抓取", 0.3f, "抓取受击2", 1.5f, "水门抓", 攻击方向.x * 5f ,"暂无",0,0,0,0,0,0,"单次",2,2,"打击",1,"暂无","暂无","水门抓取a"); return; }
             if (触发帧 == 3) { if (滤镜) { 滤镜.特效转阶段("", 0); } 滤镜 = 生成纯特效(技能预制体[7], new Vector2(Camera.main.transform.position.x, Camera.main.transform.position.y), new Vector2(1, 1), (int)攻击方向.x, "百战水滤镜1", "跟随相机", this).GetComponent<纯特效脚本>(); 滤镜时间 = 10; return; }
             if (触发帧 == 4) { 滤镜.特效转阶段("", 0); 滤镜 = null; return; }
@@ -621,7 +621,7 @@ public class 百战水 : Character
         else if (当前动画名 == "一技能9段")
         {
             if (触发帧 == 0) { 四面瞬移(3.3f, 3.3f, 1.8f); 角色翻转(); return; }
-            if (触发帧 == 1) { if (一技能长按 > 0 && 飞雷神) { if (飞雷神.攻击方向.x == 1) { 攻击方向.x = 1; 角色位置.rotation = new Quaternion(0, 0, 0, 0); } else if (飞雷神.攻击方向.x == -1) { 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); } 底座位置.position = new Vector3(飞雷神.底座位置.position.x - 6f * 攻击方向.x, 飞雷神.底座位置.position.y, 0); } else { 水平瞬移(3.3f); 角色翻转(); } return; }
+            if (触发帧 == 1) { if (一技能长按 > 0 && 飞雷神) { if (飞雷神.攻击方向.x == 1) { 攻击方向.x = 1; 角色位置.rotation = Quaternion.identity; } else if (飞雷神.攻击方向.x == -1) { 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); } 底座位置.position = new Vector3(飞雷神.底座位置.position.x - 6f * 攻击方向.x, 飞雷神.底座位置.position.y, 0); } else { 水平瞬移(3.3f); 角色翻转(); } return; }
             if (触发帧 == 2) { 生成攻击特效(技能预制体[4], new Vector2(底座位置.position.x, 底座位置.position.y), new Vector2(1, 1), (int)攻击方向.x, "螺旋丸爆炸3", this, 角色归属); return; }
             if (触发帧 == 3) { 生成攻击框(new Vector2(底座位置.position.x + (0f) * 攻击方向.x, 底座位置.position.y), "跟随底座", new Vector2(10, 2.2f), "二技能1段", this, new float[] { 0, 8 }, 0.15f, 0, 0, "", "纯吸附", 0, "", "纯吸附", 0, "", "纯吸附", 0, "", "", 0, "", "", "", 0, 0, 0, 0, "水平吸附", 7 * 攻击方向.x, 0.3f, 70, 0, 0, "", 1, 0, "", 3, "", ""); return; }
             if (触发帧 == 4) { 生成攻击框(new Vector2(底座位置.position.x + (3.08f) * 攻击方向.x, 底座位置.position.y), "跟随底座", new Vector2(13, 2.2f), "二技能1段", this, new float[] { 0, 8 }, 0.15f, 80, 1, "一技能", "浮空", 3, "空中受击1", "浮空", 3, "空中受击1", "浮空", 3, "空中受击1", "暂无", 0, "受击动作", "", "水平击退", 0, 0, 0, 0, "暂无", 0, 0, 0, 0, 0, "单次", 2, 1, "打击", 1, "暂无", "暂无"); return; }
@@ -679,7 +679,7 @@ public class 百战水 : Character
                 if (GetComponentInChildren<人机控制脚本>().是否启用人机 && GetComponentInChildren<人机控制脚本>().人机状态 == "攻击") { return; }
                 if (苦无.Count == 0) { return; }
                 苦无节点 节点;
-                if (二技能x2 > 0) { 节点 = 飞雷神选择(1); 底座位置.position = 节点.pos; 攻击方向.x = 1; 角色位置.rotation = new Quaternion(0, 0, 0, 0); Destroy(苦无[节点.num].gameObject); 苦无.RemoveAt(节点.num); }
+                if (二技能x2 > 0) { 节点 = 飞雷神选择(1); 底座位置.position = 节点.pos; 攻击方向.x = 1; 角色位置.rotation = Quaternion.identity; Destroy(苦无[节点.num].gameObject); 苦无.RemoveAt(节点.num); }
                 else if (二技能x2 < 0) { 节点 = 飞雷神选择(0); 底座位置.position = 节点.pos; 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); Destroy(苦无[节点.num].gameObject); 苦无.RemoveAt(节点.num); }
                 二技能x2 = 0;
                 if (苦无.Count == 0 && 超级无敌防反 > 0) { 超级无敌防反 = 0; }
@@ -693,13 +693,13 @@ public class 百战水 : Character
         {
             if (触发帧 == 0)
             {
-                if (二技能x2 > 0) { 底座位置.position = 飞雷神选择(1).pos; 攻击方向.x = 1; 角色位置.rotation = new Quaternion(0, 0, 0, 0); }
+                if (二技能x2 > 0) { 底座位置.position = 飞雷神选择(1).pos; 攻击方向.x = 1; 角色位置.rotation = Quaternion.identity; }
                 else if ( 二技能x2 < 0) { 底座位置.position = 飞雷神选择(0).pos; 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); }
                 else if (飞雷神类型 == 1 && 二技能x2 == 0)
                 {
                                          Vector2 飞雷神记录 = 飞雷神选择(2).pos;
                     if (飞雷神记录.x < 底座位置.position.x) { 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); }
-                    else { 攻击方向.x = 1; 角色位置.rotation = new Quaternion(0, 0, 0, 0); }
+                    else { 攻击方向.x = 1; 角色位置.rotation = Quaternion.identity; }
                     底座位置.position = 飞雷神记录;
                 }
                 二技能x2 = 0;
@@ -713,7 +713,7 @@ public class 百战水 : Character
         }
         else if (当前动画名 == "防反3")
         {
-            if (触发帧 == 0) { Character 目前敌方 = 追踪最近敌方(); if(目前敌方 != null) { if (目前敌方.攻击方向.x == 1) { 攻击方向.x = 1; 角色位置.rotation = new Quaternion(0, 0, 0, 0); } else if (目前敌方.攻击方向.x == -1) { 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); } 底座位置.position = new Vector3(目前敌方.底座位置.position.x - 3f * 攻击方向.x, 目前敌方.底座位置.position.y, 0); } return; }
+            if (触发帧 == 0) { Character 目前敌方 = 追踪最近敌方(); if(目前敌方 != null) { if (目前敌方.攻击方向.x == 1) { 攻击方向.x = 1; 角色位置.rotation = Quaternion.identity; } else if (目前敌方.攻击方向.x == -1) { 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); } 底座位置.position = new Vector3(目前敌方.底座位置.position.x - 3f * 攻击方向.x, 目前敌方.底座位置.position.y, 0); } return; }
             if (触发帧 == 1) { 生成攻击框(new Vector2(底座位置.position.x + (0.88f) * 攻击方向.x, 底座位置.position.y), "跟随底座", new Vector2(9, 2), "二技能1段", this, new float[] { 0, 9 }, 0.15f, 300, 1, "秘卷", "击飞", 16, "空中受击2", "击飞", 16, "空中受击2", "击飞", 16, "空中受击2", "暂无", 0, "受击动作", "", "水平击退", 0, 1, 30, 15, "暂无", 0, 0, 0, 0, 0, "单次", 3, 0, "打击", 1, "", "暂无"); return; }
             if (触发帧 == 2) { 播放音效(12, 13); return; }
             if (触发帧 == 3) { 强化能量 += 2;return; }
@@ -762,8 +762,8 @@ public class 百战水 : Character
         }
         else if (当前动画名 == "普攻5段")
         {
-            if (触发帧 == 0) { if (飞雷神) { if (飞雷神.攻击方向.x == 1) { 攻击方向.x = 1; 角色位置.rotation = new Quaternion(0, 0, 0, 0); } else if (飞雷神.攻击方向.x == -1) { 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); } 底座位置.position = new Vector3(飞雷神.底座位置.position.x - 4f * 攻击方向.x, 飞雷神.底座位置.position.y, 0); } return; }
-            if (触发帧 == 1) { if (飞雷神) { if (飞雷神.攻击方向.x == -1) { 攻击方向.x = 1; 角色位置.rotation = new Quaternion(0, 0, 0, 0); } else if (飞雷神.攻击方向.x == 1) { 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); } 底座位置.position = new Vector3(飞雷神.底座位置.position.x - 4f * 攻击方向.x, 飞雷神.底座位置.position.y, 0); } return; }
+            if (触发帧 == 0) { if (飞雷神) { if (飞雷神.攻击方向.x == 1) { 攻击方向.x = 1; 角色位置.rotation = Quaternion.identity; } else if (飞雷神.攻击方向.x == -1) { 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); } 底座位置.position = new Vector3(飞雷神.底座位置.position.x - 4f * 攻击方向.x, 飞雷神.底座位置.position.y, 0); } return; }
+            if (触发帧 == 1) { if (飞雷神) { if (飞雷神.攻击方向.x == -1) { 攻击方向.x = 1; 角色位置.rotation = Quaternion.identity; } else if (飞雷神.攻击方向.x == 1) { 攻击方向.x = -1; 角色位置.rotation = new Quaternion(0, 180f, 0, 0); } 底座位置.position = new Vector3(飞雷神.底座位置.position.x - 4f * 攻击方向.x, 飞雷神.底座位置.position.y, 0); } return; }
             if (触发帧 == 2) { 生成攻击框(new Vector2(底座位置.position.x + 0.7f * 攻击方向.x, 底座位置.position.y), "跟随底座", new Vector2(6.5f, 1.5f), "普攻1段", this, new float[] { 0, 8 }, 0.1f, 50, 0, "普攻", "击飞", 5, "空中受击2", "击飞", 6, "空中受击2", "击飞", 6,"空中受击2","暂无",0, "受击动作", "", "水平击退", 0, 1, 25, 8, "暂无", 0, 0, 0, 0, 0, "单次", 1, 0, "自定义", 0, "暂无", "飞雷神"); return; }
             if (触发帧 == 3) { 生成攻击框(new Vector2(底座位置.position.x + 0.7f * 攻击方向.x, 底座位置.position.y), "跟随底座", new Vector2(6.5f, 1.5f), "普攻1段", this, new float[] { 0, 8 }, 0.1f, 50, 0, "普攻", "浮空", 1, "空中受击2", "浮空", 1, "空中受击2", "浮空", 1, "空中受击2", "暂无", 0, "受击动作", "", "水平击退", 0, 1, 13, 8, "水平吸附", 攻击方向.x * 1.5f, 0.15f, 30, 0, 0, "单次", 1, 0, "自定义", 0, "暂无", "飞雷神"); return; }
             if (触发帧 == 4) { 生成攻击框(new Vector2(底座位置.position.x + 0.7f * 攻击方向.x, 底座位置.position.y), "跟随底座", new Vector2(6.5f, 1.5f), "普攻1段", this, new float[] { 0, 8 }, 0.1f, 50, 0, "普攻", "击飞", 5, "空中受击2", "击飞", 6, "空中受击2", "击飞", 6, "空中受击2", "暂无", 0, "受击动作", "", "水平击退", 0, 1, 13, 8, "水平吸附", 攻击方向.x * 1.5f, 0.15f, 30, 0, 0, "单次", 1, 0, "自定义", 0, "暂无", "飞雷神"); return; }

@@ -38,7 +38,7 @@ public class 皮卡丘脚本 : 攻击特效脚本
         if (绑定角色.攻击方向.x == 1)
         {
             攻击方向 = 1;
-            特效底座.transform.rotation = new Quaternion(0, 0, 0, 0);
+            特效底座.transform.rotation = Quaternion.identity;
         }
         else if (绑定角色.攻击方向.x == -1)
         {
@@ -56,7 +56,7 @@ public class 皮卡丘脚本 : 攻击特效脚本
         if (绑定角色.攻击方向.x == 1)
         {
             攻击方向 = 1;
-            特效底座.transform.rotation = new Quaternion(0, 0, 0, 0);
+            特效底座.transform.rotation = Quaternion.identity;
         }
         else if (绑定角色.攻击方向.x == -1)
         {
@@ -125,7 +125,7 @@ public class 皮卡丘脚本 : 攻击特效脚本
             if (绑定角色.底座位置.position.x > 特效底座.transform.position.x && 攻击方向 == -1)
             {
                 攻击方向 = 1;
-                特效底座.transform.rotation = new Quaternion(0, 0, 0, 0);
+                特效底座.transform.rotation = Quaternion.identity;
             }
             else if (绑定角色.底座位置.position.x < 特效底座.transform.position.x && 攻击方向 == 1)
             {
@@ -603,7 +603,7 @@ public class 皮卡丘脚本 : 攻击特效脚本
                 if (命中目标.底座位置.position.x > 特效底座.transform.position.x && 攻击方向 == -1)
                 {
                     攻击方向 = 1;
-                    特效底座.transform.rotation = new Quaternion(0, 0, 0, 0);
+                    特效底座.transform.rotation = Quaternion.identity;
                 }
                 else if (命中目标.底座位置.position.x < 特效底座.transform.position.x && 攻击方向 == 1)
                 {
@@ -620,7 +620,7 @@ public class 皮卡丘脚本 : 攻击特效脚本
                 if (命中目标.底座位置.position.x > 特效底座.transform.position.x && 攻击方向 == -1)
                 {
                     攻击方向 = 1;
-                    特效底座.transform.rotation = new Quaternion(0, 0, 0, 0);
+                    特效底座.transform.rotation = Quaternion.identity;
                 }
                 else if (命中目标.底座位置.position.x < 特效底座.transform.position.x && 攻击方向 == 1)
                 {

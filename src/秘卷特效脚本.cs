@@ -1547,7 +1547,7 @@ public class 秘卷特效脚本 : 攻击特效脚本
                     if (追踪位置.position.x >= 特效底座.transform.position.x)
                     {
                         攻击方向 = 1;
-                        特效底座.transform.rotation = new Quaternion(0, 0, 0, 0);
+                        特效底座.transform.rotation = Quaternion.identity;
                     }
                     else
                     {

@@ -628,7 +628,7 @@ public class 秘卷通灵功能 : MonoBehaviour
             if (切人角色.攻击方向.x == 1.0f)
             {
                 出场角色.攻击方向 = new Vector2(1.0f, 0.0f);
-                出场角色.角色位置.rotation = new Quaternion(0.0f, 0.0f, 0.0f, 0.0f);
+                出场角色.角色位置.rotation = Quaternion.identity;
             }
             else
             {
@@ -672,7 +672,7 @@ public class 秘卷通灵功能 : MonoBehaviour
             if (切人角色.攻击方向.x == 1.0f)
             {
                 出场角色.攻击方向 = new Vector2(1.0f, 0.0f);
-                出场角色.角色位置.rotation = new Quaternion(0.0f, 0.0f, 0.0f, 0.0f);
+                出场角色.角色位置.rotation = Quaternion.identity;
             }
             else
             {

@@ -254,7 +254,7 @@ public class 红面具 : Character
                 }
                 else if ((int)攻击方向.x == 1)
                 {
-                    月亮.transform.rotation = new Quaternion(0, 0, 0, 0);
+                    月亮.transform.rotation = Quaternion.identity;
                 }
                 月亮.transform.position = new Vector2(底座位置.position.x - 0.5f * 攻击方向.x, 底座位置.position.y);
             }
@@ -577,7 +577,7 @@ public class 红面具 : Character
                 }
                 else if ((int)攻击方向.x == 1)
                 {
-                    月亮.transform.rotation = new Quaternion(0, 0, 0, 0);
+                    月亮.transform.rotation = Quaternion.identity;
                 }
                 月亮.transform.position = new Vector2(底座位置.position.x - 0.5f * 攻击方向.x, 底座位置.position.y);
             }

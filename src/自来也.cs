@@ -73,7 +73,7 @@ public class 自来也 : Character
                 }
                 else if ((int)攻击方向.x == 1)
                 {
-                    蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)攻击方向.x * 90), 0f, 0f);
+                    蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)攻击方向.x * 90, 0f);
                 }
                 蛤蟆特效.攻击方向 = (int)攻击方向.x;
                 蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
@@ -136,7 +136,7 @@ public class 自来也 : Character
                         }
                         else if ((int)攻击方向.x == 1)
                         {
-                            蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)攻击方向.x * 90), 0f, 0f);
+                            蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)攻击方向.x * 90, 0f);
                         }
                         蛤蟆特效.攻击方向 = (int)攻击方向.x;
                         蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
@@ -226,7 +226,7 @@ public class 自来也 : Character
         }
         else if ((int)this.攻击方向.x == 1)
         {
-            this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+            this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
         }
         蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
         蛤蟆特效.特效转阶段("", 0);
@@ -850,7 +850,7 @@ public class 自来也 : Character
                 }
                 else if ((int)this.攻击方向.x == 1)
                 {
-                    this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                    this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                 }
                 this.蛤蟆忠.GetComponentInChildren<攻击特效脚本>().特效转阶段("", 33);
                 this.蛤蟆忠.GetComponentInChildren<自来也特效脚本>().是否骑乘状态 = false;
@@ -895,7 +895,7 @@ public class 自来也 : Character
                 }
                 else if ((int)this.攻击方向.x == 1)
                 {
-                    this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                    this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                 }
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 蛤蟆特效.是否停止移动 = true;
@@ -922,7 +922,7 @@ public class 自来也 : Character
                 }
                 else if ((int)this.攻击方向.x == 1)
                 {
-                    this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                    this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                 }
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 蛤蟆特效.是否停止移动 = true;
@@ -973,7 +973,7 @@ public class 自来也 : Character
                 }
                 else if ((int)this.攻击方向.x == 1)
                 {
-                    this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                    this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                 }
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 蛤蟆特效.是否停止移动 = true;
@@ -1003,7 +1003,7 @@ public class 自来也 : Character
                 }
                 else if ((int)this.攻击方向.x == 1)
                 {
-                    this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                    this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                 }
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
@@ -1024,7 +1024,7 @@ public class 自来也 : Character
                     }
                     else if ((int)this.攻击方向.x == 1)
                     {
-                        this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                        this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                     }
                     蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                     蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
@@ -1062,7 +1062,7 @@ public class 自来也 : Character
                         }
                         else if ((int)this.攻击方向.x == 1)
                         {
-                            this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                            this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                         }
                         蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                         蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
@@ -1086,7 +1086,7 @@ public class 自来也 : Character
                 }
                 else if ((int)this.攻击方向.x == 1)
                 {
-                    this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                    this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                 }
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 蛤蟆特效.是否停止移动 = true;
@@ -1128,7 +1128,7 @@ public class 自来也 : Character
                 }
                 else if ((int)this.攻击方向.x == 1)
                 {
-                    this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                    this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                 }
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
@@ -1171,7 +1171,7 @@ public class 自来也 : Character
                     }
                     else if ((int)this.攻击方向.x == 1)
                     {
-                        this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                        this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                     }
                     蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                     蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
@@ -1200,7 +1200,7 @@ public class 自来也 : Character
                 }
                 else if ((int)this.攻击方向.x == 1)
                 {
-                    this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                    this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                 }
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 this.控制蛤蟆停下砸坑(this.蛤蟆忠.transform.position.x + 0f * (float)this.攻击方向.x, this.蛤蟆忠.transform.position.y);
@@ -1223,7 +1223,7 @@ public class 自来也 : Character
                 }
                 else if ((int)this.攻击方向.x == 1)
                 {
-                    this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                    this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                 }
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
@@ -1243,7 +1243,7 @@ public class 自来也 : Character
                     }
                     else if ((int)this.攻击方向.x == 1)
                     {
-                        this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                        this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                     }
                     蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                     蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
@@ -1379,7 +1379,7 @@ public class 自来也 : Character
                     }
                     else if ((int)this.攻击方向.x == 1)
                     {
-                        this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                        this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                     }
                     蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                     蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
@@ -1561,7 +1561,7 @@ public class 自来也 : Character
                 }
                 else if ((int)this.攻击方向.x == 1)
                 {
-                    this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                    this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                 }
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
@@ -1634,7 +1634,7 @@ public class 自来也 : Character
                 }
                 else if ((int)this.攻击方向.x == 1)
                 {
-                    this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                    this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                 }
                 this.蛤蟆忠.GetComponentInChildren<攻击特效脚本>().特效转阶段("", 33);
                 this.蛤蟆忠.GetComponentInChildren<自来也特效脚本>().是否骑乘状态 = false;
@@ -1769,7 +1769,7 @@ public class 自来也 : Character
                     }
                     else if ((int)this.攻击方向.x == 1)
                     {
-                        this.蛤蟆忠.transform.rotation = new Quaternion(0f, (float)(90 - (int)this.攻击方向.x * 90), 0f, 0f);
+                        this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                     }
                     蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                     蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();

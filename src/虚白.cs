@@ -466,7 +466,7 @@ public class 虚白 : Character
                     if (一技能追踪目标.攻击方向.x == 1f)
                     {
                         攻击方向.x = 1f;
-                        角色位置.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                        角色位置.rotation = Quaternion.identity;
                     }
                     else if (一技能追踪目标.攻击方向.x == -1f)
                     {
@@ -644,7 +644,7 @@ public class 虚白 : Character
                         if (目标.攻击方向.x == 1f)
                         {
                             攻击方向.x = 1f;
-                            角色位置.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                            角色位置.rotation = Quaternion.identity;
                         }
                         else if (目标.攻击方向.x == -1f)
                         {
@@ -758,7 +758,7 @@ public class 虚白 : Character
                         if (目标.攻击方向.x == 1f)
                         {
                             攻击方向.x = 1f;
-                            角色位置.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                            角色位置.rotation = Quaternion.identity;
                         }
                         else if (目标.攻击方向.x == -1f)
                         {

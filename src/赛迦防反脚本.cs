@@ -52,7 +52,7 @@ public class 通灵反弹飞行物脚本 : MonoBehaviour
             }
             else
             {
-                对方特效.特效底座.transform.rotation = new Quaternion(0, 0, 0, 0);
+                对方特效.特效底座.transform.rotation = Quaternion.identity;
             }
             if (对方特效.归属 == "敌方")
             {

@@ -984,7 +984,7 @@ public class 迪奥 : Character
                 if (最近敌方.攻击方向.x == 1)
                 {
                     攻击方向.x = 1;
-                    角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                    角色位置.rotation = Quaternion.identity;
                 }
                 else if (最近敌方.攻击方向.x == -1)
                 {
@@ -1054,7 +1054,7 @@ public class 迪奥 : Character
                 if (最近敌方.攻击方向.x == 1)
                 {
                     攻击方向.x = 1;
-                    角色位置.rotation = new Quaternion(0, 0, 0, 0);
+                    角色位置.rotation = Quaternion.identity;
                 }
                 else if (最近敌方.攻击方向.x == -1)
                 {

@@ -56,7 +56,7 @@ public class 迪奥特效脚本 : 攻击特效脚本
 
             if (绑定角色.GetComponent<迪奥>().输入方向.x == 1)
             {
-                transform.rotation = new Quaternion(0, 0, 0, 0);
+                transform.rotation = Quaternion.identity;
             }
             else if (绑定角色.GetComponent<迪奥>().输入方向.x == -1)
             {

@@ -150,7 +150,7 @@ public class 通灵特效脚本 : 攻击特效脚本
                         }
                         else if (攻击方向 == 1)
                         {
-                            特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                            特效底座.transform.rotation = Quaternion.identity;
                         }
                         循环计数 = 9;
                         特效限位 = false;
@@ -593,7 +593,7 @@ public class 通灵特效脚本 : 攻击特效脚本
                     }
                     else if (攻击方向 == 1)
                     {
-                        特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                        特效底座.transform.rotation = Quaternion.identity;
                     }
                     播放音效(2);
                     生成攻击框(new Vector2(特效底座.transform.position.x + 1f * 攻击方向, 特效底座.transform.position.y), "不跟随", new Vector2(22f, 3f), "犀牛", 绑定角色, this, new float[] { 0f, 9f }, 0.2f, 80, 1, "通灵", "浮空", 4f, "空中受击2", "僵直", 2f, "地面受击1", "浮空", 3f, "空中受击2", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 25f, 8f, "水平吸附", 5f * 攻击方向, 0.15f, 30f, 0f, 0f,"单次", 1, 1, "打击", 5);
@@ -677,7 +677,7 @@ public class 通灵特效脚本 : 攻击特效脚本
                     }
                     else if (攻击方向 == 1)
                     {
-                        特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                        特效底座.transform.rotation = Quaternion.identity;
                     }
                     特效单次限位(0);
                 }
@@ -884,7 +884,7 @@ public class 通灵特效脚本 : 攻击特效脚本
                     }
                     else if (攻击方向 == 1)
                     {
-                        特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                        特效底座.transform.rotation = Quaternion.identity;
                     }
                 }else if(触发帧 == 63)
                 {
@@ -1132,7 +1132,7 @@ public class 通灵特效脚本 : 攻击特效脚本
                         if(最近敌方.攻击方向.x == -1)
                         {
                             攻击方向 = 1;
-                            特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                            特效底座.transform.rotation = Quaternion.identity;
                         }
                         else
                         {
@@ -1168,7 +1168,7 @@ public class 通灵特效脚本 : 攻击特效脚本
                         if (最近敌方.攻击方向.x == -1)
                         {
                             攻击方向 = 1;
-                            特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                            特效底座.transform.rotation = Quaternion.identity;
                         }
                         else
                         {
@@ -1647,7 +1647,7 @@ public class 通灵特效脚本 : 攻击特效脚本
             if (命中目标.transform.position.x > 特效底座.transform.position.x)
             {
                 攻击方向 = 1;
-                特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                特效底座.transform.rotation = Quaternion.identity;
             }
             else
             {
@@ -1662,7 +1662,7 @@ public class 通灵特效脚本 : 攻击特效脚本
             if (命中目标.transform.position.x > 特效底座.transform.position.x)
             {
                 攻击方向 = 1;
-                特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                特效底座.transform.rotation = Quaternion.identity;
             }
             else
             {
@@ -1677,7 +1677,7 @@ public class 通灵特效脚本 : 攻击特效脚本
             if (命中目标.transform.position.x > 特效底座.transform.position.x)
             {
                 攻击方向 = 1;
-                特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                特效底座.transform.rotation = Quaternion.identity;
             }
             else
             {
@@ -1714,7 +1714,7 @@ public class 通灵特效脚本 : 攻击特效脚本
             if (命中目标.底座位置.position.x > 特效底座.transform.position.x && 攻击方向 == -1) 
             {
                 攻击方向 = 1;
-                特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+                特效底座.transform.rotation = Quaternion.identity;
             }
             else if (命中目标.底座位置.position.x < 特效底座.transform.position.x && 攻击方向 == 1)
             {
@@ -1752,7 +1752,7 @@ public class 通灵特效脚本 : 攻击特效脚本
             else
             {
                 攻击方向 = 1;
-                特效底座.transform.rotation = new Quaternion(0, 0, 0, 0);
+                特效底座.transform.rotation = Quaternion.identity;
             }
             特效转阶段("", 72);
         }else if(回调效果 == "骷髅骑士命中")

@@ -206,7 +206,7 @@ public class 鬼鲛 : Character
                 {
                     移动方向.x = 1.0f;
                     攻击方向.x = 1.0f;
-                    this.transform.rotation = new Quaternion(0.0f, 0.0f, 0.0f, 0);
+                    this.transform.rotation = Quaternion.identity;
                 }
                 else
                 {
@@ -245,7 +245,7 @@ public class 鬼鲛 : Character
                 {
                     移动方向.x = 1.0f;
                     攻击方向.x = 1.0f;
-                    this.transform.rotation = new Quaternion(0.0f, 0.0f, 0.0f, 0);
+                    this.transform.rotation = Quaternion.identity;
                 }
                 else
                 {

@@ -381,7 +381,7 @@ public class 鬼鲛特效脚本 : 攻击特效脚本
     {
         if (运动方向 == 1)
         {
-            特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+            特效底座.transform.rotation = Quaternion.identity;
         }
         else
         {
@@ -395,7 +395,7 @@ public class 鬼鲛特效脚本 : 攻击特效脚本
     {
         if (运动方向 == 1)
         {
-            特效底座.transform.rotation = new Quaternion(0f, 0f, 0f, 0f);
+            特效底座.transform.rotation = Quaternion.identity;
         }
         else
         {

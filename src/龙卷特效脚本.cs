@@ -460,7 +460,7 @@ public class 龙卷特效脚本 : 攻击特效脚本
                         }
                         else
                         {
-                            tex.特效底座.transform.rotation = new Quaternion(0, 0, 0, 0);
+                            tex.特效底座.transform.rotation = Quaternion.identity;
                         }
                         if (tex.归属 == "敌方")
                         {
