@@ -6,14 +6,12 @@ public partial class 佩恩六道 : Character
 {
 	public override void 命中回调(string 回调效果, Character 绑定角色, Character 命中目标)
 	{
-		bool flag = 回调效果 == "人间道技能命中1" || 回调效果 == "人间道技能命中2" || 回调效果 == "人间道技能命中3";
-		if (flag)
+		if (回调效果 == "人间道技能命中1" || 回调效果 == "人间道技能命中2" || 回调效果 == "人间道技能命中3")
 		{
 			// Marks advance one step per hit, from 人间道标记1 to 2, 3 and 4. A target holding only
 			// 人间道标记4 falls through to the last branch and starts again at 标记1. 标记4 is never
 			// removed here.
-			bool flag2 = 命中目标.特殊标志位表.Contains("人间道标记1");
-			if (flag2)
+			if (命中目标.特殊标志位表.Contains("人间道标记1"))
 			{
 				命中目标.特殊标志位表.Remove("人间道标记1");
 				命中目标.特殊标志位表.Add("人间道标记2");
@@ -22,8 +20,7 @@ public partial class 佩恩六道 : Character
             }
 			else
 			{
-				bool flag3 = 命中目标.特殊标志位表.Contains("人间道标记2");
-				if (flag3)
+				if (命中目标.特殊标志位表.Contains("人间道标记2"))
 				{
 					命中目标.特殊标志位表.Remove("人间道标记2");
 					命中目标.特殊标志位表.Add("人间道标记3");
@@ -32,8 +29,7 @@ public partial class 佩恩六道 : Character
                 }
 				else
 				{
-					bool flag4 = 命中目标.特殊标志位表.Contains("人间道标记3");
-					if (flag4)
+					if (命中目标.特殊标志位表.Contains("人间道标记3"))
 					{
 						命中目标.特殊标志位表.Remove("人间道标记3");
 						命中目标.特殊标志位表.Add("人间道标记4");
@@ -52,19 +48,16 @@ public partial class 佩恩六道 : Character
 			
 			// 命中1 adds skill-1 cooldown only outside 六道集结. 命中2 adds skill-2 cooldown. Any other
 			// 人间道 hit adds both.
-			bool flag5 = 回调效果 == "人间道技能命中1";
-			if (flag5)
+			if (回调效果 == "人间道技能命中1")
 			{
-				bool flag6 = 是否六道集结 == false;
-				if (flag6)
+				if (是否六道集结 == false)
 				{
 					命中目标.一技能冷却计时 += 2f;
 				}
 			}
 			else
 			{
-				bool flag7 = 回调效果 == "人间道技能命中2";
-				if (flag7)
+				if (回调效果 == "人间道技能命中2")
 				{
 					命中目标.二技能冷却计时 += 2f;
 				}
@@ -77,8 +70,7 @@ public partial class 佩恩六道 : Character
 		}
 		else
 		{
-			bool flag8 = 回调效果 == "饿鬼道二技能命中";
-			if (flag8)
+			if (回调效果 == "饿鬼道二技能命中")
 			{
 				// The += writes 当前能量 before the clamp, and the clamp then caps it at 总能量. For
 				// example, 50 becomes 75, so speed is the base plus 1.5 and 伤害加成 is 0.15.
@@ -91,19 +83,16 @@ public partial class 佩恩六道 : Character
 			}
 			else
 			{
-				bool flag9 = 回调效果 == "奥义命中检测";
-				if (flag9)
+				if (回调效果 == "奥义命中检测")
 				{
 					奥义抓取命中 = true;
 					当前追踪目标 = 命中目标;
 				}
 				else
 				{
-					bool flag10 = 回调效果 == "修罗道一技能命中检测";
-					if (flag10)
+					if (回调效果 == "修罗道一技能命中检测")
 					{
-						bool flag11 = 是否六道集结 == false;
-						if (flag11)
+						if (是否六道集结 == false)
 						{
 							一技能2段可接计时 = 2f;
 							当前追踪目标 = 命中目标;
@@ -112,8 +101,7 @@ public partial class 佩恩六道 : Character
 					}
 					else
 					{
-						bool flag12 = 回调效果 == "修罗道二技能命中检测";
-						if (flag12)
+						if (回调效果 == "修罗道二技能命中检测")
 						{
 							二技能2段可接计时 = 2f;
 							当前追踪目标 = 命中目标;
@@ -121,24 +109,20 @@ public partial class 佩恩六道 : Character
 						}
 						else
 						{
-							bool flag13 = 回调效果 == "修罗道切换普攻命中";
-							if (flag13)
+							if (回调效果 == "修罗道切换普攻命中")
 							{
-								bool flag14 = !命中目标.特殊标志位表.Contains("修罗道普攻标记");
-								if (flag14)
+								if (!命中目标.特殊标志位表.Contains("修罗道普攻标记"))
 								{
 									命中目标.特殊标志位表.Add("修罗道普攻标记");
 								}
 							}
 							else
 							{
-								bool flag15 = 回调效果 == "修罗道地面检测";
-								if (flag15)
+								if (回调效果 == "修罗道地面检测")
 								{
 									// The mark set by the switch attack is removed here, so each
 									// mark spawns only one crater effect.
-									bool flag16 = 命中目标.特殊标志位表.Contains("修罗道普攻标记");
-									if (flag16)
+									if (命中目标.特殊标志位表.Contains("修罗道普攻标记"))
 									{
 										生成纯特效(绑定六道管理器.技能预制体[0], new Vector2(命中目标.底座位置.position.x, 命中目标.底座位置.position.y), new Vector2(1f, 1f), (int)攻击方向.x, "切人砸地坑", "不跟随", this);
 										命中目标.特殊标志位表.Remove("修罗道普攻标记");
@@ -154,29 +138,25 @@ public partial class 佩恩六道 : Character
 
 	public override void 抓取回调(string 回调效果, Character 绑定角色, Character 命中目标)
 	{
-		bool flag = 回调效果 == "一技能抓取命中检测";
-		if (flag)
+		if (回调效果 == "一技能抓取命中检测")
 		{
 			一技能抓取命中 = true;
 		}
 		else
 		{
-			bool flag2 = 回调效果 == "二技能抓取命中检测";
-			if (flag2)
+			if (回调效果 == "二技能抓取命中检测")
 			{
 				二技能抓取命中 = true;
 			}
 			else
 			{
-				bool flag3 = 回调效果 == "奥义抓取命中检测";
-				if (flag3)
+				if (回调效果 == "奥义抓取命中检测")
 				{
 					奥义抓取命中 = true;
 				}
 				else
 				{
-					bool flag4 = 回调效果 == "普攻抓取命中检测";
-					if (flag4)
+					if (回调效果 == "普攻抓取命中检测")
 					{
 						普攻抓取命中 = true;
 					}
@@ -187,27 +167,22 @@ public partial class 佩恩六道 : Character
 
 	public override void 受击事件()
 	{
-		bool flag = 所属六道 == E_所属六道.饿鬼道;
-		if (flag)
+		if (所属六道 == E_所属六道.饿鬼道)
 		{
 			// Each hit taken while shielded cuts skill-1 cooldown by 1 with no floor, so 0.5
 			// becomes -0.5. Energy is gained only on the first such hit, because 一技能抓取命中 is then
 			// set.
-			bool flag2 = 攻击状态 == "一技能1段" && 是否护盾 == true;
-			if (flag2)
+			if (攻击状态 == "一技能1段" && 是否护盾 == true)
 			{
 				播放音效(0, 1);
-				bool flag3 = 一技能冷却计时 > 0f;
-				if (flag3)
+				if (一技能冷却计时 > 0f)
 				{
 					一技能冷却计时 -= 1f;
 				}
-				bool flag4 = 一技能抓取命中 == false;
-				if (flag4)
+				if (一技能抓取命中 == false)
 				{
 					一技能抓取命中 = true;
-					bool flag5 = 是否六道集结 == false;
-					if (flag5)
+					if (是否六道集结 == false)
 					{
 						当前能量 = Mathf.Clamp(当前能量 += 25f, 0f, 总能量);
 						移动速度 = 饿鬼道初始移速 + 0.5f * (当前能量 / 25f);
@@ -217,19 +192,16 @@ public partial class 佩恩六道 : Character
 			}
 			else
 			{
-				bool flag6 = 攻击状态 == "子技能1段" && 是否护盾 == true;
-				if (flag6)
+				if (攻击状态 == "子技能1段" && 是否护盾 == true)
 				{
 					播放音效(0, 1);
-					bool flag7 = 一技能抓取命中 == false;
-					if (flag7)
+					if (一技能抓取命中 == false)
 					{
 						一技能抓取命中 = true;
 						当前奥义点数 += 1;
 						// While gathered with this form as sub-path 3, the point is also given to
 						// the current main-path instance.
-						bool flag8 = 是否六道集结 == true && 绑定六道管理器.当前副道序号 == 3;
-						if (flag8)
+						if (是否六道集结 == true && 绑定六道管理器.当前副道序号 == 3)
 						{
 							绑定六道管理器.佩恩六道实例[绑定六道管理器.当前主道序号].GetComponentInChildren<Character>().奥义点变动(1);
 						}
@@ -239,18 +211,15 @@ public partial class 佩恩六道 : Character
 		}
 		else
 		{
-			bool flag9 = 所属六道 == E_所属六道.修罗道;
-			if (flag9)
+			if (所属六道 == E_所属六道.修罗道)
 			{
-				bool flag10 = 修罗道是否加盾 == true;
-				if (flag10)
+				if (修罗道是否加盾 == true)
 				{
 					// Energy mirrors the blocks left. For example, 3 blocks gives 100 and 0 blocks
 					// gives 1.
 					当前能量 = 格挡次数 * 33 + 1;
 				}
-				bool flag11 = 格挡次数 <= 0;
-				if (flag11)
+				if (格挡次数 <= 0)
 				{
 					修罗道是否加盾 = false;
 				}
@@ -309,8 +278,7 @@ public partial class 佩恩六道 : Character
 		{
 			// A gathered death ends all six forms. The AI is switched off, every instance except
 			// the main one is destroyed, and the sub-skill UI and manager go last.
-			bool flag = !是否死亡;
-			if (flag)
+			if (!是否死亡)
 			{
 				base.gameObject.GetComponent<人机控制脚本>().是否启用人机 = false;
 				角色碰撞.enabled = false;
@@ -325,8 +293,7 @@ public partial class 佩恩六道 : Character
 				战斗通用事件.Instance.角色死亡结算(this);
 				for (int i = 0; i < 6; i++)
 				{
-					bool flag2 = i != 绑定六道管理器.当前主道序号;
-					if (flag2)
+					if (i != 绑定六道管理器.当前主道序号)
 					{
 						UnityEngine.Object.Destroy(绑定六道管理器.佩恩六道实例[i]);
 					}
@@ -343,100 +310,80 @@ public partial class 佩恩六道 : Character
 	/// </summary>
 	public override void 困难人机自定义(人机控制脚本 人机)
 	{
-		bool flag = 所属六道 == E_所属六道.天道;
-		if (flag)
+		if (所属六道 == E_所属六道.天道)
 		{
-			bool flag2 = 人机.人机状态 == "攻击";
-			if (flag2)
+			if (人机.人机状态 == "攻击")
 			{
-				bool flag3 = 攻击状态 == "一技能1段" && 组合技可接 == true && 人机.水平距离判断() <= 12f && 人机.竖直距离判断() <= 1.5f && 人机.锁定目标.是否无敌 == false;
-				if (flag3)
+				if (攻击状态 == "一技能1段" && 组合技可接 == true && 人机.水平距离判断() <= 12f && 人机.竖直距离判断() <= 1.5f && 人机.锁定目标.是否无敌 == false)
 				{
 					使用一技能();
 				}
-				bool flag4 = 攻击状态 == "一技能2段" && 一技能可接 == true && 人机.水平距离判断() <= 10f && 人机.竖直距离判断() <= 1.5f && 人机.锁定目标.是否无敌 == false;
-				if (flag4)
+				if (攻击状态 == "一技能2段" && 一技能可接 == true && 人机.水平距离判断() <= 10f && 人机.竖直距离判断() <= 1.5f && 人机.锁定目标.是否无敌 == false)
 				{
 					使用一技能();
 				}
-				bool flag5 = 二技能冷却计时 <= 0f && 人机.水平距离判断() <= 3f && 人机.竖直距离判断() <= 1f;
-				if (flag5)
+				if (二技能冷却计时 <= 0f && 人机.水平距离判断() <= 3f && 人机.竖直距离判断() <= 1f)
 				{
 					使用二技能();
 				}
-				bool flag6 = 攻击状态 == "二技能1段" && 二技能可接 == true && 人机.水平距离判断() <= 5f && 人机.竖直距离判断() <= 1.5f && 人机.锁定目标.受击状态 == "抓取";
-				if (flag6)
+				if (攻击状态 == "二技能1段" && 二技能可接 == true && 人机.水平距离判断() <= 5f && 人机.竖直距离判断() <= 1.5f && 人机.锁定目标.受击状态 == "抓取")
 				{
 					使用二技能();
 				}
-				bool flag7 = 攻击状态 == "二技能2段" && 二技能可接 == true && 人机.水平距离判断() <= 6f && 人机.竖直距离判断() <= 1.5f && 人机.锁定目标.受击状态 == "抓取";
-				if (flag7)
+				if (攻击状态 == "二技能2段" && 二技能可接 == true && 人机.水平距离判断() <= 6f && 人机.竖直距离判断() <= 1.5f && 人机.锁定目标.受击状态 == "抓取")
 				{
 					使用二技能();
 				}
 			}
 			else
 			{
-				bool flag8 = 人机.人机状态 == "追击";
-				if (flag8)
+				if (人机.人机状态 == "追击")
 				{
-					bool flag9 = 一技能冷却计时 <= 0f && 人机.水平距离判断() <= 14f && 人机.竖直距离判断() <= 1.5f;
-					if (flag9)
+					if (一技能冷却计时 <= 0f && 人机.水平距离判断() <= 14f && 人机.竖直距离判断() <= 1.5f)
 					{
 						使用一技能();
 					}
-					bool flag10 = 攻击状态 == "一技能1段" && 组合技可接 == true && 人机.水平距离判断() <= 12f && 人机.竖直距离判断() <= 1.5f && 人机.锁定目标.是否无敌 == false;
-					if (flag10)
+					if (攻击状态 == "一技能1段" && 组合技可接 == true && 人机.水平距离判断() <= 12f && 人机.竖直距离判断() <= 1.5f && 人机.锁定目标.是否无敌 == false)
 					{
 						使用一技能();
 					}
-					bool flag11 = 攻击状态 == "普攻3段" || 攻击状态 == "普攻4段";
-					if (flag11)
+					if (攻击状态 == "普攻3段" || 攻击状态 == "普攻4段")
 					{
-						bool flag12 = 人机.水平距离判断() <= 10f && 人机.竖直距离判断() <= 1.3f;
-						if (flag12)
+						if (人机.水平距离判断() <= 10f && 人机.竖直距离判断() <= 1.3f)
 						{
 							使用普攻();
 						}
 					}
-					bool flag13 = 二技能冷却计时 <= 0f && 人机.水平距离判断() <= 3f && 人机.竖直距离判断() <= 1f;
-					if (flag13)
+					if (二技能冷却计时 <= 0f && 人机.水平距离判断() <= 3f && 人机.竖直距离判断() <= 1f)
 					{
 						使用二技能();
 					}
-					bool flag14 = 攻击状态 == "二技能1段" && 二技能可接 == true && 人机.水平距离判断() <= 5f && 人机.竖直距离判断() <= 1.5f;
-					if (flag14)
+					if (攻击状态 == "二技能1段" && 二技能可接 == true && 人机.水平距离判断() <= 5f && 人机.竖直距离判断() <= 1.5f)
 					{
 						使用二技能();
 					}
-					bool flag15 = 攻击状态 == "二技能2段" && 二技能可接 == true && 人机.水平距离判断() <= 6f && 人机.竖直距离判断() <= 1.5f;
-					if (flag15)
+					if (攻击状态 == "二技能2段" && 二技能可接 == true && 人机.水平距离判断() <= 6f && 人机.竖直距离判断() <= 1.5f)
 					{
 						使用二技能();
 					}
 				}
 				else
 				{
-					bool flag16 = 人机.人机状态 == "走位";
-					if (flag16)
+					if (人机.人机状态 == "走位")
 					{
-						bool flag17 = 二技能冷却计时 <= 0f && 人机.水平距离判断() <= 4f && 人机.竖直距离判断() <= 1.5f;
-						if (flag17)
+						if (二技能冷却计时 <= 0f && 人机.水平距离判断() <= 4f && 人机.竖直距离判断() <= 1.5f)
 						{
 							使用二技能();
 						}
-						bool flag18 = 攻击状态 == "二技能1段" && 二技能可接 == true && 人机.水平距离判断() <= 5f && 人机.竖直距离判断() <= 1.5f;
-						if (flag18)
+						if (攻击状态 == "二技能1段" && 二技能可接 == true && 人机.水平距离判断() <= 5f && 人机.竖直距离判断() <= 1.5f)
 						{
 							使用二技能();
 						}
-						bool flag19 = 攻击状态 == "二技能2段" && 二技能可接 == true && 人机.水平距离判断() <= 6f && 人机.竖直距离判断() <= 1.5f;
-						if (flag19)
+						if (攻击状态 == "二技能2段" && 二技能可接 == true && 人机.水平距离判断() <= 6f && 人机.竖直距离判断() <= 1.5f)
 						{
 							使用二技能();
 						}
-						bool flag20 = 攻击状态 == "普攻4段" && 人机.水平距离判断() <= 4f && 人机.竖直距离判断() <= 1.5f;
-						if (flag20)
+						if (攻击状态 == "普攻4段" && 人机.水平距离判断() <= 4f && 人机.竖直距离判断() <= 1.5f)
 						{
 							使用普攻();
 						}
@@ -446,8 +393,7 @@ public partial class 佩恩六道 : Character
 		}
 		else
 		{
-			bool flag21 = !人机.困难人机是否通用;
-			if (flag21)
+			if (!人机.困难人机是否通用)
 			{
 				人机.困难人机是否通用 = true;
 			}

@@ -6,8 +6,7 @@ public class 面麻技能特效脚本 : 攻击特效脚本
 
     protected override void B动画事件(int 触发帧)
     {
-        bool flag = this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "二技能法阵";
-        if (flag)
+        if (this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "二技能法阵")
         {
             switch (触发帧)
             {
@@ -165,8 +164,7 @@ public class 面麻技能特效脚本 : 攻击特效脚本
 
     public override void 命中回调(string 回调效果, Character 特效绑定角色, Character 命中目标)
     {
-        bool flag = 回调效果 == "死神斩击命中";
-        if (flag)
+        if (回调效果 == "死神斩击命中")
         {
             Camera.main.GetComponent<RadialBlur>().反色(0.2f);
         }

@@ -16,32 +16,26 @@ public class 黑土地石笋特效 : 攻击特效脚本
 
     protected override void Update()
     {
-        bool flag = this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "飞天";
-        if (flag)
+        if (this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "飞天")
         {
-            bool flag2 = this.是否开始移动到人物;
-            if (flag2)
+            if (this.是否开始移动到人物)
             {
                 this.石笋.transform.position = Vector3.MoveTowards(this.石笋.transform.position, new Vector3(this.绑定角色.transform.position.x + this.石笋水平偏移 * this.攻击方向, this.绑定角色.transform.position.y + this.石笋垂直偏移), this.石笋移动速度 * Time.deltaTime);
             }
             this.特效底座.transform.position = this.绑定角色.底座位置.position;
         }
-        bool flag3 = this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "出场";
-        if (flag3)
+        if (this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "出场")
         {
-            bool flag4 = this.是否开始移动到人物;
-            if (flag4)
+            if (this.是否开始移动到人物)
             {
                 this.石笋.transform.position = Vector3.MoveTowards(this.石笋.transform.position, new Vector3(this.绑定角色.transform.position.x + this.石笋水平偏移 * this.攻击方向, this.绑定角色.transform.position.y + this.石笋垂直偏移), this.石笋移动速度 * Time.deltaTime);
             }
             this.特效底座.transform.position = this.绑定角色.底座位置.position;
         }
-        bool flag5 = this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "攻击";
-        if (flag5)
+        if (this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "攻击")
         {
             this.特效底座.transform.position = new Vector3(this.特效底座.transform.position.x, this.绑定角色.底座位置.position.y);
-            bool flag6 = this.石笋.transform.position.y >= this.特效底座.transform.position.y;
-            if (flag6)
+            if (this.石笋.transform.position.y >= this.特效底座.transform.position.y)
             {
                 this.石笋.transform.position = new Vector3(this.石笋.transform.position.x, this.石笋.transform.position.y - 40f * Time.deltaTime);
             }
@@ -58,8 +52,7 @@ public class 黑土地石笋特效 : 攻击特效脚本
 
     protected override void B动画事件(int 触发帧)
     {
-        bool flag = this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "地石笋";
-        if (flag)
+        if (this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "地石笋")
         {
             switch (触发帧)
             {
@@ -81,27 +74,22 @@ public class 黑土地石笋特效 : 攻击特效脚本
                     break;
             }
         }
-        bool flag2 = this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "出场";
-        if (flag2)
+        if (this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "出场")
         {
-            bool flag3 = 触发帧 == 0;
-            if (flag3)
+            if (触发帧 == 0)
             {
                 this.特效限位 = true;
                 战斗通用事件.Instance.屏幕抖动("", 1);
                 this.生成攻击框(new Vector2(this.特效底座.transform.position.x + 3f * this.攻击方向, this.特效底座.transform.position.y), "跟随底座", new Vector2(11f, 2.3f), "飞天二技能", this.绑定角色, this, new float[] { 0f, this.绑定角色.浮空高度 }, 0.4f, 150, 1, "二技能", "击飞", 4f, "空中受击1", "僵直", 1.5f, "地面受击1", "击飞", 5f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 5f, 5f, "暂无", 0f, 0f, 0f, 0f, 0f, "暂无", 2, 0, "暂无", 0, "暂无", "暂无");
             }
-            bool flag4 = 触发帧 == 1;
-            if (flag4)
+            if (触发帧 == 1)
             {
                 this.是否开始移动到人物 = true;
             }
         }
-        bool flag5 = this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "攻击";
-        if (flag5)
+        if (this.特效动画.GetCurrentAnimatorClipInfo(0)[0].clip.name == "攻击")
         {
-            bool flag6 = 触发帧 == 0;
-            if (flag6)
+            if (触发帧 == 0)
             {
                 this.水平移动(100f, 50f);
                 this.生成攻击框(new Vector2(this.特效底座.transform.position.x, this.特效底座.transform.position.y), "跟随底座", new Vector2(7f, 2.3f), "地面二技能", this.绑定角色, this, new float[] { 0f, this.绑定角色.浮空高度 }, 0.4f, 180, 1, "二技能", "击飞", 4f, "空中受击1", "僵直", 1f, "地面受击1", "暂无", 5f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 5f, 3f, "暂无", 0f, 0f, 0f, 0f, 0f, "暂无", 2, 0, "暂无", 0, "暂无", "暂无");
