@@ -701,7 +701,7 @@ public class 绯流琥 : Character
                     //生成替身特效
                     替身冷却计时 = 10f;
                     攻击转阶段("主动替身", "替身", 0);
-                    生成纯特效(技能预制体[2], new Vector2(底座位置.position.x + 攻击方向.x * 0f, 底座位置.position.y), new Vector2(1f, 1f), (int)攻击方向.x, "替身特效", "不跟随", (Character)this);
+                    生成纯特效(技能预制体[2], new Vector2(底座位置.position.x + 攻击方向.x * 0f, 底座位置.position.y), new Vector2(1f, 1f), (int)攻击方向.x, "替身特效", "不跟随", this);
                     四面瞬移(0, 10, 1.5f);
                     角色透明(0.5f);
                     return;

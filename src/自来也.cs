@@ -5,9 +5,6 @@ using UnityEngine.UI;
 
 public class 自来也 : Character
 {
-    public 自来也()
-    {
-    }
     public bool 仙自奥义抓取命中;
     public bool 普攻抓取是否命中;
     public float 仙自后台一技能冷却;
@@ -236,12 +233,12 @@ public class 自来也 : Character
 
     private void 控制蛤蟆停下砸坑(float 控制x, float 控制y)
     {
-        base.生成纯特效(this.技能预制体[1], new Vector2(控制x - (float)this.攻击方向.x * 2f, 控制y), new Vector2(1f, 1f), (int)this.攻击方向.x, "蛤蟆下砸特效", "不跟随", (Character)this);
-        this.生成攻击框(new Vector2(控制x + 1.3f * (float)this.攻击方向.x, 控制y), "跟随底座", new Vector2(14f, 2.5f), "二技能蛙跳", this, new float[]
+        base.生成纯特效(this.技能预制体[1], new Vector2(控制x - this.攻击方向.x * 2f, 控制y), new Vector2(1f, 1f), (int)this.攻击方向.x, "蛤蟆下砸特效", "不跟随", this);
+        this.生成攻击框(new Vector2(控制x + 1.3f * this.攻击方向.x, 控制y), "跟随底座", new Vector2(14f, 2.5f), "二技能蛙跳", this, new float[]
         {
             0f,
             10f
-        }, 0.1f, 120, 1, "二技能", "浮空", 3f, "空中受击1", "击飞", 8f, "空中受击1", "击飞", 8f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 15f, 8f, "中心吸附", 1f * (float)this.攻击方向.x, 0.1f, 45f, 0f, 0f, "单次", 1, 1, "打击", 1, "暂无", "仙自普攻标记");
+        }, 0.1f, 120, 1, "二技能", "浮空", 3f, "空中受击1", "击飞", 8f, "空中受击1", "击飞", 8f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 15f, 8f, "中心吸附", 1f * this.攻击方向.x, 0.1f, 45f, 0f, 0f, "单次", 1, 1, "打击", 1, "暂无", "仙自普攻标记");
         this.播放音效(63);
     }
 
@@ -254,8 +251,8 @@ public class 自来也 : Character
             {
                 this.一技能抓取目标[i].GetComponentInChildren<Character>().角色透明(100f);
                 this.一技能抓取目标[i].底座贴图.color = new Color(1f, 1f, 1f);
-                this.一技能抓取目标[i].底座位置.position = new Vector3(this.底座位置.position.x + 0.5f * (float)this.攻击方向.x, this.底座位置.position.y, 0f);
-                this.一技能抓取目标[i].角色位置.position = new Vector3(this.底座位置.position.x + 0.5f * (float)this.攻击方向.x, this.角色位置.position.y + 4f, 0f);
+                this.一技能抓取目标[i].底座位置.position = new Vector3(this.底座位置.position.x + 0.5f * this.攻击方向.x, this.底座位置.position.y, 0f);
+                this.一技能抓取目标[i].角色位置.position = new Vector3(this.底座位置.position.x + 0.5f * this.攻击方向.x, this.角色位置.position.y + 4f, 0f);
                 this.一技能抓取目标[i].击飞(2, 8f, "空中受击1");
             }
         }
@@ -328,13 +325,13 @@ public class 自来也 : Character
         {
             if (触发帧 == 0)
             {
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 return;
             }
             if (触发帧 == 1)
             {
                 this.播放音效(38);
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "出场滤镜", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + 0f * this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "出场滤镜", "不跟随", this);
                 return;
             }
             if (触发帧 == 111)
@@ -353,12 +350,12 @@ public class 自来也 : Character
                     13,
                     14
                 });
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 return;
             }
             if (触发帧 == 3)
             {
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "下砸特效红", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "下砸特效红", "不跟随", this);
                 return;
             }
         }
@@ -378,7 +375,7 @@ public class 自来也 : Character
             }
             if (触发帧 == 2)
             {
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 1f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(7f, 1.5f), "普攻1段普", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 1f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(7f, 1.5f), "普攻1段普", this, new float[]
                 {
                     0f,
                     4f
@@ -401,14 +398,14 @@ public class 自来也 : Character
                     26,
                     27
                 });
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 1.3f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(7f, 1.8f), "普攻2段普2", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 1.3f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(7f, 1.8f), "普攻2段普2", this, new float[]
                 {
                     0f,
                     5f
-                }, 0.15f, 100, 0, "普攻", "击飞", 9f, "空中受击1", "僵直", 1f, "地面受击2", "击飞", 10f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 0, 1, 15f, 10f, "水平吸附", 4f * (float)this.攻击方向.x, 0.1f, 10f, 0.1f, 0.1f, "单次", 2, 0, "打击", 1, "暂无", "暂无");
-                base.生成纯特效(this.技能预制体[2], new Vector2(this.底座位置.position.x + 3.6f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1.1f, 1.1f), (int)this.攻击方向.x, "圆形坑", "不跟随", this);
-                base.生成纯特效(this.技能预制体[3], new Vector2(this.底座位置.position.x + 3.6f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "烟土", "不跟随", this);
-                base.生成纯特效(this.技能预制体[3], new Vector2(this.底座位置.position.x + 3f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1.5f, 1.5f), (int)this.攻击方向.x, "飞溅石块2", "不跟随", this);
+                }, 0.15f, 100, 0, "普攻", "击飞", 9f, "空中受击1", "僵直", 1f, "地面受击2", "击飞", 10f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 0, 1, 15f, 10f, "水平吸附", 4f * this.攻击方向.x, 0.1f, 10f, 0.1f, 0.1f, "单次", 2, 0, "打击", 1, "暂无", "暂无");
+                base.生成纯特效(this.技能预制体[2], new Vector2(this.底座位置.position.x + 3.6f * this.攻击方向.x, this.底座位置.position.y), new Vector2(1.1f, 1.1f), (int)this.攻击方向.x, "圆形坑", "不跟随", this);
+                base.生成纯特效(this.技能预制体[3], new Vector2(this.底座位置.position.x + 3.6f * this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "烟土", "不跟随", this);
+                base.生成纯特效(this.技能预制体[3], new Vector2(this.底座位置.position.x + 3f * this.攻击方向.x, this.底座位置.position.y), new Vector2(1.5f, 1.5f), (int)this.攻击方向.x, "飞溅石块2", "不跟随", this);
                 return;
             }
         }
@@ -423,11 +420,11 @@ public class 自来也 : Character
                     58,
                     59
                 });
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
                 {
                     0f,
                     6f
-                }, 0.15f, 160, 0, "普攻", "击飞", 10f, "空中受击1", "僵直", 1f, "地面受击1", "击飞", 10f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 0, 1, 30f, 8f, "暂无", 1.5f * (float)this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "仙自普攻标记");
+                }, 0.15f, 160, 0, "普攻", "击飞", 10f, "空中受击1", "僵直", 1f, "地面受击1", "击飞", 10f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 0, 1, 30f, 8f, "暂无", 1.5f * this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "仙自普攻标记");
                 return;
             }
             if (触发帧 == 2)
@@ -441,11 +438,11 @@ public class 自来也 : Character
             }
             if (触发帧 == 3)
             {
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
                 {
                     0f,
                     9f
-                }, 0.15f, 160, 0, "普攻", "击飞", 8f, "空中受击1", "击飞", 12f, "空中受击1", "暂无", 12f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 0, 1, 30f, 8f, "暂无", 1.5f * (float)this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "仙自普攻标记");
+                }, 0.15f, 160, 0, "普攻", "击飞", 8f, "空中受击1", "击飞", 12f, "空中受击1", "暂无", 12f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 0, 1, 30f, 8f, "暂无", 1.5f * this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "仙自普攻标记");
                 return;
             }
             if (触发帧 == 4)
@@ -465,7 +462,7 @@ public class 自来也 : Character
             {
                 this.定时无敌(0.8f);
                 this.播放音效(8);
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 return;
             }
             if (触发帧 == 2)
@@ -476,29 +473,29 @@ public class 自来也 : Character
             }
             if (触发帧 == 4)
             {
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 if (this.仙自普攻标记目标 != null && this.输入方向.x == 0f)
                 {
-                    this.底座位置.position = new Vector3(this.仙自普攻标记目标.底座位置.position.x + 0f * (float)this.攻击方向.x, this.仙自普攻标记目标.底座位置.position.y, 10f);
+                    this.底座位置.position = new Vector3(this.仙自普攻标记目标.底座位置.position.x + 0f * this.攻击方向.x, this.仙自普攻标记目标.底座位置.position.y, 10f);
                 }
                 this.仙自普攻标记目标 = null;
                 this.起跳(8f, -70f, 10f);
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
                 {
                     0f,
                     16f
-                }, 0.15f, 40, 0, "普攻", "浮空", 3f, "空中受击1", "击飞", 5f, "空中受击1", "暂无", 0f, "受击动作", "暂无", 0f, "受击动作", "", "水平击退", 0, 1, 0f, 0f, "中心吸附", 0f * (float)this.攻击方向.x, 0.1f, 20f, 0f, 0f, "单次", 1, 0, "打击", 1, "暂无", "暂无");
+                }, 0.15f, 40, 0, "普攻", "浮空", 3f, "空中受击1", "击飞", 5f, "空中受击1", "暂无", 0f, "受击动作", "暂无", 0f, "受击动作", "", "水平击退", 0, 1, 0f, 0f, "中心吸附", 0f * this.攻击方向.x, 0.1f, 20f, 0f, 0f, "单次", 1, 0, "打击", 1, "暂无", "暂无");
                 return;
             }
             else if (触发帧 == 5)
             {
                 this.落地();
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "下砸特效红", "不跟随", this);
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "下砸特效红", "不跟随", this);
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
                 {
                     0f,
                     6f
-                }, 0.15f, 160, 0, "普攻", "击飞", 12f, "空中受击1", "击飞", 12f, "空中受击1", "击飞", 12f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 0, 1, 10f, 8f, "暂无", 1.5f * (float)this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "暂无");
+                }, 0.15f, 160, 0, "普攻", "击飞", 12f, "空中受击1", "击飞", 12f, "空中受击1", "击飞", 12f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 0, 1, 10f, 8f, "暂无", 1.5f * this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "暂无");
                 return;
             }
             if (触发帧 == 6)
@@ -523,11 +520,11 @@ public class 自来也 : Character
             {
                 this.播放音效(21);
                 this.格挡(1f, 20, 2f);
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 2f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2f), "二技能扎", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 2f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2f), "二技能扎", this, new float[]
                 {
                     0f,
                     8f
-                }, 0.15f, 200, 0, "普攻", "击飞", 10f, "空中受击1", "击飞", 12f, "空中受击1", "击飞", 12f, "空中受击1", "暂无", 4f, "空中受击1", "三船5a抓取", "水平击退", 0, 1, 0f, 0f, "暂无", 5f * (float)this.攻击方向.x, 0.1f, 20f, 0.2f, 0.1f, "单次", 3, 3, "斩击", 3, "暂无", "仙自普攻标记");
+                }, 0.15f, 200, 0, "普攻", "击飞", 10f, "空中受击1", "击飞", 12f, "空中受击1", "击飞", 12f, "空中受击1", "暂无", 4f, "空中受击1", "三船5a抓取", "水平击退", 0, 1, 0f, 0f, "暂无", 5f * this.攻击方向.x, 0.1f, 20f, 0.2f, 0.1f, "单次", 3, 3, "斩击", 3, "暂无", "仙自普攻标记");
                 return;
             }
             if (触发帧 == 10)
@@ -562,40 +559,40 @@ public class 自来也 : Character
                     61
                 });
                 this.水平冲刺(5f, 60f, 30f);
-                this.生成抓取框(new Vector2(this.底座位置.position.x + 3f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2.5f), "普攻抓取1", this, new float[]
+                this.生成抓取框(new Vector2(this.底座位置.position.x + 3f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2.5f), "普攻抓取1", this, new float[]
                 {
                     0f,
                     8f
-                }, 0.2f, 30, 0, "普攻", true, "普攻抓取", "跟随抓取", 0f, "地面受击1", 1f, "普攻抓取", (float)this.攻击方向.x * 3f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "单次", 1, 0, "打击", 5, "暂无", "暂无", "普攻抓取命中检测");
+                }, 0.2f, 30, 0, "普攻", true, "普攻抓取", "跟随抓取", 0f, "地面受击1", 1f, "普攻抓取", this.攻击方向.x * 3f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "单次", 1, 0, "打击", 5, "暂无", "暂无", "普攻抓取命中检测");
                 return;
             }
             if (触发帧 == 4)
             {
-                this.生成抓取框(new Vector2(this.底座位置.position.x + 3f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2.5f), "普攻抓取2", this, new float[]
+                this.生成抓取框(new Vector2(this.底座位置.position.x + 3f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2.5f), "普攻抓取2", this, new float[]
                 {
                     0f,
                     8f
-                }, 0.2f, 50, 0, "普攻", true, "普攻抓取", "固定抓取", 0f, "地面受击1", 1f, "普攻抓取", (float)this.攻击方向.x * 3f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "单次", 1, 0, "打击", 5, "暂无", "暂无", "普攻抓取命中检测");
+                }, 0.2f, 50, 0, "普攻", true, "普攻抓取", "固定抓取", 0f, "地面受击1", 1f, "普攻抓取", this.攻击方向.x * 3f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "单次", 1, 0, "打击", 5, "暂无", "暂无", "普攻抓取命中检测");
                 return;
             }
             else if (触发帧 == 5)
             {
 
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 2f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2f), "普攻螺旋丸蒸汽", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 2f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2f), "普攻螺旋丸蒸汽", this, new float[]
                 {
                     0f,
                     10f
-                }, 0.15f, 20, 0, "普攻", "击飞", 4f, "空中受击1", "击飞", 4f, "空中受击1", "击飞", 4f, "空中受击1", "击飞", 4f, "空中受击1", "普攻抓取", "水平击退", 0, 1, 8f, 10f, "暂无", 5f * (float)this.攻击方向.x, 0.1f, 20f, 0f, 0f, "单次", 3, 0, "打击", 3, "暂无", "");
+                }, 0.15f, 20, 0, "普攻", "击飞", 4f, "空中受击1", "击飞", 4f, "空中受击1", "击飞", 4f, "空中受击1", "击飞", 4f, "空中受击1", "普攻抓取", "水平击退", 0, 1, 8f, 10f, "暂无", 5f * this.攻击方向.x, 0.1f, 20f, 0f, 0f, "单次", 3, 0, "打击", 3, "暂无", "");
                 return;
             }
             else if (触发帧 == 6)
             {
 
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 2f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2f), "普攻螺旋丸蒸汽", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 2f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2f), "普攻螺旋丸蒸汽", this, new float[]
                 {
                     0f,
                     10f
-                }, 0.15f, 100, 0, "普攻", "击飞", 14f, "空中受击1", "击飞", 15f, "空中受击1", "击飞", 15f, "空中受击1", "击飞", 16f, "空中受击1", "普攻抓取", "水平击退", 0, 1, 8f, 10f, "暂无", 5f * (float)this.攻击方向.x, 0.1f, 20f, 0f, 0f, "单次", 3, 1, "打击", 3, "暂无", "");
+                }, 0.15f, 100, 0, "普攻", "击飞", 14f, "空中受击1", "击飞", 15f, "空中受击1", "击飞", 15f, "空中受击1", "击飞", 16f, "空中受击1", "普攻抓取", "水平击退", 0, 1, 8f, 10f, "暂无", 5f * this.攻击方向.x, 0.1f, 20f, 0f, 0f, "单次", 3, 1, "打击", 3, "暂无", "");
                 return;
             }
             else if (触发帧 == 66)
@@ -608,20 +605,20 @@ public class 自来也 : Character
 
 
                 this.播放音效(33);
-                this.生成抓取框(new Vector2(this.底座位置.position.x + 4f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2.5f), "普攻抓取1", this, new float[]
+                this.生成抓取框(new Vector2(this.底座位置.position.x + 4f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2.5f), "普攻抓取1", this, new float[]
                 {
                     0f,
                     8f
-                }, 0.2f, 240, 2, "一技能", true, "普攻抓取", "固定抓取", 0f, "地面受击1", 1f, "普攻抓取", (float)this.攻击方向.x * 2f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "单次", 1, 0, "打击", 5, "暂无", "暂无", "普攻抓取命中检测");
+                }, 0.2f, 240, 2, "一技能", true, "普攻抓取", "固定抓取", 0f, "地面受击1", 1f, "普攻抓取", this.攻击方向.x * 2f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "单次", 1, 0, "打击", 5, "暂无", "暂无", "普攻抓取命中检测");
                 return;
             }
             else if (触发帧 == 8)
             {
-                this.生成抓取框(new Vector2(this.底座位置.position.x + 4f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2.5f), "一技能抓取", this, new float[]
+                this.生成抓取框(new Vector2(this.底座位置.position.x + 4f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2.5f), "一技能抓取", this, new float[]
                 {
                     0f,
                     8f
-                }, 0.6f, 800, 1, "一技能", true, "一技能结印抓取", "固定抓取", 0f, "抓取受击1", 4f, "普攻抓取", (float)this.攻击方向.x * 2f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "定格", 2, 0, "打击", 6, "暂无", "暂无", "一技能普攻结印抓取命中");
+                }, 0.6f, 800, 1, "一技能", true, "一技能结印抓取", "固定抓取", 0f, "抓取受击1", 4f, "普攻抓取", this.攻击方向.x * 2f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "定格", 2, 0, "打击", 6, "暂无", "暂无", "一技能普攻结印抓取命中");
                 return;
             }
 
@@ -630,13 +627,13 @@ public class 自来也 : Character
         {
             if (触发帧 == 1)
             {
-                战斗通用事件.Instance.镜头特写(new Vector2(this.角色位置.position.x + 0f * (float)this.攻击方向.x, this.角色位置.position.y + 4f), 20f, 1.1f, 0.8f, 20f);
+                战斗通用事件.Instance.镜头特写(new Vector2(this.角色位置.position.x + 0f * this.攻击方向.x, this.角色位置.position.y + 4f), 20f, 1.1f, 0.8f, 20f);
                 return;
             }
             if (触发帧 == 2)
             {
                 this.播放音效(62);
-                战斗通用事件.Instance.镜头特写(new Vector2(this.角色位置.position.x + 0f * (float)this.攻击方向.x, this.角色位置.position.y + 4f), 20f, 3f, 0.6f, 20f);
+                战斗通用事件.Instance.镜头特写(new Vector2(this.角色位置.position.x + 0f * this.攻击方向.x, this.角色位置.position.y + 4f), 20f, 3f, 0.6f, 20f);
                 return;
             }
             if(触发帧 == 3)
@@ -668,11 +665,11 @@ public class 自来也 : Character
             }
             if (触发帧 == 4)
             {
-                this.生成抓取框(new Vector2(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2.5f), "一技能抓取", this, new float[]
+                this.生成抓取框(new Vector2(this.底座位置.position.x + 0f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(12f, 2.5f), "一技能抓取", this, new float[]
                 {
                     0f,
                     8f
-                }, 0.6f, 300, 1, "一技能", true, "一技能结印抓取", "跟随抓取", 0f, "抓取受击1", 4f, "普攻抓取", (float)this.攻击方向.x * 0f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "定格", 2, 0, "打击", 6, "暂无", "暂无", "一技能结印抓取命中");
+                }, 0.6f, 300, 1, "一技能", true, "一技能结印抓取", "跟随抓取", 0f, "抓取受击1", 4f, "普攻抓取", this.攻击方向.x * 0f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "定格", 2, 0, "打击", 6, "暂无", "暂无", "一技能结印抓取命中");
                 return;
             }
             if (触发帧 == 5)
@@ -690,7 +687,7 @@ public class 自来也 : Character
             if (触发帧 == 1)
             {
                 this.播放音效(36);
-                base.生成攻击特效(this.技能预制体[0], new Vector3(base.transform.position.x + 3f * (float)this.攻击方向.x, this.底座位置.transform.position.y, 0f), new Vector2(1f, 1f), (int)this.攻击方向.x, "黄泉火山", this, this.角色归属, "暂无", 0);
+                base.生成攻击特效(this.技能预制体[0], new Vector3(base.transform.position.x + 3f * this.攻击方向.x, this.底座位置.transform.position.y, 0f), new Vector2(1f, 1f), (int)this.攻击方向.x, "黄泉火山", this, this.角色归属, "暂无", 0);
                 return;
             }
         }
@@ -709,11 +706,11 @@ public class 自来也 : Character
                 this.起跳(2f, 20f, 10f);
                 this.组合技可接 = true;
                 this.变速启动(18f, 10f);
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
                 {
                     0f,
                     6f
-                }, 0.15f, 160, 1, "一技能", "击飞", 6f, "空中受击1", "僵直", 1f, "地面受击1", "击飞", 6f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 10f, 8f, "暂无", 1.5f * (float)this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "暂无");
+                }, 0.15f, 160, 1, "一技能", "击飞", 6f, "空中受击1", "僵直", 1f, "地面受击1", "击飞", 6f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 10f, 8f, "暂无", 1.5f * this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "暂无");
                 return;
             }
             if (触发帧 == 2)
@@ -735,7 +732,7 @@ public class 自来也 : Character
             {
                 this.无敌解除();
                 this.变速解除();
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 this.起跳(4f, 40f, 10f);
                 return;
             }
@@ -745,10 +742,10 @@ public class 自来也 : Character
                 // 放出抓取框
                 if (this.一技能抓取目标.Count > 0)
                 {
-                    this.生成抓取框(new Vector2(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座",
+                    this.生成抓取框(new Vector2(this.底座位置.position.x + 0f * this.攻击方向.x, this.底座位置.position.y), "跟随底座",
                         new Vector2(12f, 2.5f), "一技能抓取补充", this, new float[] { 0f, 10f }, 0.6f, 200, 1,
                         "一技能", true, "终结抓取", "固定抓取", 4f, "抓取受击1", 1f, "一技能结印抓取",
-                        (float)this.攻击方向.x * 0f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "定格", 2, 0, "暂无", 1, "暂无", "暂无", "");
+                        this.攻击方向.x * 0f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "定格", 2, 0, "暂无", 1, "暂无", "暂无", "");
                 }
                 // 释放蛤蟆抓取目标
                 this.释放一技能抓取目标();
@@ -757,22 +754,22 @@ public class 自来也 : Character
             if (触发帧 == 2)
             {
                 this.播放音效(38);
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
                 {
                     0f,
                     12f
-                }, 0.15f, 200, 1, "一技能", "击落", 14f, "空中受击1", "击落", 14f, "空中受击1", "击落", 6f, "空中受击1", "击落", 14f, "空中受击1", "终结抓取", "水平击退", 1, 1, 10f, 8f, "暂无", 1.5f * (float)this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 1, 1, "打击", 1, "暂无", "仙自普攻标记");
+                }, 0.15f, 200, 1, "一技能", "击落", 14f, "空中受击1", "击落", 14f, "空中受击1", "击落", 6f, "空中受击1", "击落", 14f, "空中受击1", "终结抓取", "水平击退", 1, 1, 10f, 8f, "暂无", 1.5f * this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 1, 1, "打击", 1, "暂无", "仙自普攻标记");
                 this.起跳(4f, -40f, 10f);
                 return;
             }
             if (触发帧 == 3)
             {
                 this.落地();
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
                 {
                     0f,
                     8f
-                }, 0.15f, 240, 1, "一技能", "击飞", 10f, "空中受击1", "击飞", 10f, "空中受击1", "击飞", 10f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 10f, 8f, "暂无", 1.5f * (float)this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "仙自普攻标记");
+                }, 0.15f, 240, 1, "一技能", "击飞", 10f, "空中受击1", "击飞", 10f, "空中受击1", "击飞", 10f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 10f, 8f, "暂无", 1.5f * this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "仙自普攻标记");
                 base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "下砸特效红", "不跟随", this);
                 this.普攻可接 = true;
                 return;
@@ -783,11 +780,11 @@ public class 自来也 : Character
             if (触发帧 == 1)
             {
                 this.播放音效(35);
-                this.生成抓取框(new Vector2(this.底座位置.position.x + 1f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8f, 2.5f), "一技能抓取", this, new float[]
+                this.生成抓取框(new Vector2(this.底座位置.position.x + 1f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8f, 2.5f), "一技能抓取", this, new float[]
                 {
                     0f,
                     8f
-                }, 0.6f, 300, 1, "一技能", true, "一技能结印抓取", "跟随抓取", 0f, "抓取受击1", 4f, "普攻抓取", (float)this.攻击方向.x * 0f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "定格", 2, 0, "打击", 6, "暂无", "暂无", "一技能结印抓取命中");
+                }, 0.6f, 300, 1, "一技能", true, "一技能结印抓取", "跟随抓取", 0f, "抓取受击1", 4f, "普攻抓取", this.攻击方向.x * 0f, "暂无", 2, 1, 10f, 20f, 0f, 0f, "定格", 2, 0, "打击", 6, "暂无", "暂无", "一技能结印抓取命中");
                 this.定时无敌(3f);
                 return;
             }
@@ -812,11 +809,11 @@ public class 自来也 : Character
                     39,
                     40
                 });
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 0.5f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(8.5f, 1.8f), "普攻5段1", this, new float[]
                 {
                     0f,
                     8f
-                }, 0.15f, 480, 1, "一技能", "击飞", 9f, "空中受击1", "击飞", 10f, "空中受击1", "击飞", 10f, "空中受击1", "击飞", 10f, "空中受击1", "终结抓取", "水平击退", 1, 1, 10f, 8f, "暂无", 1.5f * (float)this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "仙自普攻标记");
+                }, 0.15f, 480, 1, "一技能", "击飞", 9f, "空中受击1", "击飞", 10f, "空中受击1", "击飞", 10f, "空中受击1", "击飞", 10f, "空中受击1", "终结抓取", "水平击退", 1, 1, 10f, 8f, "暂无", 1.5f * this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "仙自普攻标记");
                 this.释放一技能抓取目标();
                 this.定时无敌(0.4f);
                 this.起跳(2f, 20f, 10f);
@@ -842,8 +839,8 @@ public class 自来也 : Character
             if (触发帧 == 1)
             {
                 this.播放音效(50);
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + 2f), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
-                this.蛤蟆忠 = base.生成攻击特效(this.技能预制体[0], new Vector2(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y + 0f), new Vector2(1f, 1f), (int)this.攻击方向.x, "空动画", this, this.角色归属, "暂无", 0);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y + 2f), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                this.蛤蟆忠 = base.生成攻击特效(this.技能预制体[0], new Vector2(this.底座位置.position.x + 0f * this.攻击方向.x, this.底座位置.position.y + 0f), new Vector2(1f, 1f), (int)this.攻击方向.x, "空动画", this, this.角色归属, "暂无", 0);
                 if ((int)this.攻击方向.x == -1)
                 {
                     this.蛤蟆忠.transform.rotation = new Quaternion(0f, 180f, 0f, 0f);
@@ -899,7 +896,7 @@ public class 自来也 : Character
                 }
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 蛤蟆特效.是否停止移动 = true;
-                this.控制蛤蟆停下砸坑(this.蛤蟆忠.transform.position.x + 0f * (float)this.攻击方向.x, this.蛤蟆忠.transform.position.y);
+                this.控制蛤蟆停下砸坑(this.蛤蟆忠.transform.position.x + 0f * this.攻击方向.x, this.蛤蟆忠.transform.position.y);
                 蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
                 蛤蟆特效.特效转阶段("", 0);
                 蛤蟆特效.移动次数计数 = 1;
@@ -927,7 +924,7 @@ public class 自来也 : Character
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 蛤蟆特效.是否停止移动 = true;
                 蛤蟆特效.移动次数计数 = 2;
-                this.控制蛤蟆停下砸坑(this.蛤蟆忠.transform.position.x + 0f * (float)this.攻击方向.x, this.蛤蟆忠.transform.position.y);
+                this.控制蛤蟆停下砸坑(this.蛤蟆忠.transform.position.x + 0f * this.攻击方向.x, this.蛤蟆忠.transform.position.y);
                 蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
                 蛤蟆特效.特效转阶段("", 0);
                 return;
@@ -938,20 +935,20 @@ public class 自来也 : Character
             if (触发帧 == 1)
             {
                 this.定时无敌(0.5f);
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 return;
             }
             if (触发帧 == 2)
             {
                 this.滞空(8f);
                 自来也特效脚本 蛤蟆特效 = this.获取蛤蟆特效();
-                this.底座位置.position = new Vector3(蛤蟆特效.特效底座.transform.position.x - 3f * (float)this.攻击方向.x, 蛤蟆特效.特效底座.transform.position.y, 0f);
+                this.底座位置.position = new Vector3(蛤蟆特效.特效底座.transform.position.x - 3f * this.攻击方向.x, 蛤蟆特效.特效底座.transform.position.y, 0f);
                 return;
             }
             if (触发帧 == 3)
             {
                 this.滞空(8f);
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 return;
             }
             if (触发帧 == 4)
@@ -963,7 +960,7 @@ public class 自来也 : Character
             {
                 this.滞空(5f);
                 自来也特效脚本 蛤蟆特效 = this.获取蛤蟆特效();
-                this.底座位置.position = new Vector3(蛤蟆特效.特效底座.transform.position.x - 3f * (float)this.攻击方向.x, 蛤蟆特效.特效底座.transform.position.y, 0f);
+                this.底座位置.position = new Vector3(蛤蟆特效.特效底座.transform.position.x - 3f * this.攻击方向.x, 蛤蟆特效.特效底座.transform.position.y, 0f);
                 蛤蟆特效.是否停止移动 = true;
                 蛤蟆特效.是否骑乘状态 = true;
                 蛤蟆特效.是否跟随角色 = true;
@@ -1090,7 +1087,7 @@ public class 自来也 : Character
                 }
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 蛤蟆特效.是否停止移动 = true;
-                this.控制蛤蟆停下砸坑(this.蛤蟆忠.transform.position.x + 0f * (float)this.攻击方向.x, this.蛤蟆忠.transform.position.y);
+                this.控制蛤蟆停下砸坑(this.蛤蟆忠.transform.position.x + 0f * this.攻击方向.x, this.蛤蟆忠.transform.position.y);
                 蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
                 蛤蟆特效.GetComponentInChildren<自来也特效脚本>().特效转阶段("", 0);
                 return;
@@ -1099,7 +1096,7 @@ public class 自来也 : Character
             {
                 this.滞空(8f);
                 自来也特效脚本 蛤蟆特效 = this.获取蛤蟆特效();
-                this.底座位置.position = new Vector3(蛤蟆特效.特效底座.transform.position.x + 0f * (float)this.攻击方向.x, 蛤蟆特效.特效底座.transform.position.y, 0f);
+                this.底座位置.position = new Vector3(蛤蟆特效.特效底座.transform.position.x + 0f * this.攻击方向.x, 蛤蟆特效.特效底座.transform.position.y, 0f);
                 return;
             }
             if (触发帧 == 45)
@@ -1111,7 +1108,7 @@ public class 自来也 : Character
             {
                 this.滞空(5f);
                 自来也特效脚本 蛤蟆特效 = this.获取蛤蟆特效();
-                this.底座位置.position = new Vector3(蛤蟆特效.特效底座.transform.position.x + 0f * (float)this.攻击方向.x, 蛤蟆特效.特效底座.transform.position.y, 0f);
+                this.底座位置.position = new Vector3(蛤蟆特效.特效底座.transform.position.x + 0f * this.攻击方向.x, 蛤蟆特效.特效底座.transform.position.y, 0f);
                 return;
             }
             if (触发帧 == 1)
@@ -1137,20 +1134,20 @@ public class 自来也 : Character
             }
             if (触发帧 == 2)
             {
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 8f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(20f, 1.8f), "二技能喷火", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 8f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(20f, 1.8f), "二技能喷火", this, new float[]
                 {
                     0f,
                     8f
-                }, 0.15f, 160, 1, "二技能", "浮空", 3f, "空中受击1", "击飞", 6f, "空中受击1", "击飞", 6f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 10f, 8f, "水平吸附", 1f * (float)this.攻击方向.x, 0.1f, 20f, 0.1f, 0f, "单次", 1, 1, "打击", 5, "暂无", "暂无");
+                }, 0.15f, 160, 1, "二技能", "浮空", 3f, "空中受击1", "击飞", 6f, "空中受击1", "击飞", 6f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 10f, 8f, "水平吸附", 1f * this.攻击方向.x, 0.1f, 20f, 0.1f, 0f, "单次", 1, 1, "打击", 5, "暂无", "暂无");
                 return;
             }
             if (触发帧 == 3)
             {
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 8f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(20f, 1.8f), "二技能喷火", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 8f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(20f, 1.8f), "二技能喷火", this, new float[]
                 {
                     0f,
                     8f
-                }, 0.15f, 160, 1, "二技能", "击飞", 11f, "空中受击1", "击飞", 12f, "空中受击1", "击飞", 12f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 10f, 8f, "水平吸附", 1f * (float)this.攻击方向.x, 0.1f, 20f, 0.1f, 0f, "单次", 3, 1, "打击", 5, "暂无", "暂无");
+                }, 0.15f, 160, 1, "二技能", "击飞", 11f, "空中受击1", "击飞", 12f, "空中受击1", "击飞", 12f, "空中受击1", "暂无", 0f, "受击动作", "", "水平击退", 1, 1, 10f, 8f, "水平吸附", 1f * this.攻击方向.x, 0.1f, 20f, 0.1f, 0f, "单次", 3, 1, "打击", 5, "暂无", "暂无");
                 return;
             }
             if (触发帧 == 33)
@@ -1192,7 +1189,7 @@ public class 自来也 : Character
             }
             if (触发帧 == 11)
             {
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + -(float)this.攻击方向.x * 2f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "蛤蟆下砸特效", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + -this.攻击方向.x * 2f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "蛤蟆下砸特效", "不跟随", this);
                 自来也特效脚本 蛤蟆特效 = this.获取蛤蟆特效();
                 if ((int)this.攻击方向.x == -1)
                 {
@@ -1203,7 +1200,7 @@ public class 自来也 : Character
                     this.蛤蟆忠.transform.rotation = Quaternion.Euler(0f, 90 - (int)this.攻击方向.x * 90, 0f);
                 }
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
-                this.控制蛤蟆停下砸坑(this.蛤蟆忠.transform.position.x + 0f * (float)this.攻击方向.x, this.蛤蟆忠.transform.position.y);
+                this.控制蛤蟆停下砸坑(this.蛤蟆忠.transform.position.x + 0f * this.攻击方向.x, this.蛤蟆忠.transform.position.y);
                 蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
                 蛤蟆特效.GetComponentInChildren<自来也特效脚本>().特效转阶段("", 0);
                 return;
@@ -1266,7 +1263,7 @@ public class 自来也 : Character
             else if (触发帧 == 2)
             {
                 落地();
-                base.生成纯特效(技能预制体[1], new Vector2(底座位置.position.x + (float)攻击方向.x * 0f, 底座位置.position.y), new Vector2(1f, 1f), (int)攻击方向.x, "下砸特效红", "不跟随", this);
+                base.生成纯特效(技能预制体[1], new Vector2(底座位置.position.x + 攻击方向.x * 0f, 底座位置.position.y), new Vector2(1f, 1f), (int)攻击方向.x, "下砸特效红", "不跟随", this);
                 后摇可接(1);
                 普攻可接 = true;
                 return;
@@ -1279,19 +1276,19 @@ public class 自来也 : Character
                 this.释放一技能抓取目标();
                 this.水平冲刺(3.5f, 28f, 18f);
                 this.起跳(1.5f, 30f, 15f);
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 6f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(16f, 4f), "普攻5段1", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 6f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(16f, 4f), "普攻5段1", this, new float[]
                 {
                     0f,
                     10f
-                }, 0.15f, 320, 1, "奥义", "击飞", 12f, "空中受击1", "击飞", 14f, "空中受击1", "击飞", 14f, "空中受击1", "击飞", 14f, "空中受击1", "普攻抓取", "水平击退", 1, 1, 45f, 8f, "暂无", 1.5f * (float)this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "仙自奥义彩蛋检测");
+                }, 0.15f, 320, 1, "奥义", "击飞", 12f, "空中受击1", "击飞", 14f, "空中受击1", "击飞", 14f, "空中受击1", "击飞", 14f, "空中受击1", "普攻抓取", "水平击退", 1, 1, 45f, 8f, "暂无", 1.5f * this.攻击方向.x, 0.1f, 20f, 0.25f, 0.1f, "单次", 3, 1, "打击", 1, "暂无", "仙自奥义彩蛋检测");
                 return;
             }
             if (触发帧 == 0)
             {
                 this.播放音效(51);
                 this.时停(0.5f);
-                战斗通用事件.Instance.镜头特写(new Vector2(this.角色位置.position.x + 0f * (float)this.攻击方向.x, this.角色位置.position.y + 4f), 20f, 0.5f, 0.9f, 20f);
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "奥义炸气", "不跟随", this);
+                战斗通用事件.Instance.镜头特写(new Vector2(this.角色位置.position.x + 0f * this.攻击方向.x, this.角色位置.position.y + 4f), 20f, 0.5f, 0.9f, 20f);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "奥义炸气", "不跟随", this);
                 return;
             }
             if (触发帧 == 2)
@@ -1326,19 +1323,19 @@ public class 自来也 : Character
             if (触发帧 == 7)
             {
                 this.滞空(8f);
-                base.生成攻击特效(this.技能预制体[0], new Vector2(this.底座位置.position.x + 7f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "奥义螺旋丸", this, this.角色归属, "暂无", 0);
+                base.生成攻击特效(this.技能预制体[0], new Vector2(this.底座位置.position.x + 7f * this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "奥义螺旋丸", this, this.角色归属, "暂无", 0);
                 return;
             }
             if (触发帧 == 9)
             {
                 战斗通用事件.Instance.屏幕抖动("", 3);
                 Camera.main.GetComponent<RadialBlur>().径向模糊(2f, 0.2f);
-                this.生成攻击框(new Vector2(this.底座位置.position.x + 8f * (float)this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(16f, 4f), "一技能超大丸3", this, new float[]
+                this.生成攻击框(new Vector2(this.底座位置.position.x + 8f * this.攻击方向.x, this.底座位置.position.y), "跟随底座", new Vector2(16f, 4f), "一技能超大丸3", this, new float[]
                 {
                     0f,
                     12f
                 }, 0.15f, 160, 1, "奥义", "击飞", 13f, "空中受击1", "击飞", 15f, "空中受击1", "击飞", 15f, "空中受击1", "暂无", 4f, "空中受击1", "", "水平击退", 1, 1, 10f, 15f, "暂无", 0f, 0.1f, 20f, 0.2f, 0f, "定格", 2, 0, "打击", 3, "暂无", "");
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + 8f * (float)this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自大玉炸坑", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + 8f * this.攻击方向.x, this.底座位置.position.y), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自大玉炸坑", "不跟随", this);
                 return;
             }
             else if (触发帧 == 10)
@@ -1406,11 +1403,11 @@ public class 自来也 : Character
                 if (this.普攻段数 == 5)
                 {
                     this.普攻段数 = 2;
-                    this.当前能量 = (float)(this.普攻段数 * 20);
+                    this.当前能量 = this.普攻段数 * 20;
                     return;
                 }
                 this.普攻段数 = this.普攻段数 + 1;
-                this.当前能量 = (float)(this.普攻段数 * 20);
+                this.当前能量 = this.普攻段数 * 20;
                 return;
             }
             else if (this.攻击状态 == "一技能终结" || this.攻击状态 == "一技能跳出" || this.攻击状态 == "一技能长按" || this.攻击状态 == "二技能控制吐舌")
@@ -1422,11 +1419,11 @@ public class 自来也 : Character
                     if (this.普攻段数 == 5)
                     {
                         this.普攻段数 = 2;
-                        this.当前能量 = (float)(this.普攻段数 * 20);
+                        this.当前能量 = this.普攻段数 * 20;
                         return;
                     }
                     this.普攻段数 = this.普攻段数 + 1;
-                    this.当前能量 = (float)(this.普攻段数 * 20);
+                    this.当前能量 = this.普攻段数 * 20;
                     return;
                 }
             }
@@ -1435,7 +1432,7 @@ public class 自来也 : Character
                 this.普攻可接 = false;
                 this.攻击转阶段("普攻2段", "普攻2段", 0);
                 this.普攻段数 = 3;
-                this.当前能量 = (float)(this.普攻段数 * 20);
+                this.当前能量 = this.普攻段数 * 20;
                 return;
             }
             else if (this.攻击状态 == "普攻2段" && this.普攻可接)
@@ -1443,7 +1440,7 @@ public class 自来也 : Character
                 this.普攻可接 = false;
                 this.攻击转阶段("普攻3段", "普攻3段", 0);
                 this.普攻段数 = 4;
-                this.当前能量 = (float)(this.普攻段数 * 20);
+                this.当前能量 = this.普攻段数 * 20;
                 return;
             }
             else if (this.攻击状态 == "普攻3段" && this.普攻可接)
@@ -1451,7 +1448,7 @@ public class 自来也 : Character
                 this.普攻可接 = false;
                 this.攻击转阶段("普攻4段", "普攻4段", 0);
                 this.普攻段数 = 5;
-                this.当前能量 = (float)(this.普攻段数 * 20);
+                this.当前能量 = this.普攻段数 * 20;
                 return;
             }
             else if (this.攻击状态 == "普攻4段" && this.组合技可接)
@@ -1460,7 +1457,7 @@ public class 自来也 : Character
                 this.组合技可接 = false;
                 this.攻击转阶段("普攻4段", "普攻4段", 112);
                 this.普攻段数 = 5;
-                this.当前能量 = (float)(this.普攻段数 * 20);
+                this.当前能量 = this.普攻段数 * 20;
                 return;
             }
             else if (this.攻击状态 == "普攻4段" && this.普攻可接)
@@ -1468,7 +1465,7 @@ public class 自来也 : Character
                 this.普攻可接 = false;
                 this.攻击转阶段("普攻5段", "普攻5段", 0);
                 this.普攻段数 = 2;
-                this.当前能量 = (float)(this.普攻段数 * 20);
+                this.当前能量 = this.普攻段数 * 20;
                 return;
             }
             else if (this.攻击状态 == "一技能结印" && this.普攻可接)
@@ -1515,7 +1512,7 @@ public class 自来也 : Character
                 this.变速解除();
                 this.攻击转阶段("二技能喷火", "二技能喷火", 32);
                 this.获取蛤蟆特效().是否停止移动 = true;
-                this.控制蛤蟆停下砸坑(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y);
+                this.控制蛤蟆停下砸坑(this.底座位置.position.x + 0f * this.攻击方向.x, this.底座位置.position.y);
                 return;
             }
         }
@@ -1566,7 +1563,7 @@ public class 自来也 : Character
                 蛤蟆特效.攻击方向 = (int)this.攻击方向.x;
                 蛤蟆特效.蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
                 蛤蟆特效.GetComponentInChildren<自来也特效脚本>().特效转阶段("", 0);
-                this.控制蛤蟆停下砸坑(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y);
+                this.控制蛤蟆停下砸坑(this.底座位置.position.x + 0f * this.攻击方向.x, this.底座位置.position.y);
                 return;
             }
             else if (this.攻击状态 == "一技能飞踢" && this.普攻可接)
@@ -1625,9 +1622,9 @@ public class 自来也 : Character
             else if ((this.攻击状态 == "普攻3段" || this.攻击状态 == "一技能飞踢") && this.二技能冷却计时 <= 0f && this.二技能2段可接计时 <= 0f && this.组合技可接)
             {
                 this.定时无敌(0.5f);
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + 2f), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y + 2f), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 this.播放音效(50);
-                蛤蟆忠 = base.生成攻击特效(this.技能预制体[0], new Vector2(this.底座位置.position.x + 0f * (float)this.攻击方向.x, this.底座位置.position.y + 0f), new Vector2(1f, 1f), (int)this.攻击方向.x, "空动画", this, this.角色归属, "暂无", 0);
+                蛤蟆忠 = base.生成攻击特效(this.技能预制体[0], new Vector2(this.底座位置.position.x + 0f * this.攻击方向.x, this.底座位置.position.y + 0f), new Vector2(1f, 1f), (int)this.攻击方向.x, "空动画", this, this.角色归属, "暂无", 0);
                 if ((int)this.攻击方向.x == -1)
                 {
                     this.蛤蟆忠.transform.rotation = new Quaternion(0f, 180f, 0f, 0f);
@@ -1642,7 +1639,7 @@ public class 自来也 : Character
                 this.蛤蟆忠.GetComponentInChildren<自来也特效脚本>().蛤蟆y方向指令 = this.读取蛤蟆y方向输入();
                 this.蛤蟆忠.GetComponentInChildren<自来也特效脚本>().移动次数计数 = 1;
                 this.蛤蟆忠.GetComponentInChildren<自来也特效脚本>().水平移动(8f, 40f);
-                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + (float)this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
+                base.生成纯特效(this.技能预制体[1], new Vector2(this.底座位置.position.x + this.攻击方向.x * 0f, this.底座位置.position.y + this.浮空高度), new Vector2(1f, 1f), (int)this.攻击方向.x, "仙自消失烟", "不跟随", this);
                 this.起跳(0.1f, 20f, 10f);
                 this.滞空(5f);
                 this.攻击转阶段("二技能二段骑乘", "二技能二段骑乘", 6, false);
@@ -1863,7 +1860,7 @@ public class 自来也 : Character
                 this.一技能抓取计时 = 3f;
                 显示UI脚本.Instance.字幕显示("结束了！", 1.5f);
             }
-            base.生成纯特效(this.技能预制体[1], new Vector2(命中目标.底座位置.position.x + (float)this.攻击方向.x * 0f, 命中目标.底座位置.position.y), new Vector2(1f, 1f), (int)命中目标.攻击方向.x, "敌人小蛤蟆", "跟随底座", 命中目标);
+            base.生成纯特效(this.技能预制体[1], new Vector2(命中目标.底座位置.position.x + this.攻击方向.x * 0f, 命中目标.底座位置.position.y), new Vector2(1f, 1f), (int)命中目标.攻击方向.x, "敌人小蛤蟆", "跟随底座", 命中目标);
             if (命中目标.GetComponentInChildren<Character>().当前血量 <= 800f)
             {
                 this.播放音效(62);

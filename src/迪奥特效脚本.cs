@@ -441,7 +441,7 @@ public class 迪奥特效脚本 : 攻击特效脚本
             }
             if (触发帧 == 5)
             {
-                战斗通用事件.Instance.镜头特写限位(new Vector2(特效底座.transform.position.x + 1f * 攻击方向, 特效底座.transform.position.y + 2), 15f, (float)0.6, (float)0.6, 30f, 2f,2f);
+                战斗通用事件.Instance.镜头特写限位(new Vector2(特效底座.transform.position.x + 1f * 攻击方向, 特效底座.transform.position.y + 2), 15f, 0.6f, 0.6f, 30f, 2f,2f);
                 Camera.main.GetComponent<RadialBlur>().径向模糊(3, 0.5f);
             }
 
