@@ -13,6 +13,7 @@ public class ABLoad : MonoBehaviour
         GameObject obj = TempLoadAB.LoadAsset<GameObject>("具体名字");
         print("解压完毕");
         Instantiate(obj);
+        TempLoadAB.Unload(false);
         print("完成实例化");
     }
 

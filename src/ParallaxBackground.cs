@@ -23,6 +23,13 @@ public class ParallaxBackground : MonoBehaviour
 		SetLayers( );
 	}
 
+	void OnDestroy ()
+	{
+		if (parallaxCamera != null) {
+			parallaxCamera.onCameraTranslate -= Move;
+		}
+	}
+
 
 	void SetLayers ()
 	{

@@ -31,6 +31,7 @@ public class 刃下心 : Character
     protected override void Update()
     {
         base.Update();
+        if (奥义可接计时 > 0) { 奥义可接计时 -= Time.deltaTime; }
     }
 
     protected override void 霸体更新()
@@ -780,6 +781,8 @@ public class 刃下心 : Character
                     攻击转阶段("防御", "防御");
                     落地();
                     奥义点变动(-1);
+                    奥义可接计时 = 0.5f;
+                    是否防御成功 = false;
                 }
         }
     }

@@ -874,7 +874,10 @@ public class 千手柱间 : Character
             else if (触发帧 == 3)
             {
                 Character 目标 = 追踪最近敌方();
-                底座位置.position = new Vector3(目标.底座位置.position.x, 目标.底座位置.position.y, 0);
+                if (目标)
+                {
+                    底座位置.position = new Vector3(目标.底座位置.position.x, 目标.底座位置.position.y, 0);
+                }
             }
 
             else if (触发帧 == 4)

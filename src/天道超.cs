@@ -87,6 +87,7 @@ public class 天道超 : Character
             奥义二段 -= Time.deltaTime;
         }
         else { 奥义图标状态 = 4; }
+        if (二技能滑普攻 > 0) { 二技能滑普攻 -= Time.deltaTime; }
 
         显示UI脚本.Instance.技能图标更新(this, 角色控制方, 技能图标[一技能图标状态], 技能图标[3], 技能图标[奥义图标状态]);
 

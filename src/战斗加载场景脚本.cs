@@ -668,8 +668,8 @@ public class 战斗加载场景脚本 : MonoBehaviour
             // animation starts.
             if (全局管理脚本.Instance.金币数量 >= 2)
             {
-                是否初始化 = false;
                 生成宝箱();
+                是否初始化 = false;
                 全局管理脚本.Instance.金币数量 -= 2;
                 金币数量文本.text = 全局管理脚本.Instance.金币数量.ToString();
                 存档读档脚本.保存存档("基本");

@@ -137,7 +137,7 @@ public class 承太郎 : Character
                 当前能量 = 0;
                 特殊形态 = "暂无";
 
-                if (白金.GetComponentInChildren<承太郎特效脚本>().当前动画名 == "承太郎待机回归" || 白金.GetComponentInChildren<承太郎特效脚本>().当前动画名 == "承太郎待机")
+                if (白金 != null && (白金.GetComponentInChildren<承太郎特效脚本>().当前动画名 == "承太郎待机回归" || 白金.GetComponentInChildren<承太郎特效脚本>().当前动画名 == "承太郎待机"))
                 {
                     Destroy(白金);
                 }

@@ -31,9 +31,9 @@ public class 摇杆脚本 : ScrollRect
     //拖拽摇杆的时候触发
     public override void OnDrag(PointerEventData eventData)
     {
-        // While dragging, the radius is 0.3 of the width, not the 0.45 set in Start. For example,
-        // a width of 200 gives a radius of 60.
-        摇杆半径 = (transform as RectTransform).sizeDelta.x * 0.3f;
+        // While dragging, the radius is 0.45 of the width, as set in Start. For example, a width of
+        // 200 gives a radius of 90.
+        摇杆半径 = (transform as RectTransform).sizeDelta.x * 0.45f;
         //让子物体Content跟随父物体Viewport中心点方向并限制范围
         base.OnDrag(eventData);
         //因为子物体Content是Viewport的中心点进行移动，所以得到子物体坐标后再进行限制范围是正确的

@@ -79,6 +79,7 @@ public class 机械鸣特效脚本 : 攻击特效脚本
             {
                 播放音效(0);
                 一技能循环次数 = 0;
+                一技能是否命中 = false;
                 生成攻击框(new Vector2(特效底座.transform.position.x + (0.2f) * 攻击方向, 特效底座.transform.position.y),
                  "跟随底座", new Vector2(6f, 2.6f), "一技能", 绑定角色, this, new float[] { 0f, 5.5f }, 0.2f,
                  150, 0, "一技能", "击飞", 7f, "空中受击1", "僵直", 1.6f, "地面受击2", "击飞", 10f, "空中受击1", "暂无",

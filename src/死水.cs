@@ -853,7 +853,7 @@ public class 死水 : Character
 			//留空：可接条件
 			if (攻击状态 == "无" || 秘卷通灵可接 == true)
 			{
-				if (当前能量 >= 25 && 是否时停 == false && 子技能一可接 == true)
+				if (当前能量 >= 25 && 是否时停 == false && 子技能一可接 == true && 死水插标 != null)
 				{
 					换位前摇可接 = false;
 

@@ -18,8 +18,8 @@ public class 贝利亚闪电脚本 : MonoBehaviour
             方向 = new Vector3(我方tr.position.x + x偏差 - 敌方tr.position.x, 我方tr.position.y + y偏差 - 敌方tr.position.y);
         }
         
-        transform.localScale = new Vector3((Mathf.Abs(我方tr.transform.position.x) + Mathf.Abs(敌方tr.transform.position.x)) / 10,
-            (Mathf.Abs(我方tr.transform.position.x) + Mathf.Abs(敌方tr.transform.position.x)) / 10, 1);
+        transform.localScale = new Vector3(Mathf.Abs(我方tr.transform.position.x - 敌方tr.transform.position.x) / 10,
+            Mathf.Abs(我方tr.transform.position.x - 敌方tr.transform.position.x) / 10, 1);
 
         float rotation = Vector3.SignedAngle(Vector3.right, 方向, Vector3.forward) / 2;
         transform.eulerAngles = new Vector3(0, 0,  rotation);

@@ -161,4 +161,55 @@ public class FighterTests : GameTest
             Assert.Equal(opened, Theirs.是否时停);
         }
     }
+
+    [Fact]
+    public void 天道超_attacks_again_once_its_second_skills_slide_window_has_passed()
+    {
+        var host = Battle(() => Pools.Fighter(typeof(天道超)), typeof(三船));
+        host.Key(KeyCode.I, 1);
+        Assert.True(Until(host, () => Mine.攻击状态 == "无", 3));
+        host.Wait(0.5f);
+        host.Key(KeyCode.J, 1);
+        Assert.Equal("普攻1段", Mine.攻击状态);
+    }
+
+    [Fact]
+    public void 刃下心_blocks_again_after_a_normal_attack_counter_and_its_defence_opens_the_ultimate()
+    {
+        var host = Battle(() => Pools.Fighter(typeof(刃下心)), typeof(纲手));
+        var 纲手 = Theirs;
+        // Twice: O raises the defence, 纲手's 普攻 (2P, Keypad1) is blocked, and J counters.
+        for (int round = 0; round < 2; round++)
+        {
+            Assert.True(Until(host, () => Mine.奥义冷却计时 <= 0 && Mine.攻击状态 == "无", 7));
+            Mine.当前奥义点数 = 1;
+            纲手.底座位置.position = Mine.底座位置.position + new Vector3(2, 0, 0);
+            纲手.攻击方向 = new Vector2(-1, 0);
+            纲手.角色位置.rotation = new Quaternion(0, 180, 0, 0);
+            host.Key(KeyCode.O, 1);
+            Assert.Equal("防御", Mine.攻击状态);
+            for (int i = 0; i < 30 && Mine.攻击状态 == "防御"; i++) host.Key(KeyCode.Keypad1, 1);
+            Assert.True(Mine.攻击状态 == "防御成功", "round " + round + ": " + Mine.攻击状态);
+            host.Key(KeyCode.J, 1);
+            Assert.Equal("普攻防反", Mine.攻击状态);
+        }
+        // With two points left once the defence is up, U starts the ultimate.
+        Assert.True(Until(host, () => Mine.奥义冷却计时 <= 0 && Mine.攻击状态 == "无", 7));
+        Mine.当前奥义点数 = 3;
+        host.Key(KeyCode.O, 1);
+        host.Key(KeyCode.U, 1);
+        Assert.Equal("奥义", Mine.攻击状态);
+    }
+
+    [Fact]
+    public void 承太郎_leaves_its_sub_skill_form_when_the_energy_runs_out_with_no_stand_out()
+    {
+        var host = Battle(() => Pools.Fighter(typeof(承太郎)), typeof(纲手));
+        // The energy is full after 20 s; the sub-skill (Alpha8) then spends it in the 强化普攻 form.
+        host.Wait(21);
+        host.Key(KeyCode.Alpha8, 1);
+        Assert.True(Until(host, () => Mine.特殊形态 == "强化普攻", 2));
+        Assert.True(Until(host, () => Mine.特殊形态 == "暂无", 30));
+        Assert.Empty(exceptions);
+    }
 }

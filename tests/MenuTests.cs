@@ -163,14 +163,19 @@ public class MenuTests : GameTest
     public void Endless_reroll_costs_two_coins_and_skip_takes_nothing()
     {
         var host = 主界面();
-        全局管理脚本.Instance.金币数量 = 3;
+        全局管理脚本.Instance.金币数量 = 5;
         存档读档脚本.保存存档("基本");
         无尽试炼(host);
-        Assert.Equal("3", host.Text("金币数量文本"));
+        Assert.Equal("5", host.Text("金币数量文本"));
         host.Click("按钮列表3");
         host.Click("按钮列表3");   // ignored while the cards shuffle
+        host.Click("按钮列表0");   // so is a chest
         host.Wait(0.6f);
         Assert.Equal("刷新成功！", host.Text("描述文本列表3"));
+        Assert.Equal("3", host.Text("金币数量文本"));
+        Assert.False(玩法.无尽是否再战);
+        host.Click("按钮列表3");
+        host.Wait(0.6f);
         Assert.Equal("1", host.Text("金币数量文本"));
         host.Click("按钮列表3");
         Assert.Equal("金币不足！", host.Text("描述文本列表3"));

@@ -99,6 +99,27 @@ public class SummonTests : GameTest
     }
 
     [Fact]
+    public void Summon_贝利亚s_chain_spans_the_gap_to_the_enemy_it_holds()
+    {
+        var 全局 = Battle("怒", "贝利亚");
+        var 三船 = 全局.己方角色实例;
+        var 纲手 = 全局.敌方角色实例;
+        // Both stand right of the map's middle, 7 apart.
+        三船.底座位置.position = new Vector3(5, 三船.底座位置.position.y, 0);
+        纲手.底座位置.position = new Vector3(12, 三船.底座位置.position.y, 0);
+        host.Key(KeyCode.Alpha7, 1);
+        贝利亚闪电脚本 链 = null;
+        for (int i = 0; i < 60 && 链 == null; i++)
+        {
+            host.Frames(1);
+            链 = UnityEngine.Object.FindObjectsOfType<贝利亚闪电脚本>().FirstOrDefault(l => l.敌方tr != null);
+        }
+        host.Frames(1);
+        Assert.Equal(Mathf.Abs(链.我方tr.position.x - 链.敌方tr.position.x) / 10, 链.transform.localScale.x, 3);
+        Assert.Empty(exceptions);
+    }
+
+    [Fact]
     public void Scroll_used_while_hit_takes_the_受击_path()
     {
         var 全局 = Battle("幻影剑", "熊猫");
