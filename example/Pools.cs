@@ -132,6 +132,8 @@ public static partial class Pools
             c.角色贴图 = body.GetComponent<SpriteRenderer>();
             c.角色碰撞 = 碰撞;
             c.角色名称 = type.Name;
+            // The Inspector's scroll and summon until the line-up binds one: 秘卷通灵功能's "禁用", a 999 s cooldown.
+            c.绑定秘卷 = c.绑定通灵 = "禁用";
             c.角色头像 = new Sprite { name = type.Name };
             c.技能图标 = Enumerable.Range(0, 图标数量).Select(i => new Sprite { name = type.Name + "图标" + i }).ToList();
             c.角色音频 = 音频(type.Name + "音频");

@@ -75,6 +75,22 @@ public class BattleTests : GameTest
         Assert.True(attacked);
     }
 
+    [Fact]
+    public void An_AI_fighter_with_no_scroll_or_summon_picked_spends_them_once()
+    {
+        // No line-up ran, so 三船 keeps the prefab's "禁用" scroll and summon; 一般 as the main menu sets it.
+        var (纲手, 三船) = Battle("测试模式", typeof(纲手), typeof(三船), () => 全局管理脚本.Instance.对战玩法人机难度 = "一般");
+        host.Key(KeyCode.X, 1);
+        int casts = 0;
+        for (int i = 0; i < 600; i++)
+        {
+            string before = 三船.攻击状态;
+            host.Frames(1);
+            if (三船.攻击状态 != before && (三船.攻击状态 == "秘卷" || 三船.攻击状态 == "通灵")) casts++;
+        }
+        Assert.InRange(casts, 1, 2);
+    }
+
     [Theory]
     [InlineData(E_人机难度.简单, false)]
     [InlineData(E_人机难度.一般, true)]

@@ -212,4 +212,16 @@ public class FighterTests : GameTest
         Assert.True(Until(host, () => Mine.特殊形态 == "暂无", 30));
         Assert.Empty(exceptions);
     }
+
+    [Fact]
+    public void 死水s_hard_AI_lets_its_first_skill_run_out_against_an_idle_enemy()
+    {
+        // 测试模式 at 困难 (the main menu's 人机难度), the AI switched on with X: 死水 opens with its first
+        // skill, far away, and nothing it watches for (a marker, an attacking target) is there.
+        var host = Battle("测试模式", () => Pools.Fighter(typeof(纲手)), () => Pools.Fighter(typeof(死水)), g => g.对战玩法人机难度 = "困难");
+        host.Key(KeyCode.X, 1);
+        Assert.True(Until(host, () => Theirs.攻击状态 == "一技能1段", 2));
+        Assert.True(Until(host, () => Theirs.攻击状态 != "一技能1段", 2));
+        Assert.Equal("无", Theirs.攻击状态);
+    }
 }
